@@ -1,0 +1,256 @@
+namespace SoltaLor.PdfTemplateEditor
+{
+    using System.Collections.Generic;
+
+    /// <summary>
+    /// Defines a wizard step group.
+    /// </summary>
+    public class WizardStepGroup
+    {
+        /// <summary>The step group name.</summary>
+        private string name;
+
+        /// <summary>The steps within the group.</summary>
+        private List<WizardStep> steps;
+
+        /// <summary>The last added step.</summary>
+        private WizardStep lastAddedStep;
+
+        /// <summary>The current step.</summary>
+        private WizardStep currentStep;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="WizardStepGroup"/> class.
+        /// </summary>
+        private WizardStepGroup() : this(string.Empty)
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="WizardStepGroup"/> class.
+        /// </summary>
+        /// <param name="Name">The Step Name.</param>
+        public WizardStepGroup(string Name)
+        {
+            this.steps = new List<WizardStep>();
+            this.name = Name;
+        }
+
+        /// <summary>
+        /// Gets the step name.
+        /// </summary>
+        public string Name
+        {
+            get { return this.name; }
+        }
+
+        /// <summary>
+        /// Adds a new Wizard Step to the list.
+        /// </summary>
+        /// <param name="Name">The step name.</param>
+        /// <param name="ControlIndex">The step control index.</param>
+        /// <param name="TitleIndex">The step title.</param>
+        public void AddStep(string Name, int ControlIndex, int TitleIndex)
+        {
+            // The step is appended at the end of the list, and lastAddedStep is the tail that the
+            // new step links onto, so steps added in order form a chain both ways.
+            WizardStep step = new WizardStep(Name, ControlIndex, TitleIndex);
+            this.steps.Add(step);
+
+            if (this.lastAddedStep != null)
+            {
+                // Linking both ways lets PrevStep walk back from any step to the first one and
+                // NextStep walk forward.
+                lastAddedStep.NextStep = step;
+                step.PrevStep = this.lastAddedStep;
+                this.lastAddedStep = step;
+            }
+            // The first step added has no predecessor, so it only becomes the tail here and its
+            // PrevStep stays null.
+            this.lastAddedStep = step;
+        }
+
+        /// <summary>
+        /// Adds a new Wizard Step to the list.
+        /// </summary>
+        /// <param name="PrevStep">The reference to the previous step.</param>
+        /// <param name="NextStep">The reference to the next step.</param>
+        /// <param name="Name">The step name.</param>
+        /// <param name="ControlIndex">The step control index.</param>
+        /// <param name="TitleIndex">The step title.</param>
+        public void AddStep(WizardStep PrevStep, WizardStep NextStep, string Name, int ControlIndex, int TitleIndex)
+        {
+            // Any prev or next passed in is kept unless a tail already exists; in that case
+            // PrevStep is overwritten with the tail while NextStep keeps the value given.
+            WizardStep step = new WizardStep(PrevStep, NextStep, Name, ControlIndex, TitleIndex);
+            this.steps.Add(step);
+
+            if (this.lastAddedStep != null)
+            {
+                lastAddedStep.NextStep = step;
+                step.PrevStep = this.lastAddedStep;
+            }
+            // The new step is the tail from now on, even if a NextStep reference was passed in.
+            this.lastAddedStep = step;
+        }
+
+        /// <summary>
+        /// Adds a new Step to the list.
+        /// </summary>
+        /// <param name="Step">The required step.</param>
+        public void AddStep(WizardStep Step)
+        {
+            // A null step is never stored in the list, but the code below still runs for it.
+            if (Step != null)
+            {
+                this.steps.Add(Step);
+            }
+
+            // Appending links the given step after the current tail, replacing whatever NextStep
+            // the tail held before.
+            if (this.lastAddedStep != null)
+            {
+                this.lastAddedStep.NextStep = Step;
+                Step.PrevStep = this.lastAddedStep;
+            }
+            // The tail becomes Step even when it is null, so the next append starts a new chain
+            // with no predecessor.
+            this.lastAddedStep = Step;
+        }
+
+        /// <summary>
+        /// Returns the next step.
+        /// </summary>
+        /// <returns>Returns the Next Step. If there is not next -> returns the current step.</returns>
+        public WizardStep NextStep()
+        {
+            // Moving forward from the last step sets currentStep to null, which returns null, not
+            // the current step; the next call then starts over at the first step.
+            if (this.currentStep != null)
+            {
+                this.currentStep = this.currentStep.NextStep;
+            }
+            else if (this.steps.Count > 0)
+            {
+                // The first call, or the first after running off the end, returns steps[0]; with
+                // no steps it returns null.
+                this.currentStep = this.steps[0];
+            }
+
+            return this.currentStep;
+        }
+
+        /// <summary>
+        /// Returns the prev step.
+        /// </summary>
+        /// <returns>Returns the Prev Step. If there is not prev -> returns the current step.</returns>
+        public WizardStep PrevStep()
+        {
+            // Moving back from the first step sets currentStep to null, and a following NextStep
+            // call restarts at steps[0].
+            if (this.currentStep != null)
+            {
+                this.currentStep = this.currentStep.PrevStep;
+            }
+
+            return this.currentStep;
+        }
+    }
+
+    /// <summary>
+    /// Defines a wizard step.
+    /// </summary>
+    public class WizardStep
+    {
+        /// <summary>The step name.</summary>
+        private string name;
+
+        /// <summary>The prev step.</summary>
+        private WizardStep prevStep;
+
+        /// <summary>The next step.</summary>
+        private WizardStep nextStep;
+
+        /// <summary>The step control index.</summary>
+        private int controlIndex;
+
+        /// <summary>The title index.</summary>
+        private int titleIndex;
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="WizardStep"/> class.
+        /// </summary>
+        private WizardStep()
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="WizardStep"/> class.
+        /// </summary>
+        /// <param name="PrevStep">The Prev Step reference.</param>
+        /// <param name="NextStep">The Next Step reference.</param>
+        /// <param name="Name">The step name.</param>
+        /// <param name="ControlIndex">The step control index.</param>
+        /// <param name="TitleIndex">The title index.</param>
+        public WizardStep(WizardStep PrevStep, WizardStep NextStep, string Name, int ControlIndex, int TitleIndex)
+        {
+            // The links are stored as given, and the owning group may overwrite them when the step
+            // is appended.
+            this.name = Name;
+            this.prevStep = PrevStep;
+            this.nextStep = NextStep;
+            this.controlIndex = ControlIndex;
+            this.titleIndex = TitleIndex;
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the <see cref="WizardStep"/> class.
+        /// </summary>
+        /// <param name="Name">The step name.</param>
+        /// <param name="ControlIndex">The step control index.</param>
+        /// <param name="TitleIndex">The title index.</param>
+        public WizardStep(string Name, int ControlIndex, int TitleIndex)
+        {
+            // Both links start as null until the step is added to a group.
+            this.name = Name;
+            this.controlIndex = ControlIndex;
+            this.titleIndex = TitleIndex;
+        }
+
+        /// <summary>
+        /// Gets or sets the PrevStep.
+        /// </summary>
+        public WizardStep PrevStep
+        {
+            get { return this.prevStep; }
+            set { this.prevStep = value; }
+        }
+
+        /// <summary>
+        /// Gets or sets the NextStep.
+        /// </summary>
+        public WizardStep NextStep
+        {
+            get { return this.nextStep; }
+            set { this.nextStep = value; }
+        }
+
+        /// <summary>
+        /// Gets the control index.
+        /// </summary>
+        public int StepControlIndex
+        {
+            // Index of the page control shown for this step.
+            get { return this.controlIndex; }
+        }
+
+        /// <summary>
+        /// Gets the title index.
+        /// </summary>
+        public int StepTitleIndex
+        {
+            // Index of the title shown for this step.
+            get { return this.titleIndex; }
+        }
+    }
+}
