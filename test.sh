@@ -6,6 +6,8 @@ cd "$(dirname "$0")"
 dotnet build tests/PdfTemplateEditor.Tests.csproj -c Release -nologo -v quiet || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
+# the options file of the tests goes to a folder of their own
+export XDG_CONFIG_HOME=$(mktemp -d)
 log=$(mktemp)
 xvfb-run -a mono "$runner" tests/bin/Release/net48/PdfTemplateEditor.Tests.dll -parallel none -noshadow "$@" 2>&1 | tee "$log"
 status=${PIPESTATUS[0]}
