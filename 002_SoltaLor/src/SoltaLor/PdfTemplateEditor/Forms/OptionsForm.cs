@@ -52,6 +52,15 @@ namespace SoltaLor.PdfTemplateEditor.Forms
         {
         }
 
+        /// <summary>The units of the unit lists' items, in their order.</summary>
+        private static readonly MeasureUnits[] ComboUnits = { MeasureUnits.point, MeasureUnits.inch, MeasureUnits.cm, MeasureUnits.mm };
+
+        /// <summary>The unit of a list item; Picas, which no unit stands for, or no item keep the current unit.</summary>
+        private static MeasureUnits UnitOfIndex(int index, MeasureUnits current)
+        {
+            return index >= 0 && index < ComboUnits.Length ? ComboUnits[index] : current;
+        }
+
         public OptionsForm()
         {
             this.InitializeComponent();
@@ -547,14 +556,11 @@ namespace SoltaLor.PdfTemplateEditor.Forms
             this.checkBoxAutoSave.Checked = AppOptions.Instance.AutoSave;
             this.checkBoxBoarders.Checked = AppOptions.Instance.ShowBalloonBorders;
             this.numOffPreviewItems.Text = AppOptions.Instance.NumOffPreviewItems.ToString();
-            // Each combo box's item order must match the MeasureUnits ordinals, because the enum
-            // is cast straight to SelectedIndex and back. Points is 0, Inches 1, Centimeters 2,
-            // Millimeters 3, and Picas 4 on the ruler list only.
-            this.UnitsComboBox.SelectedIndex = (int)AppOptions.Instance.Unit;
+            // Both unit lists start Points, Inches, Centimeters, Millimeters (ComboUnits); a unit
+            // they do not list selects nothing.
+            this.UnitsComboBox.SelectedIndex = Array.IndexOf(ComboUnits, AppOptions.Instance.Unit);
             this.gridLineStyle.SelectedIndex = AppOptions.Instance.GridLineStyle;
-            // gridUnit lists only four units, so a stored GridUnit ordinal of 4 or more has no
-            // item here.
-            this.gridUnit.SelectedIndex = (int)AppOptions.Instance.GridUnit;
+            this.gridUnit.SelectedIndex = Array.IndexOf(ComboUnits, AppOptions.Instance.GridUnit);
             this.gridinterval.Text = AppOptions.Instance.GridInterval.ToString();
             this.ShowGridCheckBox.Checked = AppOptions.Instance.ShowGrid;
             this.ShowMinorCheckBox.Checked = AppOptions.Instance.ShowGridMinorLines;
@@ -618,9 +624,9 @@ namespace SoltaLor.PdfTemplateEditor.Forms
             {
                 AppOptions.Instance.NumOffPreviewItems = 10;
             }
-            AppOptions.Instance.Unit = (MeasureUnits)this.UnitsComboBox.SelectedIndex;
+            AppOptions.Instance.Unit = UnitOfIndex(this.UnitsComboBox.SelectedIndex, AppOptions.Instance.Unit);
             AppOptions.Instance.GridLineStyle = this.gridLineStyle.SelectedIndex;
-            AppOptions.Instance.GridUnit = (MeasureUnits)this.gridUnit.SelectedIndex;
+            AppOptions.Instance.GridUnit = UnitOfIndex(this.gridUnit.SelectedIndex, AppOptions.Instance.GridUnit);
             AppOptions.Instance.GridInterval = (float)Convert.ToDouble(this.gridinterval.Text);
             AppOptions.Instance.GridSubdivisions = (float)Convert.ToDouble(this.unitSpace.Text);
             AppOptions.Instance.ShowGrid = this.ShowGridCheckBox.Checked;

@@ -1,0 +1,84 @@
+using System.Linq;
+using System.Windows.Forms;
+using SoltaLor.PdfTemplateEditor.Common;
+using SoltaLor.PdfTemplateEditor.Controls;
+using SoltaLor.PdfTemplateEditor.EditorItems;
+using SoltaLor.PdfTemplateEditor.EditorStuff;
+using SoltaLor.PdfTemplateEditor.Forms;
+using Xunit;
+
+namespace PdfTemplateEditor.Tests
+{
+    public class DialogTests
+    {
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void OptionsOkStoresGridIntervalAndUnitThatLoadAgain()
+        {
+            AppOptions.Instance.Unit = MeasureUnits.cm;
+            ModalDriver.WhenShown<OptionsForm>(form =>
+            {
+                Assert.Equal("Centimeters", Find<ComboBox>(form, "UnitsComboBox").Text);
+                Find<ComboBox>(form, "UnitsComboBox").SelectedItem = "Points";
+                Find<ComboBox>(form, "gridUnit").SelectedItem = "Millimeters";
+                Find<NumericTextBox>(form, "gridinterval").Text = "5";
+                Find<Button>(form, "OKBtn").PerformClick();
+            });
+            new OptionsForm().OpenDialog(OptionsForm.OptionsTab.Grid);
+
+            AppOptions.Instance.Unit = MeasureUnits.inch;
+            AppOptions.Instance.GridInterval = 1;
+            AppOptions.Instance.Load();
+            Assert.Equal(MeasureUnits.point, AppOptions.Instance.Unit);
+            Assert.Equal(MeasureUnits.mm, AppOptions.Instance.GridUnit);
+            Assert.Equal(5f, AppOptions.Instance.GridInterval);
+
+            ModalDriver.WhenShown<OptionsForm>(form =>
+            {
+                Assert.Equal("Points", Find<ComboBox>(form, "UnitsComboBox").Text);
+                Assert.Equal("Millimeters", Find<ComboBox>(form, "gridUnit").Text);
+                Find<Button>(form, "CancelBtn").PerformClick();
+            });
+            new OptionsForm().OpenDialog(OptionsForm.OptionsTab.Rulers);
+        }
+
+        [Fact]
+        public void NumericTextBoxRefusesALetter()
+        {
+            NumericTextBox box = new NumericTextBox();
+            Assert.True(box.Accepts('7'));
+            Assert.False(box.Accepts('a'));
+            Assert.False(box.Accepts(' '));
+            box.AllowSpace = true;
+            Assert.True(box.Accepts(' '));
+        }
+
+        [Fact]
+        public void ProjectInformationWritesTitleAuthorAndSubject()
+        {
+            EditorController.Instance.NullProject();
+            EditorController.Instance.NewProject(null, false);
+            EditorController.Instance.ProjectSaved = true;
+            ModalDriver.WhenShown<projectInformation>(form =>
+            {
+                foreach (string name in new[] { "pageNameTbx", "titelTbx", "authorTbx", "subjectTbx" })
+                {
+                    Find<TextBox>(form, name).Text = name + " value";
+                }
+                Find<Button>(form, "okBtn").PerformClick();
+            });
+            new projectInformation().ShowInformationDialog();
+
+            EditorProject project = EditorController.Instance.EditorProject;
+            Assert.Equal("titelTbx value", project.Title);
+            Assert.Equal("authorTbx value", project.Author);
+            Assert.Equal("subjectTbx value", project.Subject);
+            Assert.Equal("pageNameTbx value", project.ReportPage.Name);
+            Assert.False(EditorController.Instance.ProjectSaved);
+        }
+    }
+}
