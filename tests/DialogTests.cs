@@ -82,3 +82,63 @@ namespace PdfTemplateEditor.Tests
         }
     }
 }
+
+namespace PdfTemplateEditor.Tests
+{
+    public class DataStreamDialogTests
+    {
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        private static void Rename(DataStreamForm form, string button, string newName)
+        {
+            ModalDriver.WhenShown<UserTextInput>(input =>
+            {
+                input.ReturnText = newName;
+                input.OkButton.PerformClick();
+            });
+            Field<ToolStripButton>(form, button).PerformClick();
+        }
+
+        [Fact]
+        public void RenamedStreamAndColumnCarryTheirBindingsAlong()
+        {
+            EditorController.Instance.NullProject();
+            EditorController.Instance.NewProject(null, false);
+            EditorProject project = EditorController.Instance.EditorProject;
+            DataStream orders = new DataStream { Name = "Orders" };
+            orders.Columns.Add(new Column("Customer", "System.String"));
+            project.DataStreams.Add(orders);
+            DynamicText onPage = new DynamicText { SourceDataStream = "Orders", SourceColumn = "Customer" };
+            project.ReportPage.AddNewItem(onPage, 10, 10, 50, 15, false, true);
+            DynamicBalloon rows = new DynamicBalloon { SourceDataStream = "Orders" };
+            project.ReportPage.AddNewItem(rows, 10, 40, 200, 30, false, true);
+            DynamicText inBalloon = new DynamicText { SourceDataStream = "Orders", SourceColumn = "Customer" };
+            rows.AddNewItem(inBalloon, 5, 20, 50, 15, true, true);
+            EditorController.Instance.ProjectSaved = true;
+
+            ModalDriver.WhenShown<DataStreamForm>(form =>
+            {
+                TreeView tree = Field<TreeView>(form, "treeView_DataStreams");
+                tree.SelectedNode = tree.Nodes[0];
+                Rename(form, "toolStripButton3", "Sales");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Rename(form, "toolStripButton6", "Buyer");
+                Field<Button>(form, "buttonOk").PerformClick();
+            });
+            new DataStreamForm().ShowDialog();
+
+            Assert.Equal("Sales", project.DataStreams.Single().Name);
+            Assert.Equal("Buyer", project.DataStreams[0].Columns.Single().Name);
+            foreach (DynamicText text in new[] { onPage, inBalloon })
+            {
+                Assert.Equal("Sales", text.SourceDataStream);
+                Assert.Equal("Buyer", text.SourceColumn);
+            }
+            Assert.Equal("Sales", rows.SourceDataStream);
+            Assert.False(EditorController.Instance.ProjectSaved);
+        }
+    }
+}

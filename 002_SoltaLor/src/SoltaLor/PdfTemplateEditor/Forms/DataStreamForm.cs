@@ -323,12 +323,10 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 
             // Renames are applied in the order they were made, so chains resolve: renaming A to B
             // and then B to C leaves mappings that pointed to A pointing to C.
+            // The walk starts at the page, so items lying on the page itself are renamed too.
             foreach (RenamedItems renItem in _renamedItems)
             {
-                foreach (SoltaLor.PdfTemplateEditor.EditorStuff.EditorItem item in EditorController.Instance.EditorProject.Children)
-                {
-                    checkItemForDsNames(item, renItem);
-                }
+                checkItemForDsNames(EditorController.Instance.EditorProject.ReportPage, renItem);
             }
 
         }
