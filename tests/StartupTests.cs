@@ -31,7 +31,7 @@ namespace PdfTemplateEditor.Tests
         public void InputBoxGivesTheTypedTextOnOkAndTheOldOnCancel()
         {
             string value = "old";
-            ModalDriver.WhenShown<InputBox>(box =>
+            ModalDriver.WhenShown<SoltaLor.PdfTemplateEditor.Forms.UserTextInput>(box =>
             {
                 box.InputText.Text = "Orders";
                 box.OkButton.PerformClick();
@@ -39,7 +39,7 @@ namespace PdfTemplateEditor.Tests
             Assert.Equal(DialogResult.OK, InputBox.ShowDialog(null, "Name:", "", "Table", ref value));
             Assert.Equal("Orders", value);
 
-            ModalDriver.WhenShown<InputBox>(box =>
+            ModalDriver.WhenShown<SoltaLor.PdfTemplateEditor.Forms.UserTextInput>(box =>
             {
                 box.InputText.Text = "Lost";
                 box.CancelBtn.PerformClick();
