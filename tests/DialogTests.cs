@@ -47,6 +47,41 @@ namespace PdfTemplateEditor.Tests
         }
 
         [Fact]
+        public void ColorDlgGivesBackTheColourChosen()
+        {
+            ModalDriver.WhenShown<ColorDlg>(dialog =>
+            {
+                Assert.Equal("255", ModalDriver.Field<TextBox>(dialog, "redInput").Text);
+                ModalDriver.Field<TextBox>(dialog, "hexInput").Text = "#12AB34";
+                ModalDriver.Field<Button>(dialog, "okButton").PerformClick();
+            });
+            ColorDlg colorDlg = new ColorDlg();
+            Assert.Equal(DialogResult.OK, colorDlg.ShowDlg(System.Drawing.Color.Red));
+            Assert.Equal(System.Drawing.Color.FromArgb(0x12, 0xAB, 0x34).ToArgb(), colorDlg.SelectedColor.ToArgb());
+        }
+
+        [Fact]
+        public void BorderPropertyFormRefusesAZeroWidth()
+        {
+            StaticBalloon balloon = new StaticBalloon();
+            bool refused = false;
+            ModalDriver.WhenShown<BorderPropertyForm>(form =>
+            {
+                ModalDriver.Field<TextBox>(form, "topWidthTextBox").Text = "0";
+                ModalDriver.WhenShown<Form>(box => { refused = true; box.Close(); }, box => !(box is BorderPropertyForm));
+                ModalDriver.Field<Button>(form, "okButton").PerformClick();
+                Assert.True(refused);
+                Assert.Equal(1f, balloon.Borders.Top.LineWidth);
+                ModalDriver.Field<TextBox>(form, "topWidthTextBox").Text = "2.5";
+                ModalDriver.Field<Button>(form, "okButton").PerformClick();
+            });
+            BorderPropertyForm dialog = new BorderPropertyForm();
+            dialog.SourceBalloon = balloon;
+            Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+            Assert.Equal(2.5f, balloon.Borders.Top.LineWidth);
+        }
+
+        [Fact]
         public void NumericTextBoxRefusesALetter()
         {
             NumericTextBox box = new NumericTextBox();
@@ -89,7 +124,7 @@ namespace PdfTemplateEditor.Tests
     {
         private static T Field<T>(object form, string name)
         {
-            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            return ModalDriver.Field<T>(form, name);
         }
 
         private static void Rename(DataStreamForm form, string button, string newName)

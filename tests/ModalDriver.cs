@@ -9,14 +9,14 @@ namespace PdfTemplateEditor.Tests
     /// </summary>
     internal static class ModalDriver
     {
-        public static void WhenShown<TForm>(Action<TForm> answer) where TForm : Form
+        public static void WhenShown<TForm>(Action<TForm> answer, Func<Form, bool> which = null) where TForm : Form
         {
             EventHandler idle = null;
             idle = delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form is TForm typed && form.Visible)
+                    if (form is TForm typed && form.Visible && (which == null || which(form)))
                     {
                         Application.Idle -= idle;
                         answer(typed);
@@ -25,6 +25,12 @@ namespace PdfTemplateEditor.Tests
                 }
             };
             Application.Idle += idle;
+        }
+    
+        /// <summary>A control a form keeps in a private field.</summary>
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
         }
     }
 }

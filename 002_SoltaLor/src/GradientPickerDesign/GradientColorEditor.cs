@@ -57,7 +57,16 @@ namespace GradientPickerDesign
 
 				// The focused window is saved before the modal dialog takes focus, so it can be
 				// handed back afterwards.
-				IntPtr hWnd = GetFocus();
+				// user32 exists only on Windows; elsewhere (Mono) WinForms hands focus back itself.
+				IntPtr hWnd = IntPtr.Zero;
+				try
+				{
+					hWnd = GetFocus();
+				}
+				catch (Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException)
+				{
+					hWnd = IntPtr.Zero;
+				}
 
 				try
 				{

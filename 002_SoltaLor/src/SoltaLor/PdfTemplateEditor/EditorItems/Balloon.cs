@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Globalization;
 using System.Xml;
@@ -38,7 +39,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 		/// <summary>Set on preview copies that stack up from their container's bottom.</summary>
 		private bool stackedFromBottom;
 
-		[Category("Appearance"), TypeConverter(typeof(ExpandableObjectConverter))]
+		[Category("Appearance"), TypeConverter(typeof(ExpandableObjectConverter)), Editor(typeof(BorderEditor), typeof(UITypeEditor))]
 		public BalloonBorders Borders
 		{
 			get { return borders; }
@@ -51,6 +52,10 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 			get { return fillColor; }
 			set { fillColor = value; }
 		}
+
+		/// <summary>Drawn over the fill colour when set.</summary>
+		[Category("Appearance"), Editor(typeof(GradientPickerDesign.GradientColorEditor), typeof(UITypeEditor))]
+		public GradientDefinition FillGradient { get; set; }
 
 		/// <summary>The colour the next preview copy is filled with.</summary>
 		public virtual Color GetCurrentFillColor()
@@ -204,6 +209,13 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 					gc.FillRectangle(brush, 0, 0, WidthInPixels, HeightInPixels);
 				}
 			}
+			if (FillGradient != null && WidthInPixels > 0 && HeightInPixels > 0)
+			{
+				using (Brush brush = FillGradient.CreateBrush(new RectangleF(0, 0, WidthInPixels, HeightInPixels)))
+				{
+					gc.FillRectangle(brush, 0, 0, WidthInPixels, HeightInPixels);
+				}
+			}
 			base.DrawItem(gc);
 			Matrix transform = gc.Transform;
 			borders.Top.Draw(this, gc);
@@ -224,6 +236,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 		{
 			base.SaveProperties(doc, node);
 			node.SetAttribute("fill", Text(fillColor));
+			node.SetAttribute("gradient", FillGradient == null ? "" : FillGradient.ToString());
 			node.SetAttribute("canGrow", CanGrow.ToString());
 			node.SetAttribute("fitToContent", FitToContent.ToString());
 			node.SetAttribute("fillCapacity", FillCapacity.ToString(CultureInfo.InvariantCulture));
@@ -244,6 +257,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 		{
 			base.LoadProperties(node);
 			fillColor = Colour(node, "fill", Color.Transparent);
+			FillGradient = GradientDefinition.Parse(String(node, "gradient"));
 			CanGrow = Bool(node, "canGrow", false);
 			FitToContent = Bool(node, "fitToContent", false);
 			FillCapacity = (int)Float(node, "fillCapacity", 100);
@@ -301,7 +315,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 		private int nextColor;
 
 		/// <summary>Fill colours the repeated copies take in turn.</summary>
-		[Category("Appearance")]
+		[Category("Appearance"), Editor(typeof(AdvancedColoringEditor), typeof(UITypeEditor))]
 		public List<Color> AdvancedColoring
 		{
 			get { return advancedColoring; }

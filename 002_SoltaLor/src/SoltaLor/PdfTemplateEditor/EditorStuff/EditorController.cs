@@ -208,9 +208,14 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			{
 				SelectionChanged(selectedItems);
 			}
+			object shown = selectedItems.Count == 1 ? selectedItems[0] : (object)(project == null ? null : project.CurrentReportPage);
+			if (shown is EditorItem)
+			{
+				AnchorEditor.itemsAnchor = ((EditorItem)shown).Anchor;
+			}
 			if (ShowObjectProperties != null)
 			{
-				ShowObjectProperties(selectedItems.Count == 1 ? selectedItems[0] : (object)(project == null ? null : project.CurrentReportPage));
+				ShowObjectProperties(shown);
 			}
 		}
 

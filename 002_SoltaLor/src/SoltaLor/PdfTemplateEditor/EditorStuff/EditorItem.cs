@@ -498,6 +498,12 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			set { anchor = value ?? new Anchor(); }
 		}
 
+		/// <summary>
+		/// Opens the anchor dialog from the property grid; true when its last use was confirmed.
+		/// </summary>
+		[Category("Layout"), DisplayName("Anchor"), Editor(typeof(AnchorEditor), typeof(System.Drawing.Design.UITypeEditor))]
+		public bool AnchorEdited { get; set; }
+
 		/// <summary>Keeps each child's place at the start of a resize, for AnchorAll.</summary>
 		public void LockAnchorPositions()
 		{
