@@ -348,7 +348,7 @@ namespace SoltaLor.PdfTemplateEditor
                 }
                 for (int i = 0; i < WizardPageProperties.Instance.ItemsColumnCount; i++)
                 {
-                    if(WizardPageProperties.Instance.Type == WizardColumnType.Repeat)
+                    if(WizardPageProperties.Instance.Type == WizardTemplateType.List)
                     {
                         oItemBalloon = new StaticBalloon();
                         oItemBalloon.Name = "ItemColumnBalloon_" + (i+1).ToString();
@@ -434,9 +434,8 @@ namespace SoltaLor.PdfTemplateEditor
                         float x = UnitsManager.Instance.ConvertUnit(WizardPageProperties.Instance.LeftMarginWidth, AppOptions.Instance.Unit, MeasureUnits.pixel) + 5;
                         float y = UnitsManager.Instance.ConvertUnit(WizardPageProperties.Instance.TopMarginHeight, AppOptions.Instance.Unit, MeasureUnits.pixel) + WizardPageProperties.Instance.HeaderHeight + 5;
                         float width = UnitsManager.Instance.ConvertUnit(actualProjWidth, AppOptions.Instance.Unit, MeasureUnits.pixel) / WizardPageProperties.Instance.ItemsColumnCount;
-                        // In this layout the height is computed from the bottom margin height
-                        // alone, not from the project height.
-                        float height = UnitsManager.Instance.ConvertUnit(WizardPageProperties.Instance.BottomMarginHeight, AppOptions.Instance.Unit, MeasureUnits.pixel) - y;
+                        // The column runs from below the header down to the bottom margin.
+                        float height = UnitsManager.Instance.ConvertUnit(WizardPageProperties.Instance.ProjectHeight - WizardPageProperties.Instance.BottomMarginHeight, AppOptions.Instance.Unit, MeasureUnits.pixel) - y;
                         EditorController.Instance.EditorProject.ReportPage.AddNewItem(oItemBalloon, i * width + x, y, width, height, false, true);
                         EditorItemFactory.Instance.CreateItem(oItemBalloon);
                         oItemBalloon.DockPositionString = "Left,Top";

@@ -253,4 +253,93 @@ namespace SoltaLor.PdfTemplateEditor
             get { return this.titleIndex; }
         }
     }
+
+    /// <summary>
+    /// The choices made on the wizard's pages, read by WizardPageCreator. Sizes are in the
+    /// application's unit unless named pixels; HeaderHeight and FooterHeight are pixels.
+    /// </summary>
+    public class WizardPageProperties
+    {
+        private static WizardPageProperties instance = new WizardPageProperties();
+
+        public static WizardPageProperties Instance
+        {
+            get { return instance; }
+        }
+
+        /// <summary>Starts a new wizard run from the defaults.</summary>
+        public static void CleanStart()
+        {
+            instance = new WizardPageProperties();
+        }
+
+        public float ProjectWidth { get; set; }
+        public float ProjectHeight { get; set; }
+        public System.Drawing.Color BackColor { get; set; } = System.Drawing.Color.White;
+        public string BackImage { get; set; } = string.Empty;
+        public System.Data.DataSet DS { get; set; } = new System.Data.DataSet();
+
+        public bool Header { get; set; } = true;
+        public bool Footer { get; set; } = true;
+        public bool Margins { get; set; }
+        public bool LeftMargin { get; set; }
+        public bool RightMargin { get; set; }
+        public bool TopMargin { get; set; }
+        public bool BottomMargin { get; set; }
+        public float LeftMarginWidth { get; set; } = 1;
+        public float RightMarginWidth { get; set; } = 1;
+        public float TopMarginHeight { get; set; } = 1;
+        public float BottomMarginHeight { get; set; } = 1;
+        /// <summary>The unit the margin sizes are in.</summary>
+        public Common.MeasureUnits MarginUnit { get; set; } = Common.MeasureUnits.cm;
+        public bool HeaderOnEveryPage { get; set; } = true;
+        public bool FooterOnEveryPage { get; set; } = true;
+        public bool LeftMarginOnEveryPage { get; set; } = true;
+        public bool RightMarginOnEveryPage { get; set; } = true;
+        public bool TopMarginOnEveryPage { get; set; } = true;
+        public bool BottomMarginOnEveryPage { get; set; } = true;
+        public float HeaderHeight { get; set; } = 60;
+        public float FooterHeight { get; set; } = 30;
+
+        public bool ShowHeaderTitle { get; set; } = true;
+        public bool ShowHeaderCaption { get; set; }
+        public bool ShowHeaderDescription { get; set; }
+        public bool ShowHeaderDateTime { get; set; }
+        public bool ShowHeaderPicture { get; set; }
+        public string HeaderTitle { get; set; } = "Title";
+        public string HeaderDateTimeValue { get; set; } = "g";
+        public System.Drawing.Font HeaderTitleFont { get; set; } = new System.Drawing.Font("Arial", 16, System.Drawing.FontStyle.Bold);
+        public System.Drawing.Font HeaderCaptionFont { get; set; } = new System.Drawing.Font("Arial", 12);
+        public System.Drawing.Font HeaderDescriptionFont { get; set; } = new System.Drawing.Font("Arial", 10);
+        public System.Drawing.Font HeaderDateTimeFont { get; set; } = new System.Drawing.Font("Arial", 9);
+        public string HeaderCaptionDataStream { get; set; } = string.Empty;
+        public string HeaderCaptionColumn { get; set; } = string.Empty;
+        public string HeaderDescriptionDataStream { get; set; } = string.Empty;
+        public string HeaderDescriptionColumn { get; set; } = string.Empty;
+        public string HeaderPictureDataStream { get; set; } = string.Empty;
+        public string HeaderPictureColumn { get; set; } = string.Empty;
+        public string HeaderPictureFile { get; set; } = string.Empty;
+        public bool HeaderPictureIsDynamic { get; set; }
+
+        public bool ShowFooterText { get; set; }
+        public bool ShowFooterPageNum { get; set; } = true;
+        public bool ShowFooterDateTime { get; set; }
+        public string FooterTitleValue { get; set; } = string.Empty;
+        public string FooterPageNumValue { get; set; } = "Page {0} of {1}";
+        public string FooterDateTimeValue { get; set; } = "g";
+        public System.Drawing.Font FooterTextFont { get; set; } = new System.Drawing.Font("Arial", 9);
+        public System.Drawing.Font FooterPageNumFont { get; set; } = new System.Drawing.Font("Arial", 9);
+        public System.Drawing.Font FooterDateTimeFont { get; set; } = new System.Drawing.Font("Arial", 9);
+
+        /// <summary>The table whose rows the template repeats; empty for none.</summary>
+        public string ItemsDataStream { get; set; } = string.Empty;
+        public int ItemsColumnCount { get; set; } = 1;
+        public WizardTemplateType Type { get; set; } = WizardTemplateType.List;
+        public System.Drawing.Color ItemColor { get; set; } = System.Drawing.Color.Gray;
+        public System.Drawing.Font ItemsFont { get; set; } = new System.Drawing.Font("Arial", 9);
+        public bool ShowItemPicture { get; set; }
+        public string ItemPictureColumn { get; set; } = string.Empty;
+        public bool ShowItemSummary { get; set; }
+        public List<WizardSummaryItem> SummaryItems { get; set; } = new List<WizardSummaryItem>();
+    }
 }
