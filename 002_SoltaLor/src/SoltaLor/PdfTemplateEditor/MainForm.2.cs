@@ -3,14 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using SoltaLor.SharedNet20.Forms;
-using SoltaLor.PdfTemplateEditor.ReportStuff;
 using SoltaLor.PdfTemplateEditor.EditorStuff;
 using SoltaLor.PdfTemplateEditor.Forms;
-using SoltaLor.PdfTemplateEditor.PrintProcessors;
-using SoltaLor.PdfTemplateEditor.Forms.WorkBenchForms;
 using SoltaLor.PdfTemplateEditor.Common;
-using SoltaLor.PdfTemplateEditor.Forms.Messages;
-using SoltaLor.PdfTemplateEditor.PrintProcessors.Pdf;
 using System.Drawing.Printing;
 
 namespace SoltaLor.PdfTemplateEditor
@@ -79,7 +74,7 @@ namespace SoltaLor.PdfTemplateEditor
 				// Save As instead.
 				if (EditorController.Instance.ProjectFileName == "")
                 {
-                    miSaveAs_Click(this, EventArgs.Empty);
+                    OnSaveProjectAs(this, EventArgs.Empty);
                 }
 				else
 				{
@@ -206,7 +201,7 @@ namespace SoltaLor.PdfTemplateEditor
 					EditorController.Instance.SelectedItems[0].LocationInUnitsY += EditorController.Instance.SelectedItems[0].HeightInUnits - UnitsManager.Instance.ConvertUnit(4, Common.MeasureUnits.pixel, AppOptions.Instance.Unit);
 				}
 
-				ActionManager.Instance.EditorItemUpdate(EditorController.Instance.SelectedItems[0], "Vertical Top", oldValue, EditorController.Instance.SelectedItems[0].LocationInUnitsY);
+				ActionManager.Instance.EditorItemUpdate(EditorController.Instance.SelectedItems[0], "LocationInUnitsY", oldValue, EditorController.Instance.SelectedItems[0].LocationInUnitsY);
 			}
 			else
 			{
@@ -248,7 +243,7 @@ namespace SoltaLor.PdfTemplateEditor
 							}
 							// Each move is recorded with its old and new Y so it can be undone one
 							// item at a time.
-							ActionManager.Instance.EditorItemUpdate(curItem, "Vertical Top", oldValue, curItem.LocationInUnitsY);
+							ActionManager.Instance.EditorItemUpdate(curItem, "LocationInUnitsY", oldValue, curItem.LocationInUnitsY);
 						}
 					}
 				}
@@ -283,7 +278,7 @@ namespace SoltaLor.PdfTemplateEditor
 					EditorController.Instance.SelectedItems[0].LocationInUnitsY += EditorController.Instance.SelectedItems[0].HeightInUnits - UnitsManager.Instance.ConvertUnit(4, Common.MeasureUnits.pixel, AppOptions.Instance.Unit);
 				}
 
-				ActionManager.Instance.EditorItemUpdate(EditorController.Instance.SelectedItems[0], "Vertical Middle", oldValue, EditorController.Instance.SelectedItems[0].LocationInUnitsY);
+				ActionManager.Instance.EditorItemUpdate(EditorController.Instance.SelectedItems[0], "LocationInUnitsY", oldValue, EditorController.Instance.SelectedItems[0].LocationInUnitsY);
 			}
 			else
 			{
@@ -323,7 +318,7 @@ namespace SoltaLor.PdfTemplateEditor
 							{
 								curItem.LocationInUnitsY += curItem.HeightInUnits;
 							}
-							ActionManager.Instance.EditorItemUpdate(curItem, "Vertical Middle", oldValue, curItem.LocationInUnitsY);
+							ActionManager.Instance.EditorItemUpdate(curItem, "LocationInUnitsY", oldValue, curItem.LocationInUnitsY);
 						}
 					}
 				}
@@ -357,7 +352,7 @@ namespace SoltaLor.PdfTemplateEditor
 					EditorController.Instance.SelectedItems[0].LocationInUnitsY += EditorController.Instance.SelectedItems[0].HeightInUnits - UnitsManager.Instance.ConvertUnit(4, Common.MeasureUnits.pixel, AppOptions.Instance.Unit);
 				}
 
-				ActionManager.Instance.EditorItemUpdate(EditorController.Instance.SelectedItems[0], "Vertical Bottom", oldValue, EditorController.Instance.SelectedItems[0].LocationInUnitsY);
+				ActionManager.Instance.EditorItemUpdate(EditorController.Instance.SelectedItems[0], "LocationInUnitsY", oldValue, EditorController.Instance.SelectedItems[0].LocationInUnitsY);
 			}
 			else
 			{
@@ -398,7 +393,7 @@ namespace SoltaLor.PdfTemplateEditor
 									curItem.LocationInUnitsY = UnitsManager.Instance.ConvertUnit(curItem.Parent.HeightInPixels, Common.MeasureUnits.pixel, AppOptions.Instance.Unit);
 								}
 							}
-							ActionManager.Instance.EditorItemUpdate(curItem, "Vertical Bottom", oldValue, curItem.LocationInUnitsY);
+							ActionManager.Instance.EditorItemUpdate(curItem, "LocationInUnitsY", oldValue, curItem.LocationInUnitsY);
 						}
 					}
 				}
@@ -477,7 +472,7 @@ namespace SoltaLor.PdfTemplateEditor
 			{
 				float oldValue = EditorController.Instance.SelectedItems[0].LocationInUnitsX;
                 EditorController.Instance.SelectedItems[0].LocationInUnitsX = 0;
-				ActionManager.Instance.EditorItemUpdate(EditorController.Instance.SelectedItems[0], "Horizontal Left", oldValue, EditorController.Instance.SelectedItems[0].LocationInUnitsX);
+				ActionManager.Instance.EditorItemUpdate(EditorController.Instance.SelectedItems[0], "LocationInUnitsX", oldValue, EditorController.Instance.SelectedItems[0].LocationInUnitsX);
 			}
 			else
 			{
@@ -507,7 +502,7 @@ namespace SoltaLor.PdfTemplateEditor
 							{
 								curItem.LocationInUnitsX = 0;
 							}
-							ActionManager.Instance.EditorItemUpdate(curItem, "Horizontal Left", oldValue, curItem.LocationInUnitsX);
+							ActionManager.Instance.EditorItemUpdate(curItem, "LocationInUnitsX", oldValue, curItem.LocationInUnitsX);
 						}
 						else
 						{
@@ -518,7 +513,7 @@ namespace SoltaLor.PdfTemplateEditor
 							PointF offsetP = GetAbsoluteLocation(curItem.Parent);
 							float offsetVal = locationToPlace - offsetP.X;
 							curItem.LocationInUnitsX = UnitsManager.Instance.ConvertUnit(offsetVal, Common.MeasureUnits.pixel, AppOptions.Instance.Unit);
-							ActionManager.Instance.EditorItemUpdate(curItem, "Horizontal Left", oldValue, curItem.LocationInUnitsX);
+							ActionManager.Instance.EditorItemUpdate(curItem, "LocationInUnitsX", oldValue, curItem.LocationInUnitsX);
 						}
 					}
 				}
@@ -569,7 +564,7 @@ namespace SoltaLor.PdfTemplateEditor
 				// A single item is centred in its parent. For example, a parent width of 100 and
 				// an item width of 30 give X = 50 - 15 = 35.
 				EditorController.Instance.SelectedItems[0].LocationInUnitsX = (EditorController.Instance.SelectedItems[0].Parent.WidthInUnits / 2) - (EditorController.Instance.SelectedItems[0].WidthInUnits / 2);
-				ActionManager.Instance.EditorItemUpdate(EditorController.Instance.SelectedItems[0], "Horizontal Center", oldValue, EditorController.Instance.SelectedItems[0].LocationInUnitsX);
+				ActionManager.Instance.EditorItemUpdate(EditorController.Instance.SelectedItems[0], "LocationInUnitsX", oldValue, EditorController.Instance.SelectedItems[0].LocationInUnitsX);
 			}
 			else
 			{
@@ -602,7 +597,7 @@ namespace SoltaLor.PdfTemplateEditor
 							{
 								curItem.LocationInUnitsX = UnitsManager.Instance.ConvertUnit(curItem.Parent.WidthInPixels / 2 - (curItem.WidthInPixels / 2), Common.MeasureUnits.pixel, AppOptions.Instance.Unit);
 							}
-							ActionManager.Instance.EditorItemUpdate(curItem, "Horizontal Center", oldValue, curItem.LocationInUnitsX);
+							ActionManager.Instance.EditorItemUpdate(curItem, "LocationInUnitsX", oldValue, curItem.LocationInUnitsX);
 						}
 						else
 						{
@@ -612,7 +607,7 @@ namespace SoltaLor.PdfTemplateEditor
 							// its parent and then shifted left by half its own width.
 							float offsetVal = locationToPlace - offsetP.X - (curItem.WidthInPixels / 2);
 							curItem.LocationInUnitsX = UnitsManager.Instance.ConvertUnit(offsetVal, Common.MeasureUnits.pixel, AppOptions.Instance.Unit);
-							ActionManager.Instance.EditorItemUpdate(curItem, "Horizontal Center", oldValue, curItem.LocationInUnitsX);
+							ActionManager.Instance.EditorItemUpdate(curItem, "LocationInUnitsX", oldValue, curItem.LocationInUnitsX);
 						}
 					}
 				}

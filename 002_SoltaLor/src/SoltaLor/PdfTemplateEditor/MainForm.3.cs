@@ -598,7 +598,7 @@ namespace SoltaLor.PdfTemplateEditor
 
             #region to bottom
 
-            HEjmeNicMk = null;
+            editorItemSlot6 = null;
             editorItemSlot7 = null;
 
             bool nextItemFound = false;
@@ -684,27 +684,27 @@ namespace SoltaLor.PdfTemplateEditor
                 {
                     if (item.Parent == anchorItem.Parent)
                     {
-                        if (HEjmeNicMk == null)
+                        if (editorItemSlot6 == null)
                         {
                             if (item.LocationInPixelsY < currentItem.LocationInPixelsY)
                             {
-                                HEjmeNicMk = item;
+                                editorItemSlot6 = item;
                             }
                         }
                         else
                         {
                             if (item.LocationInPixelsY < currentItem.LocationInPixelsY &&
-                                item.LocationInPixelsY > HEjmeNicMk.LocationInPixelsY)
+                                item.LocationInPixelsY > editorItemSlot6.LocationInPixelsY)
                             {
-                                HEjmeNicMk = item;
+                                editorItemSlot6 = item;
                             }
                         }
                     }
                 }
 
-                if (HEjmeNicMk != null)
+                if (editorItemSlot6 != null)
                 {
-                    float step = currentItem.LocationInPixelsY - (HEjmeNicMk.LocationInPixelsY + HEjmeNicMk.HeightInPixels);
+                    float step = currentItem.LocationInPixelsY - (editorItemSlot6.LocationInPixelsY + editorItemSlot6.HeightInPixels);
 
                     if (useFixedGap) step = spacing;
                     else
@@ -714,20 +714,20 @@ namespace SoltaLor.PdfTemplateEditor
                         if (step < minimumGap) step = minimumGap;
                     }
 
-                    oldLocationTop = HEjmeNicMk.LocationInUnitsY;
-                    HEjmeNicMk.LocationInUnitsY = UnitsManager.Instance.ConvertUnit(currentItem.LocationInPixelsY - (HEjmeNicMk.HeightInPixels + step), MeasureUnits.pixel, AppOptions.Instance.Unit);
+                    oldLocationTop = editorItemSlot6.LocationInUnitsY;
+                    editorItemSlot6.LocationInUnitsY = UnitsManager.Instance.ConvertUnit(currentItem.LocationInPixelsY - (editorItemSlot6.HeightInPixels + step), MeasureUnits.pixel, AppOptions.Instance.Unit);
                     ActionManager.Instance.EditorItemUpdate(
-                        HEjmeNicMk,
+                        editorItemSlot6,
                         "LocationInUnitsY",
                         oldLocationTop,
-                        HEjmeNicMk.LocationInUnitsY);
+                        editorItemSlot6.LocationInUnitsY);
                 }
 
                 // Stops at the topmost item, or when nothing lies above.
-                if (HEjmeNicMk != editorItemSlot5 && HEjmeNicMk != null)
+                if (editorItemSlot6 != editorItemSlot5 && editorItemSlot6 != null)
                 {
-                    currentItem = HEjmeNicMk;
-                    HEjmeNicMk = null;
+                    currentItem = editorItemSlot6;
+                    editorItemSlot6 = null;
                     currentStep = currentStep + 1;
                 }
                 else

@@ -6,7 +6,6 @@ using System.IO;
 using SoltaLor.PdfTemplateEditor.Common;
 using SoltaLor.PdfTemplateEditor.EditorStuff;
 using SoltaLor.PdfTemplateEditor.EditorItems;
-using SoltaLor.SharedNet20.Utilities;
 using NativeInterop;
 
 namespace SoltaLor.PdfTemplateEditor

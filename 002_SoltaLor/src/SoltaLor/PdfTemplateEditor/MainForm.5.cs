@@ -3,15 +3,11 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using SoltaLor.LicenseEngine;
 using SoltaLor.PdfTemplateEditor.EditorItems;
 using SoltaLor.PdfTemplateEditor.EditorStuff;
-using SoltaLor.PdfTemplateEditor.EditorStuff.StrangeTypes;
 using SoltaLor.PdfTemplateEditor.Forms;
-using SoltaLor.PdfTemplateEditor.PdfEngine.Document;
 using SoltaLor.SharedNet20;
 using SoltaLor.SharedNet20.Forms;
-using SoltaLor.SharedNet20.Xml;
 using System.Diagnostics;
 using NativeInterop;
 #endregion
@@ -43,7 +39,7 @@ namespace SoltaLor.PdfTemplateEditor {
             if (InPreviewMode) {
                 return;
             }
-            mbRedo_Click(null, new EventArgs());
+            OnOpenProject(null, new EventArgs());
         }
 
         private void OnSaveProjectClick(object sender, EventArgs e) {
@@ -95,7 +91,7 @@ namespace SoltaLor.PdfTemplateEditor {
             if (EditorController.Instance.EditorProject == null) {
                 return;
             }
-            miDeleteSelectedItem_Click(null, new EventArgs());
+            OnUndo(null, new EventArgs());
         }
 
         private void OnProjectPropertiesClick(object sender, EventArgs e) {
@@ -105,7 +101,7 @@ namespace SoltaLor.PdfTemplateEditor {
             if (EditorController.Instance.EditorProject == null) {
                 return;
             }
-            miPageSetup_Click(null, new EventArgs());
+            OnRedo(null, new EventArgs());
         }
 
         /// <summary>

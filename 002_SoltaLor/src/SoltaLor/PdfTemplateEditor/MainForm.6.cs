@@ -214,7 +214,12 @@ namespace SoltaLor.PdfTemplateEditor {
             // 
             this.iconImageList.ImageStream = (System.Windows.Forms.ImageListStreamer)resources.GetObject(NativeHelpers.DecryptConfigString(19440));
             this.iconImageList.TransparentColor = System.Drawing.Color.Transparent;
+            // The list's stream is kept under a hidden resource key, which gives nothing without
+            // the real strings; the list then stays empty and has no first image to name.
+            if (this.iconImageList.Images.Count > 0)
+            {
             this.iconImageList.Images.SetKeyName(0, NativeHelpers.DecryptConfigString(19488));
+            }
             // 
             // toolStripContainer
             // 
@@ -230,7 +235,9 @@ namespace SoltaLor.PdfTemplateEditor {
             this.toolStripContainer.Size = new System.Drawing.Size(1190, 133);
             this.toolStripContainer.TabIndex = 11;
             this.toolStripContainer.Text = NativeHelpers.DecryptConfigString(19594);
-            this.toolStripContainer.TopToolStripPanel.BackColor = System.Drawing.Color.Transparent;
+            // Mono's tool strip panel refuses a transparent back colour; the extended renderer
+            // paints this panel's background itself.
+            this.toolStripContainer.TopToolStripPanel.BackColor = System.Drawing.SystemColors.Control;
             this.toolStripContainer.TopToolStripPanel.Controls.Add(this.menuStrip);
             this.toolStripContainer.TopToolStripPanel.Controls.Add(this.standardToolStrip);
             this.toolStripContainer.TopToolStripPanel.Controls.Add(this.toolStrip4);

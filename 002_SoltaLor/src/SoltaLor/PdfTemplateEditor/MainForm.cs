@@ -221,7 +221,7 @@ namespace SoltaLor.PdfTemplateEditor
 
 			// create basic tutorial
 			Tutorial basicTutorial = TutorialManager.Instance.CreateTutorial("BASIC_TUTORIAL");
-			this.InitBasicTutorial(basicTutorial);
+			this.AddTutorialSteps(basicTutorial);
 
 			// create advanced tutorial
 			Tutorial advancedTutorial = TutorialManager.Instance.CreateTutorial("ADVANCED_TUTORIAL");

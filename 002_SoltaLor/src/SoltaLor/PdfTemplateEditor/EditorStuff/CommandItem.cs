@@ -48,13 +48,17 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			set { heightInPixels = value; }
 		}
 
-		/// <summary>The handle's place in its owner's coordinates.</summary>
+		/// <summary>
+		/// The handle's place in its owner's coordinates, counted from the corner of the owner's
+		/// area (a text's area reaches up from its location).
+		/// </summary>
 		public Matrix TransformationMatrix
 		{
 			get
 			{
 				Matrix matrix = new Matrix();
-				matrix.Translate(LocationInPixelsX, LocationInPixelsY);
+				RectangleF area = owner.LocalBounds;
+				matrix.Translate(area.X + LocationInPixelsX, area.Y + LocationInPixelsY);
 				return matrix;
 			}
 		}

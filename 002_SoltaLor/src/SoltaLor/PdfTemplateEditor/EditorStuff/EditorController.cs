@@ -88,11 +88,27 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			get { return movingCommand != null; }
 		}
 
+		private MainForm mainForm;
+
+		/// <summary>The main window the project's page is shown in.</summary>
+		public MainForm MainFormOfTheProject
+		{
+			get { return mainForm != null && !mainForm.IsDisposed ? mainForm : System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<MainForm>(Application.OpenForms)); }
+			set { mainForm = value; }
+		}
+
 		private void Open(EditorProject newProject, string fileName)
 		{
 			project = newProject;
 			projectFileName = fileName;
 			viewer = new EditorViewer(project);
+			if (MainFormOfTheProject != null)
+			{
+				project.FrmReport = new Forms.ReportForm(project);
+				project.FrmReport.MdiParent = MainFormOfTheProject;
+				viewer.Canvas = project.FrmReport;
+				project.FrmReport.Show();
+			}
 			selectedItems.Clear();
 			ActionManager.Instance.Clear();
 			NotifyHierarchyChanged();
@@ -102,6 +118,10 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 		/// <summary>Closes the open project and starts an empty one; fromWizard only marks who asks.</summary>
 		public bool NewProject(Form owner, bool fromWizard)
 		{
+			if (owner is MainForm)
+			{
+				mainForm = (MainForm)owner;
+			}
 			if (project != null)
 			{
 				CloseProject(!fromWizard);
@@ -174,7 +194,14 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 					}
 				}
 			}
+			// Answered: the page's window closes without asking again.
+			Forms.ReportForm form = project.FrmReport;
+			projectSaved = true;
 			NullProject();
+			if (form != null && !form.IsDisposed)
+			{
+				form.Close();
+			}
 		}
 
 		/// <summary>Forgets the open project without asking anything.</summary>

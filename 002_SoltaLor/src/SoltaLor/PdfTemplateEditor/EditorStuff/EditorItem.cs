@@ -359,6 +359,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 		public void StartMoving()
 		{
 			moveStart = new PointF(x, y);
+			moving = true;
 		}
 
 		/// <summary>Moves by a screen distance since StartMoving, turned into the parent's pixels.</summary>
@@ -372,14 +373,20 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			y = moveStart.Y + delta[0].Y;
 		}
 
-		/// <summary>Ends a move; without keep the item goes back to where the move started.</summary>
+		private bool moving;
+
+		/// <summary>
+		/// Ends a move; without keep the item goes back to where the move started. An item not
+		/// being moved stays where it is.
+		/// </summary>
 		public void StopMoving(bool keep)
 		{
-			if (!keep)
+			if (!keep && moving)
 			{
 				x = moveStart.X;
 				y = moveStart.Y;
 			}
+			moving = false;
 		}
 
 		[Browsable(false)]

@@ -24,6 +24,9 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			Subject = string.Empty;
 		}
 
+		/// <summary>The window the page is edited in, while the main window shows the project.</summary>
+		public Forms.ReportForm FrmReport { get; set; }
+
 		public ReportPage ReportPage
 		{
 			get { return reportPage; }

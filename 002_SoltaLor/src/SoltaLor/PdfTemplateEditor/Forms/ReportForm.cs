@@ -217,7 +217,11 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 			// After an undo or redo, the rulers and the editor are redrawn.
 			ActionManager.Instance.AfterUndoRedo += new ActionManager.UndoRedoPerformedDelegate(ActionPerformed);
 
-			// bind scrollbars to the application options
+			// bind scrollbars to the application options. Their names are hidden strings, which
+			// the stand-in leaves empty; Mono refuses a binding without a name, so the form opens
+			// unbound then.
+			try
+			{
 			vScroller.DataBindings.Add(NativeHelpers.DecryptConfigString(31370), AppOptions.Instance, NativeHelpers.DecryptConfigString(31388));
 			vScroller.DataBindings.Add(NativeHelpers.DecryptConfigString(31418), AppOptions.Instance, NativeHelpers.DecryptConfigString(31432));
 			vScroller.DataBindings.Add(NativeHelpers.DecryptConfigString(31466), AppOptions.Instance, NativeHelpers.DecryptConfigString(31484));
@@ -226,6 +230,12 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 			hScroller.DataBindings.Add(NativeHelpers.DecryptConfigString(31598), AppOptions.Instance, NativeHelpers.DecryptConfigString(31612));
 			hScroller.DataBindings.Add(NativeHelpers.DecryptConfigString(31646), AppOptions.Instance, NativeHelpers.DecryptConfigString(31664));
 			hScroller.DataBindings.Add(NativeHelpers.DecryptConfigString(31688), AppOptions.Instance, NativeHelpers.DecryptConfigString(31706));
+			}
+			catch (ArgumentException)
+			{
+				vScroller.DataBindings.Clear();
+				hScroller.DataBindings.Clear();
+			}
 		}
 		/// <summary>
 		/// OnHelpRequested
@@ -447,6 +457,12 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 			int dw;
 			int dh;
 
+			// The layout can already be scaled while InitializeComponent runs (another font size
+			// or resolution), before the constructor has set the project.
+			if (project == null)
+			{
+				return;
+			}
 			// Only when the visible area extends past the drawing, and only when the panel grew,
 			// is the offset snapped back to 0. Shrinking the window keeps the scroll position.
 			if (((float)project.ReportPage.Viewer.OffsetXValue + panelReportEditor.ClientSize.Width) > project.ReportPage.Viewer.DrawWidth)
@@ -1109,8 +1125,8 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 							}
 							else if (returnValue == GeneratePrivewReturn.GENERATE_BALLOONS_OK)
 							{
+								// A copy done goes on to the next one, up to NumOffPreviewItems.
 								DiagnosticLog.LogItem(logPrefixString + "Genrating Normal Dynamic Balloon Done properly");
-								return returnValue;
 							}
 						}
 					}

@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using SoltaLor.PdfTemplateEditor.Common;
+using SoltaLor.PdfTemplateEditor.EditorStuff;
+
+namespace SoltaLor.PdfTemplateEditor
+{
+	/// <summary>The main window's handlers for the editor's events, files and undo.</summary>
+	public partial class MainForm
+	{
+		/// <summary>
+		/// Set while ShowBalloonBorders is forced off by the preview; holds the user's setting.
+		/// </summary>
+		private bool pLimiOr0Wh;
+
+		private const string ProjectFilter = "Template projects (*.pte)|*.pte";
+
+		/// <summary>A closed window stops listening to the editor, which outlives it.</summary>
+		protected override void OnFormClosed(FormClosedEventArgs e)
+		{
+			base.OnFormClosed(e);
+			EditorController.Instance.ShowObjectProperties -= OnShowObjectProperties;
+			EditorController.Instance.SelectionChanged -= OnEditorController_SelectionChanged;
+			EditorController.Instance.EditorItemHierarchyChanged -= OnEditorController_EditorItemHierarchyChanged;
+			EditorItemFactory.Instance.EditorItemCreated -= OnEditorItemFactory_EditorItemCreated;
+			EditorItemFactory.Instance.EditorItemDeleted -= OnEditorItemFactory_EditorItemDeleted;
+			EditorItem.ItemPlaced -= OnEditorItem_ItemPlaced;
+		}
+
+		private void OnShowObjectProperties(object item)
+		{
+			propertyGrid.SelectedObject = item;
+		}
+
+		/// <summary>
+		/// Shows the selection in the tree and the combo; their own selection handlers are held
+		/// off meanwhile, or they would select the first item alone again.
+		/// </summary>
+		private void OnEditorController_SelectionChanged(List<EditorItem> selectedItems)
+		{
+			itemTree.AfterSelect -= OnProjectTreeAfterSelect;
+			editorItemComboBox.SelectedValueChanged -= OnItemComboSelected;
+			EditorItem first = selectedItems.Count > 0 ? selectedItems[0] : null;
+			itemTree.SelectedNode = FindNode(itemTree.Nodes, first);
+			editorItemComboBox.SelectedItem = comboItems.Find(entry => entry.Item == first);
+			itemTree.AfterSelect += OnProjectTreeAfterSelect;
+			editorItemComboBox.SelectedValueChanged += OnItemComboSelected;
+		}
+
+		private static TreeNode FindNode(TreeNodeCollection nodes, EditorItem item)
+		{
+			foreach (TreeNode node in nodes)
+			{
+				TreeNode found = node.Tag == item ? node : FindNode(node.Nodes, item);
+				if (found != null)
+				{
+					return found;
+				}
+			}
+			return null;
+		}
+
+		/// <summary>Builds the object tree and the item combo again from the project's items.</summary>
+		private void OnEditorController_EditorItemHierarchyChanged()
+		{
+			if (isUpdating)
+			{
+				return;
+			}
+			isUpdating = true;
+			itemTree.BeginUpdate();
+			clearAllLists();
+			EditorProject project = EditorController.Instance.EditorProject;
+			if (project != null)
+			{
+				AddNodes(itemTree.Nodes, project.CurrentReportPage.Children);
+				itemTree.ExpandAll();
+				// A copy each time: the binding of a list it has seen before keeps its old count.
+				editorItemComboBox.DataSource = comboItems.ToArray();
+			}
+			itemTree.EndUpdate();
+			isUpdating = false;
+			OnEditorController_SelectionChanged(EditorController.Instance.SelectedItems);
+			propertyGrid.SelectedObject = EditorController.Instance.SelectedItems.Count == 1 ? EditorController.Instance.SelectedItems[0] : (object)(project == null ? null : project.CurrentReportPage);
+		}
+
+		private void AddNodes(TreeNodeCollection nodes, IEnumerable<EditorItem> items)
+		{
+			foreach (EditorItem item in items)
+			{
+				TreeNode node = nodes.Add(item.Name);
+				node.Tag = item;
+				comboItems.Add(new EditorItemComboItem(item));
+				AddNodes(node.Nodes, item.Children);
+			}
+		}
+
+		private void OnEditorItemFactory_EditorItemCreated(EditorItem item)
+		{
+			OnEditorController_EditorItemHierarchyChanged();
+			EditorController.Instance.ProjectSaved = false;
+		}
+
+		private void OnEditorItemFactory_EditorItemDeleted(EditorItem item)
+		{
+			OnEditorController_EditorItemHierarchyChanged();
+			EditorController.Instance.ProjectSaved = false;
+		}
+
+		/// <summary>An item has been drawn: its tool button pops out again.</summary>
+		private void OnEditorItem_ItemPlaced(EditorItem item)
+		{
+			if (EditorController.Instance.TbbCheckedForCreate != null)
+			{
+				EditorController.Instance.TbbCheckedForCreate.Checked = false;
+				EditorController.Instance.TbbCheckedForCreate = null;
+			}
+			OnEditorController_EditorItemHierarchyChanged();
+		}
+
+		/// <summary>The pointer tool: no item is armed for creation.</summary>
+		private void OnSelectToolClick(object sender, EventArgs e)
+		{
+			EditorController.Instance.EditorItemSelectedForCreation = null;
+			OnEditorItem_ItemPlaced(null);
+		}
+
+		/// <summary>A change in the property grid is one undo step and leaves the project unsaved.</summary>
+		private void OnPropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
+		{
+			EditorController.Instance.ProjectSaved = false;
+			EditorItem item = propertyGrid.SelectedObject as EditorItem;
+			string name = e.ChangedItem.PropertyDescriptor == null ? null : e.ChangedItem.PropertyDescriptor.Name;
+			// Only the item's own properties can be undone by name; a part of one, such as a
+			// border's width, has no name on the item.
+			if (item != null && name != null && item.GetType().GetProperty(name) != null)
+			{
+				ActionManager.Instance.EditorItemUpdate(item, name, e.OldValue, e.ChangedItem.Value);
+			}
+			if (name == "Name")
+			{
+				OnEditorController_EditorItemHierarchyChanged();
+			}
+			if (EditorController.Instance.EditorViewer != null)
+			{
+				EditorController.Instance.EditorViewer.RefreshView();
+			}
+		}
+
+		private void OnUndo(object sender, EventArgs e)
+		{
+			if (InPreviewMode || EditorController.Instance.EditorProject == null)
+			{
+				return;
+			}
+			ActionManager.Instance.Undo();
+			AfterUndoRedo();
+		}
+
+		private void OnRedo(object sender, EventArgs e)
+		{
+			if (InPreviewMode || EditorController.Instance.EditorProject == null)
+			{
+				return;
+			}
+			ActionManager.Instance.Redo();
+			AfterUndoRedo();
+		}
+
+		private void AfterUndoRedo()
+		{
+			EditorController.Instance.ProjectSaved = false;
+			OnEditorController_EditorItemHierarchyChanged();
+			propertyGrid.Refresh();
+			EditorController.Instance.EditorViewer.RefreshView();
+		}
+
+		/// <summary>Asks to save unsaved changes, then opens a project file.</summary>
+		private void OnOpenProject(object sender, EventArgs e)
+		{
+			if (InPreviewMode)
+			{
+				return;
+			}
+			if (EditorController.Instance.EditorProject != null && !EditorController.Instance.ProjectSaved)
+			{
+				DialogResult answer = MessageBox.Show("Do you want to save the changes made ?", "Open project", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+				if (answer == DialogResult.Cancel)
+				{
+					return;
+				}
+				if (answer == DialogResult.Yes)
+				{
+					miSave_Click(this, EventArgs.Empty);
+				}
+			}
+			using (OpenFileDialog dialog = new OpenFileDialog { Filter = ProjectFilter, InitialDirectory = AppOptions.Instance.LastOpenPath })
+			{
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					LoadProject(dialog.FileName);
+				}
+			}
+		}
+
+		private void OnSaveProjectAs(object sender, EventArgs e)
+		{
+			if (InPreviewMode || EditorController.Instance.EditorProject == null)
+			{
+				return;
+			}
+			using (SaveFileDialog dialog = new SaveFileDialog { Filter = ProjectFilter, DefaultExt = "pte", InitialDirectory = AppOptions.Instance.LastOpenPath })
+			{
+				if (dialog.ShowDialog(this) == DialogResult.OK)
+				{
+					EditorController.Instance.Save(dialog.FileName, false);
+					AppOptions.Instance.LastOpenPath = Path.GetDirectoryName(dialog.FileName);
+					updateTitle();
+				}
+			}
+		}
+
+		/// <summary>Shows the project and its file in the captions; false when no project is open.</summary>
+		private bool updateTitle()
+		{
+			EditorProject project = EditorController.Instance.EditorProject;
+			if (project == null)
+			{
+				Text = "Pdf Template Editor";
+				return false;
+			}
+			string file = EditorController.Instance.ProjectFileName;
+			Text = "Pdf Template Editor - " + (file.Length == 0 ? project.Name : Path.GetFileName(file));
+			if (project.FrmReport != null)
+			{
+				project.FrmReport.Text = project.Name;
+			}
+			return true;
+		}
+
+		/// <summary>An entry of the item combo box.</summary>
+		public class EditorItemComboItem
+		{
+			private readonly EditorItem item;
+
+			public EditorItemComboItem(EditorItem item)
+			{
+				this.item = item;
+			}
+
+			public EditorItem Item
+			{
+				get { return item; }
+			}
+
+			public override string ToString()
+			{
+				return item.Name + " (" + item.GetType().Name + ")";
+			}
+		}
+	}
+}

@@ -1,0 +1,214 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SoltaLor.PdfTemplateEditor;
+using SoltaLor.PdfTemplateEditor.Common;
+using SoltaLor.PdfTemplateEditor.EditorItems;
+using SoltaLor.PdfTemplateEditor.EditorStuff;
+using Xunit;
+
+namespace PdfTemplateEditor.Tests
+{
+    public class MainFormTests
+    {
+        private static EditorController controller = EditorController.Instance;
+
+        /// <summary>Starts the main window as the launcher does, without the start-up dialog.</summary>
+        private static MainForm Start(params string[] args)
+        {
+            controller.NullProject();
+            AppOptions.Instance.Unit = MeasureUnits.pixel;
+            AppOptions.Instance.ShowStartup = false;
+            AppOptions.Instance.Save();
+            MainForm main = new MainForm(args);
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        private static void Stop(MainForm main)
+        {
+            controller.ProjectSaved = true;
+            main.Close();
+            main.Dispose();
+            controller.NullProject();
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return ModalDriver.Field<T>(owner, name);
+        }
+
+        private static void Click(MainForm main, string button)
+        {
+            Field<ToolStripButton>(main, button).PerformClick();
+        }
+
+        private static void Mouse(Control canvas, string what, int x, int y)
+        {
+            typeof(Control).GetMethod("OnMouse" + what, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(canvas, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        private static EditorItem Add(ReportPage parent, EditorItem item, float x, float y, float width, float height)
+        {
+            EditorItemFactory.Instance.CreateItem(item);
+            parent.AddNewItem(item, x, y, width, height, true, true);
+            return item;
+        }
+
+        private static string[] TreeNames(MainForm main)
+        {
+            return Field<TreeView>(main, "itemTree").Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+        }
+
+        [Fact]
+        public void StartedWithASavedProjectItOpensItAndShowsItsPage()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "opened.pte");
+            controller.NullProject();
+            controller.NewProject(null, false);
+            EditorItem text = Add(controller.EditorProject.ReportPage, new StaticText { Text = "Hello" }, 30, 40, 60, 15);
+            controller.Save(path, false);
+
+            MainForm main = Start(path);
+            try
+            {
+                EditorProject project = controller.EditorProject;
+                Assert.Equal(path, controller.ProjectFileName);
+                Assert.Equal("Hello", ((StaticText)project.ReportPage.Children.Single()).Text);
+                Assert.Same(main, project.FrmReport.MdiParent);
+                Assert.True(project.FrmReport.Visible);
+                Assert.Equal(new[] { text.Name }, TreeNames(main));
+            }
+            finally
+            {
+                Stop(main);
+            }
+        }
+
+        [Fact]
+        public void ItemDrawnWithItsToolLandsInTheProjectTreeAndCombo()
+        {
+            MainForm main = Start();
+            try
+            {
+                controller.NewProject(main, false);
+                Click(main, "toolStrip3Button5");
+                Control canvas = Field<Panel>(controller.EditorProject.FrmReport, "panelReportEditor");
+                Mouse(canvas, "Move", 60, 60);
+                Mouse(canvas, "Down", 60, 60);
+                Mouse(canvas, "Move", 160, 90);
+                Mouse(canvas, "Up", 160, 90);
+
+                StaticText text = (StaticText)controller.EditorProject.ReportPage.Children.Single();
+                Assert.Equal(new[] { text.Name }, TreeNames(main));
+                Assert.Same(text, ((MainForm.EditorItemComboItem)Field<ComboBox>(main, "editorItemComboBox").Items[0]).Item);
+                Assert.False(Field<ToolStripButton>(main, "toolStrip3Button5").Checked);
+                Assert.Null(controller.EditorItemSelectedForCreation);
+            }
+            finally
+            {
+                Stop(main);
+            }
+        }
+
+        [Fact]
+        public void AlignLeftMovesTheSecondItemAndUndoPutsItBack()
+        {
+            MainForm main = Start();
+            try
+            {
+                controller.NewProject(main, false);
+                ReportPage page = controller.EditorProject.ReportPage;
+                EditorItem first = Add(page, new RectangleShape(), 40, 40, 50, 20);
+                EditorItem second = Add(page, new RectangleShape(), 120, 100, 50, 20);
+                controller.SelectItem(first);
+                controller.SelectItem(PageViewer.Margin + 125, PageViewer.Margin + 105, true);
+                Assert.Equal(2, controller.SelectedItems.Count);
+
+                Click(main, "toolStrip4Button2");
+                Assert.Equal(40f, second.LocationInPixelsX);
+                Click(main, "standardButton7");
+                Assert.Equal(120f, second.LocationInPixelsX);
+                Click(main, "standardButton8");
+                Assert.Equal(40f, second.LocationInPixelsX);
+            }
+            finally
+            {
+                Stop(main);
+            }
+        }
+
+        [Fact]
+        public void PreviewRepeatsADynamicBalloonAndLeavingItRestoresThePage()
+        {
+            MainForm main = Start();
+            try
+            {
+                controller.NewProject(main, false);
+                ReportPage page = controller.EditorProject.ReportPage;
+                DynamicBalloon rows = (DynamicBalloon)Add(page, new DynamicBalloon(), 20, 20, 300, 30);
+
+                Click(main, "previewToolButton");
+                ReportPage preview = controller.EditorProject.CurrentReportPage;
+                Assert.NotSame(page, preview);
+                Assert.Equal(AppOptions.Instance.NumOffPreviewItems, preview.Children.OfType<DynamicBalloon>().Count(b => b.sourceBallon == rows));
+
+                Click(main, "previewToolButton");
+                Assert.Same(page, controller.EditorProject.CurrentReportPage);
+                Assert.Equal(new EditorItem[] { rows }, page.Children);
+            }
+            finally
+            {
+                Stop(main);
+            }
+        }
+
+        /// <summary>Answers the next file dialog with a path and its accept button.</summary>
+        private static void AnswerFileDialog(string path, string accept)
+        {
+            ModalDriver.WhenShown<Form>(dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == accept).PerformClick();
+            }, form => form.GetType().Name == "DialogForm");
+        }
+
+        [Fact]
+        public void SaveAsThenOpenGivesTheSameProject()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "saved-as.pte");
+            File.Delete(path);
+            MainForm main = Start();
+            try
+            {
+                controller.NewProject(main, false);
+                ReportPage page = controller.EditorProject.ReportPage;
+                Add(page, new StaticText { Text = "Saved" }, 30, 40, 60, 15);
+                Add(page, new DynamicBalloon { SourceDataStream = "Orders" }, 20, 80, 300, 30);
+                AnswerFileDialog(path, "Save");
+                Field<ToolStripMenuItem>(main, "menuItem5").PerformClick();
+                Assert.Equal(path, controller.ProjectFileName);
+                Assert.True(controller.ProjectSaved);
+
+                controller.NewProject(main, false);
+                controller.ProjectSaved = true;
+                AnswerFileDialog(path, "Open");
+                Field<ToolStripMenuItem>(main, "menuItem3").PerformClick();
+
+                EditorItem[] items = controller.EditorProject.ReportPage.Children.ToArray();
+                Assert.Equal(path, controller.ProjectFileName);
+                Assert.Equal("Saved", ((StaticText)items[0]).Text);
+                Assert.Equal("Orders", ((DynamicBalloon)items[1]).SourceDataStream);
+                Assert.Equal(new[] { 20f, 80f, 300f, 30f }, new[] { items[1].LocationInPixelsX, items[1].LocationInPixelsY, items[1].WidthInPixels, items[1].HeightInPixels });
+                Assert.Equal(items.Select(i => i.Name), TreeNames(main));
+            }
+            finally
+            {
+                Stop(main);
+            }
+        }
+    }
+}
