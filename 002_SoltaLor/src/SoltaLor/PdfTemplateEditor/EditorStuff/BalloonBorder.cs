@@ -31,7 +31,9 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			// The pen is kept in step with the color, width and style fields through their
 			// setters.
 			line = new Pen(Brushes.Black);
-			line.Brush = new SolidBrush(Color.Black);
+			// Mono's pen keeps a brush it is given without a copy, and frees it with the unheld
+			// brush, so the colour is set on the pen itself.
+			line.Color = Color.Black;
 			
 			Type = type;
 		}
@@ -73,7 +75,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			set{
 				lineColor = value;
 				
-				line.Brush = new SolidBrush(lineColor);
+				line.Color = lineColor;
 			}
 		}
 		

@@ -96,9 +96,10 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			set
 			{
 				lineColor = value;
-				// Color is set through a new brush so both pens follow the chosen color.
-				pen.Brush = new SolidBrush(lineColor);
-                subPen.Brush = new SolidBrush(lineColor);
+				// Both pens follow the chosen color. It is set on the pens themselves: Mono's pen
+				// keeps a brush it is given without a copy, and frees it with the unheld brush.
+				pen.Color = lineColor;
+                subPen.Color = lineColor;
             }
 		}
 		// line stroke

@@ -461,38 +461,64 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			get { return new RectangleF(0, 0, WidthInPixels, HeightInPixels); }
 		}
 
-		/// <summary>Lays out the docked children against this item's sides, then their own children.</summary>
+		/// <summary>
+		/// Lays out the docked children against this item's sides, then their own children. As in
+		/// a WinForms layout, children take their place in order from the room the earlier ones
+		/// left: one docked across a whole side (such as "Left,Top,Right") takes that strip off the
+		/// room, one docked to a corner (such as "Left,Top") sits in the room's corner and takes its
+		/// width off the room's left or right side, so corner items stand side by side.
+		/// </summary>
 		public void DockAll()
 		{
 			RectangleF area = DockArea;
 			foreach (EditorItem child in children)
 			{
-				if (child.DockedTo("Left") && child.DockedTo("Right"))
+				bool left = child.DockedTo("Left"), top = child.DockedTo("Top"), right = child.DockedTo("Right"), bottom = child.DockedTo("Bottom");
+				RectangleF room = area;
+				if (left && right)
 				{
-					child.x = area.Left;
-					child.WidthInPixels = area.Width;
+					child.x = room.Left;
+					child.WidthInPixels = room.Width;
 				}
-				else if (child.DockedTo("Left"))
+				else if (left)
 				{
-					child.x = area.Left;
+					child.x = room.Left;
 				}
-				else if (child.DockedTo("Right"))
+				else if (right)
 				{
-					child.x = area.Right - child.WidthInPixels;
+					child.x = room.Right - child.WidthInPixels;
 				}
-				float top = child.LocalBounds.Top;
-				if (child.DockedTo("Top") && child.DockedTo("Bottom"))
+				if (top && bottom)
 				{
-					child.HeightInPixels = area.Height;
-					child.y = area.Top - child.LocalBounds.Top;
+					child.HeightInPixels = room.Height;
+					child.y = room.Top - child.LocalBounds.Top;
 				}
-				else if (child.DockedTo("Top"))
+				else if (top)
 				{
-					child.y = area.Top - top;
+					child.y = room.Top - child.LocalBounds.Top;
 				}
-				else if (child.DockedTo("Bottom"))
+				else if (bottom)
 				{
-					child.y = area.Bottom - child.LocalBounds.Bottom;
+					child.y = room.Bottom - child.LocalBounds.Bottom;
+				}
+				float width = child.WidthInPixels, height = child.HeightInPixels;
+				if (left && right && !(top && bottom))
+				{
+					// A strip across the room, at its top or bottom.
+					if (top)
+					{
+						area = RectangleF.FromLTRB(room.Left, Math.Min(room.Bottom, room.Top + height), room.Right, room.Bottom);
+					}
+					else if (bottom)
+					{
+						area = RectangleF.FromLTRB(room.Left, room.Top, room.Right, Math.Max(room.Top, room.Bottom - height));
+					}
+				}
+				else if (left != right)
+				{
+					// A strip down the room's side, or an item in one of its corners.
+					area = left ? RectangleF.FromLTRB(Math.Min(room.Right, room.Left + width), room.Top, room.Right, room.Bottom)
+						: RectangleF.FromLTRB(room.Left, room.Top, Math.Max(room.Left, room.Right - width), room.Bottom);
 				}
 				child.DockAll();
 			}
