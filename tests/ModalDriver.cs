@@ -9,7 +9,8 @@ namespace PdfTemplateEditor.Tests
     /// </summary>
     internal static class ModalDriver
     {
-        public static void WhenShown<TForm>(Action<TForm> answer, Func<Form, bool> which = null) where TForm : Form
+        /// <summary>Returns the waiting handler, to take it off Application.Idle if no such form came.</summary>
+        public static EventHandler WhenShown<TForm>(Action<TForm> answer, Func<Form, bool> which = null) where TForm : Form
         {
             EventHandler idle = null;
             idle = delegate
@@ -25,6 +26,7 @@ namespace PdfTemplateEditor.Tests
                 }
             };
             Application.Idle += idle;
+            return idle;
         }
     
         /// <summary>A control a form keeps in a private field.</summary>
