@@ -115,6 +115,40 @@ namespace PdfTemplateEditor.Tests
         }
 
         [Fact]
+        public void DraggingAHandleResizesAndADragOnTheEmptyPageThenPans()
+        {
+            MainForm main = Start();
+            try
+            {
+                controller.NewProject(main, false);
+                ReportPage page = controller.EditorProject.ReportPage;
+                EditorItem box = Add(page, new RectangleShape(), 40, 40, 100, 50);
+                controller.SelectItem(box);
+                Application.DoEvents();
+                Control canvas = Field<Panel>(controller.EditorProject.FrmReport, "panelReportEditor");
+                int corner = (int)PageViewer.Margin + 140, bottom = (int)PageViewer.Margin + 90;
+                Mouse(canvas, "Move", corner, bottom);
+                Mouse(canvas, "Down", corner, bottom);
+                Mouse(canvas, "Move", corner + 10, bottom + 10);
+                Mouse(canvas, "Move", corner + 30, bottom + 20);
+                Mouse(canvas, "Up", corner + 30, bottom + 20);
+                Assert.Equal(new[] { 40f, 40f, 130f, 70f }, new[] { box.LocationInPixelsX, box.LocationInPixelsY, box.WidthInPixels, box.HeightInPixels });
+
+                controller.DeselectAll();
+                Mouse(canvas, "Move", 500, 500);
+                Mouse(canvas, "Down", 500, 500);
+                Mouse(canvas, "Move", 520, 510);
+                Mouse(canvas, "Move", 540, 530);
+                Mouse(canvas, "Up", 540, 530);
+                Assert.Equal(new[] { 20f, 15f }, new[] { page.Viewer.OffsetXValue, page.Viewer.OffsetYValue });
+            }
+            finally
+            {
+                Stop(main);
+            }
+        }
+
+        [Fact]
         public void AlignLeftMovesTheSecondItemAndUndoPutsItBack()
         {
             MainForm main = Start();

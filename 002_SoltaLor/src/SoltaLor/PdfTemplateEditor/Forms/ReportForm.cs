@@ -736,7 +736,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 							// start moving the artwork
 							EditorController.Instance.StartMovingCommand();
 
-							mouseDownToSelectExecuted = false;
+							moveArtworkAvailable = false;
 						}
 					}
 					else
