@@ -243,8 +243,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 			node.SetAttribute("everyPage", AvailableOnEveryPage.ToString());
 			node.SetAttribute("fillingGeneratesNew", FillingGeneratesNew.ToString());
 			node.SetAttribute("spacing", string.Join(" ", Text(SpacingLeft), Text(SpacingTop), Text(SpacingRight), Text(SpacingBottom)));
-			node.SetAttribute("stream", SourceDataStream);
-			node.SetAttribute("column", SourceColumn);
+			SaveBinding(node, this);
 			XmlElement bordersNode = doc.CreateElement("borders");
 			borders.Top.SaveItem(doc, bordersNode);
 			borders.Left.SaveItem(doc, bordersNode);
@@ -271,8 +270,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 				SpacingRight = float.Parse(spacing[2], CultureInfo.InvariantCulture);
 				SpacingBottom = float.Parse(spacing[3], CultureInfo.InvariantCulture);
 			}
-			SourceDataStream = String(node, "stream");
-			SourceColumn = String(node, "column");
+			LoadBinding(node, this);
 			XmlNode bordersNode = node.SelectSingleNode("borders");
 			if (bordersNode != null)
 			{

@@ -72,21 +72,19 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 		protected override void DrawItem(Graphics gc)
 		{
 			base.DrawItem(gc);
-			ImageItem.DrawPlaceholder(gc, this, "[" + SourceDataStream + "." + SourceColumn + "]");
+			ImageItem.DrawPlaceholder(gc, this, BindingText(this));
 		}
 
 		protected override void SaveProperties(XmlDocument doc, XmlElement node)
 		{
 			base.SaveProperties(doc, node);
-			node.SetAttribute("stream", SourceDataStream);
-			node.SetAttribute("column", SourceColumn);
+			SaveBinding(node, this);
 		}
 
 		protected override void LoadProperties(XmlNode node)
 		{
 			base.LoadProperties(node);
-			SourceDataStream = String(node, "stream");
-			SourceColumn = String(node, "column");
+			LoadBinding(node, this);
 		}
 	}
 

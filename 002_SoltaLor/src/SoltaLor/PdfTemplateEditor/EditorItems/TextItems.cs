@@ -116,7 +116,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 		[Browsable(false)]
 		public string Text
 		{
-			get { return "[" + SourceDataStream + "." + SourceColumn + "]"; }
+			get { return BindingText(this); }
 		}
 
 		public override string VisibleText
@@ -127,15 +127,13 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 		protected override void SaveProperties(XmlDocument doc, XmlElement node)
 		{
 			base.SaveProperties(doc, node);
-			node.SetAttribute("stream", SourceDataStream);
-			node.SetAttribute("column", SourceColumn);
+			SaveBinding(node, this);
 		}
 
 		protected override void LoadProperties(XmlNode node)
 		{
 			base.LoadProperties(node);
-			SourceDataStream = String(node, "stream");
-			SourceColumn = String(node, "column");
+			LoadBinding(node, this);
 		}
 	}
 

@@ -617,6 +617,25 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			return a == null ? fallback : float.Parse(a.Value, CultureInfo.InvariantCulture);
 		}
 
+		/// <summary>Writes a data binding: the stream and the column.</summary>
+		internal static void SaveBinding(XmlElement node, DataSources.IDataSourceMapping item)
+		{
+			node.SetAttribute("stream", item.SourceDataStream);
+			node.SetAttribute("column", item.SourceColumn);
+		}
+
+		internal static void LoadBinding(XmlNode node, DataSources.IDataSourceMapping item)
+		{
+			item.SourceDataStream = String(node, "stream");
+			item.SourceColumn = String(node, "column");
+		}
+
+		/// <summary>A binding as the editor shows it: [stream.column].</summary>
+		internal static string BindingText(DataSources.IDataSourceMapping item)
+		{
+			return "[" + item.SourceDataStream + "." + item.SourceColumn + "]";
+		}
+
 		protected static string String(XmlNode node, string attribute)
 		{
 			XmlAttribute a = node.Attributes[attribute];
