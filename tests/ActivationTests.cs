@@ -9,7 +9,7 @@ namespace PdfTemplateEditor.Tests
 {
     public class ActivationTests
     {
-        private static readonly string Marker = Path.Combine(AppOptions.CommonAppFolder, "regdunnethvru.dat");
+        private static readonly string Marker = Path.Combine(AppOptions.CommonAppFolder, ActivationForm.MarkerFile);
 
         /// <summary>Fills the form and presses Activate; true when a message box answered.</summary>
         private static bool Activate(string name, string email, out ActivationForm shown)

@@ -58,7 +58,7 @@ namespace GradientPickerDesign
 				// The focused window is saved before the modal dialog takes focus, so it can be
 				// handed back afterwards.
 				// user32 exists only on Windows; elsewhere (Mono) WinForms hands focus back itself.
-				IntPtr hWnd = IntPtr.Zero;
+				IntPtr hWnd;
 				try
 				{
 					hWnd = GetFocus();

@@ -23,7 +23,7 @@ namespace Launching
 				Messages.ShowException(null, e.Exception);
 			};
 			// The marker ActivationForm writes once the server has accepted the activation.
-			if (!File.Exists(Path.Combine(AppOptions.CommonAppFolder, "regdunnethvru.dat")))
+			if (!File.Exists(Path.Combine(AppOptions.CommonAppFolder, ActivationForm.MarkerFile)))
 			{
 				using (ActivationForm activation = new ActivationForm())
 				{

@@ -83,7 +83,7 @@ namespace SoltaLor.PdfTemplateEditor
 			itemTree.EndUpdate();
 			isUpdating = false;
 			OnEditorController_SelectionChanged(EditorController.Instance.SelectedItems);
-			propertyGrid.SelectedObject = EditorController.Instance.SelectedItems.Count == 1 ? EditorController.Instance.SelectedItems[0] : (object)(project == null ? null : project.CurrentReportPage);
+			propertyGrid.SelectedObject = EditorController.Instance.ShownObject;
 		}
 
 		private void AddNodes(TreeNodeCollection nodes, IEnumerable<EditorItem> items)
@@ -117,7 +117,6 @@ namespace SoltaLor.PdfTemplateEditor
 				EditorController.Instance.TbbCheckedForCreate.Checked = false;
 				EditorController.Instance.TbbCheckedForCreate = null;
 			}
-			OnEditorController_EditorItemHierarchyChanged();
 		}
 
 		/// <summary>The pointer tool: no item is armed for creation.</summary>
@@ -155,8 +154,9 @@ namespace SoltaLor.PdfTemplateEditor
 			{
 				return;
 			}
+			// The undo manager rebuilds the lists and repaints the page itself.
 			ActionManager.Instance.Undo();
-			AfterUndoRedo();
+			propertyGrid.Refresh();
 		}
 
 		private void OnRedo(object sender, EventArgs e)
@@ -166,15 +166,7 @@ namespace SoltaLor.PdfTemplateEditor
 				return;
 			}
 			ActionManager.Instance.Redo();
-			AfterUndoRedo();
-		}
-
-		private void AfterUndoRedo()
-		{
-			EditorController.Instance.ProjectSaved = false;
-			OnEditorController_EditorItemHierarchyChanged();
 			propertyGrid.Refresh();
-			EditorController.Instance.EditorViewer.RefreshView();
 		}
 
 		/// <summary>Asks to save unsaved changes, then opens a project file.</summary>

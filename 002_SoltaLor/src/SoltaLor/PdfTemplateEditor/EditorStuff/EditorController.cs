@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using SoltaLor.PdfTemplateEditor.Common;
@@ -93,7 +94,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 		/// <summary>The main window the project's page is shown in.</summary>
 		public MainForm MainFormOfTheProject
 		{
-			get { return mainForm != null && !mainForm.IsDisposed ? mainForm : System.Linq.Enumerable.FirstOrDefault(System.Linq.Enumerable.OfType<MainForm>(Application.OpenForms)); }
+			get { return mainForm != null && !mainForm.IsDisposed ? mainForm : Application.OpenForms.OfType<MainForm>().FirstOrDefault(); }
 			set { mainForm = value; }
 		}
 
@@ -194,9 +195,8 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 					}
 				}
 			}
-			// Answered: the page's window closes without asking again.
+			// Answered: with the project gone, the page's window closes without asking again.
 			Forms.ReportForm form = project.FrmReport;
-			projectSaved = true;
 			NullProject();
 			if (form != null && !form.IsDisposed)
 			{
@@ -221,6 +221,12 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 
 		#region events
 
+		/// <summary>What the property grid shows: the one selected item, else the page.</summary>
+		internal object ShownObject
+		{
+			get { return selectedItems.Count == 1 ? selectedItems[0] : (object)(project == null ? null : project.CurrentReportPage); }
+		}
+
 		internal void NotifyHierarchyChanged()
 		{
 			if (EditorItemHierarchyChanged != null)
@@ -235,7 +241,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			{
 				SelectionChanged(selectedItems);
 			}
-			object shown = selectedItems.Count == 1 ? selectedItems[0] : (object)(project == null ? null : project.CurrentReportPage);
+			object shown = ShownObject;
 			if (shown is EditorItem)
 			{
 				AnchorEditor.itemsAnchor = ((EditorItem)shown).Anchor;

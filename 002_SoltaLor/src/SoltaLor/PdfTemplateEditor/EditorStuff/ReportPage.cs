@@ -162,6 +162,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			item.Parent = target;
 			target.DockAll();
 			ActionManager.Instance.EditorItemCreated(item);
+			EditorController.Instance.NotifyHierarchyChanged();
 			EditorController.Instance.SelectItem(item);
 			if (fromMouse)
 			{

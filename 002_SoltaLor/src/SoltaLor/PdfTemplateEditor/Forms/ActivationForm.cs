@@ -12,6 +12,9 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 
     public class ActivationForm : Form
     {
+        /// <summary>The marker of a done activation, in AppOptions.CommonAppFolder.</summary>
+        internal const string MarkerFile = "regdunnethvru.dat";
+
         private Button button1;
         private Button buttonActivate;
         private IContainer components;
@@ -66,7 +69,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 
         private void SaveActivation()
         {
-            StreamWriter action = new StreamWriter(Path.Combine(AppOptions.CommonAppFolder, "regdunnethvru.dat"));
+            StreamWriter action = new StreamWriter(Path.Combine(AppOptions.CommonAppFolder, MarkerFile));
             action.Write("regsupergodmegaactimon");
             action.Flush();
             action.Close();
