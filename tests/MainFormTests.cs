@@ -176,23 +176,33 @@ namespace PdfTemplateEditor.Tests
         }
 
         [Fact]
-        public void PreviewRepeatsADynamicBalloonAndLeavingItRestoresThePage()
+        public void PreviewOfAWizardLikePageShowsEverySectionWithItsItemsAndLeavingItRestoresThePage()
         {
             MainForm main = Start();
             try
             {
                 controller.NewProject(main, false);
                 ReportPage page = controller.EditorProject.ReportPage;
-                DynamicBalloon rows = (DynamicBalloon)Add(page, new DynamicBalloon(), 20, 20, 300, 30);
+                Balloon header = (Balloon)Add(page, new StaticBalloon(), 0, 0, 500, 60);
+                header.DockPositionString = "Left,Top,Right";
+                header.AddNewItem(new StaticText { Text = "Title" }, 10, 10, 80, 15, true, true);
+                Balloon rows = (Balloon)Add(page, new DynamicBalloon(), 0, 100, 500, 30);
+                rows.AddNewItem(new DynamicText { SourceDataStream = "Orders", SourceColumn = "Id" }, 10, 5, 80, 15, true, true);
+                Balloon footer = (Balloon)Add(page, new StaticBalloon(), 0, 700, 500, 40);
+                footer.DockPositionString = "Left,Bottom,Right";
+                footer.AddNewItem(new PageNumberItem(), 10, 10, 80, 15, true, true);
 
                 Click(main, "previewToolButton");
-                ReportPage preview = controller.EditorProject.CurrentReportPage;
-                Assert.NotSame(page, preview);
-                Assert.Equal(AppOptions.Instance.NumOffPreviewItems, preview.Children.OfType<DynamicBalloon>().Count(b => b.sourceBallon == rows));
+                EditorItem[] sections = controller.EditorProject.CurrentReportPage.Children.ToArray();
+                Assert.Equal("Title", sections.OfType<StaticBalloon>().Single(b => b.sourceBallon == header).Children.OfType<StaticText>().Single().Text);
+                DynamicBalloon[] copies = sections.OfType<DynamicBalloon>().Where(b => b.sourceBallon == rows).ToArray();
+                Assert.Equal(AppOptions.Instance.NumOffPreviewItems, copies.Length);
+                Assert.All(copies, copy => Assert.Equal("Id", copy.Children.OfType<DynamicText>().Single().SourceColumn));
+                Assert.Single(sections.OfType<StaticBalloon>().Single(b => b.sourceBallon == footer).Children.OfType<PageNumberItem>());
 
                 Click(main, "previewToolButton");
                 Assert.Same(page, controller.EditorProject.CurrentReportPage);
-                Assert.Equal(new EditorItem[] { rows }, page.Children);
+                Assert.Equal(new EditorItem[] { header, rows, footer }, page.Children);
             }
             finally
             {

@@ -1052,7 +1052,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 					parentBalloon == null)
 				{
 					StaticBalloon statBalloon = (StaticBalloon)CreateChildBalloonAndAddChildren(
-									(Balloon)editorItem, previewPage, parentGeneratedBalloon, true, false, true, level);
+									(Balloon)editorItem, previewPage, parentGeneratedBalloon, true, true, true, level);
 					remainingBalloons.Add(statBalloon);
 				}
 				else if ((editorItem is StaticBalloon
@@ -1061,19 +1061,18 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 					&& parentBalloon.CanGrow == false))
 				{
 					StaticBalloon statBalloon =(StaticBalloon)CreateChildBalloonAndAddChildren(
-									(Balloon)editorItem, previewPage, parentGeneratedBalloon, true, false, true, level);
+									(Balloon)editorItem, previewPage, parentGeneratedBalloon, true, true, true, level);
 
 					remainingBalloons.Add(statBalloon);
 				}
-				// Non-bottom static balloons are created without children (isOnlySelf true), and
-				// the recursive call then lays out their contents. An OK result from the recursion
-				// ends this whole level at once, while a lack of space only logs and moves on to
-				// the next item.
+				// Non-bottom static balloons are created with their plain items (isOnlySelf false),
+				// and the recursive call then lays out their balloons. Either result from the
+				// recursion only logs and moves on to the next item.
 				if (editorItem is StaticBalloon && editorItem.DockPosition != EditorItem.DockingPosition.DOCK_BOTTOM)
 				{
 					// create the current balloon and all children up to the dynamic node.
 					StaticBalloon statBalloon =(StaticBalloon) CreateChildBalloonAndAddChildren(
-							(Balloon)editorItem, previewPage, parentGeneratedBalloon, true, true, false, level);
+							(Balloon)editorItem, previewPage, parentGeneratedBalloon, true, false, false, level);
 
 					if ((returnValue = GeneratePreview((Balloon)editorItem, statBalloon, level + 1))
 						== GeneratePrivewReturn.GENERATE_BALLOONS_NOT_ENOUGH_SPACE)
@@ -1083,8 +1082,6 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 					else if (returnValue == GeneratePrivewReturn.GENERATE_BALLOONS_OK)
 					{
 						DiagnosticLog.LogItem(logPrefixString + "Generate Balloons are Done with Out any problem");
-						
-						return returnValue; 
 					}
 				}
 			}
@@ -1106,7 +1103,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 						for (i = 0; i < n; i++)
 						{
 							DynamicBalloon dynamicBalloon = (DynamicBalloon)CreateChildBalloonAndAddChildren(
-								balloon, previewPage, parentGeneratedBalloon, false, true, false, level);
+								balloon, previewPage, parentGeneratedBalloon, false, false, false, level);
 							// A null result means the parent had no room left for another copy.
 							// The remaining bottom sections are still completed before returning
 							// NOT_ENOUGH_SPACE.
@@ -1146,7 +1143,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 					parentBalloon.CanGrow == true))
 				{
 					DynamicBalloon bottomDynamicBalloon = (DynamicBalloon)CreateChildBalloonAndAddChildren(
-						editorItem as Balloon, previewPage, parentGeneratedBalloon, false, true, true, level);
+						editorItem as Balloon, previewPage, parentGeneratedBalloon, false, false, true, level);
 					
 					if (bottomDynamicBalloon == null)
 					{
@@ -1164,8 +1161,6 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 					else if (returnValue == GeneratePrivewReturn.GENERATE_BALLOONS_OK)
 					{
 						DiagnosticLog.LogItem(logPrefixString + "Generated Bottom balloons Sucessfully ");
-						return returnValue;
-
 					}
 				}
 			}
@@ -1181,7 +1176,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 					{
 						// clone it
 						DynamicBalloon dynamicBalloon = (DynamicBalloon)CreateChildBalloonAndAddChildren(
-							staticBalloon, previewPage, parentGeneratedBalloon, false, true, false, level);
+							staticBalloon, previewPage, parentGeneratedBalloon, false, false, false, level);
 						
 						if (dynamicBalloon == null)
 						{
@@ -1198,7 +1193,6 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 						else if (returnValue == GeneratePrivewReturn.GENERATE_BALLOONS_OK)
 						{
 							DiagnosticLog.LogItem(logPrefixString + "Generated Top balloons Sucessfully ");
-							return returnValue;
 						}
 					}
 				}
