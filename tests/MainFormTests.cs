@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -168,6 +169,47 @@ namespace PdfTemplateEditor.Tests
                 Assert.Equal(120f, second.LocationInPixelsX);
                 Click(main, "standardButton8");
                 Assert.Equal(40f, second.LocationInPixelsX);
+            }
+            finally
+            {
+                Stop(main);
+            }
+        }
+
+        private static GridItem FindGridItem(GridItem item, string label)
+        {
+            if (item.Label == label)
+            {
+                return item;
+            }
+            return item.GridItems.Cast<GridItem>().Select(child => FindGridItem(child, label)).FirstOrDefault(found => found != null);
+        }
+
+        [Fact]
+        public void AChangeInThePropertyGridIsUndoneAndRedone()
+        {
+            MainForm main = Start();
+            try
+            {
+                controller.NewProject(main, false);
+                RectangleShape box = (RectangleShape)Add(controller.EditorProject.ReportPage, new RectangleShape { FillColor = Color.Blue }, 40, 40, 100, 50);
+                controller.SelectItem(box);
+                PropertyGrid grid = Field<PropertyGrid>(main, "propertyGrid");
+                GridItem root = grid.SelectedGridItem;
+                while (root.Parent != null)
+                {
+                    root = root.Parent;
+                }
+                // the grid's own entry takes the value and raises PropertyValueChanged, as when typed
+                GridItem fill = FindGridItem(root, "FillColor");
+                object[] valueAndError = { Color.Red, null };
+                Assert.True((bool)fill.GetType().GetMethod("SetValue").Invoke(fill, valueAndError));
+                Assert.Equal(Color.Red, box.FillColor);
+
+                Field<ToolStripMenuItem>(main, "menuItem9").PerformClick();
+                Assert.Equal(Color.Blue, box.FillColor);
+                Field<ToolStripMenuItem>(main, "menuItem10").PerformClick();
+                Assert.Equal(Color.Red, box.FillColor);
             }
             finally
             {

@@ -180,6 +180,7 @@ namespace SoltaLor.PdfTemplateEditor {
             this.propertyGrid.Size = new System.Drawing.Size(292, 233);
             this.propertyGrid.TabIndex = 1;
             this.propertyGrid.PropertyValueChanged += new System.Windows.Forms.PropertyValueChangedEventHandler(this.OnPropertyValueChanged);
+            this.propertyGrid.Enter += new System.EventHandler(this.KeepShownValues);
             // 
             // itemTree
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using SoltaLor.PdfTemplateEditor.Common;
@@ -17,6 +18,12 @@ namespace SoltaLor.PdfTemplateEditor
 
 		private const string ProjectFilter = "Template projects (*.pte)|*.pte";
 
+		/// <summary>
+		/// The shown object's property values before the next change in the grid: Mono's grid
+		/// hands the new value as the old one, so an undo step takes its old value from here.
+		/// </summary>
+		private readonly Dictionary<string, object> shownValues = new Dictionary<string, object>();
+
 		/// <summary>A closed window stops listening to the editor, which outlives it.</summary>
 		protected override void OnFormClosed(FormClosedEventArgs e)
 		{
@@ -32,6 +39,23 @@ namespace SoltaLor.PdfTemplateEditor
 		private void OnShowObjectProperties(object item)
 		{
 			propertyGrid.SelectedObject = item;
+			KeepShownValues(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// Notes the shown object's values when the grid shows it, when the user comes back to
+		/// the grid (the item may have been moved meanwhile) and after each change.
+		/// </summary>
+		private void KeepShownValues(object sender, EventArgs e)
+		{
+			shownValues.Clear();
+			if (propertyGrid.SelectedObject != null)
+			{
+				foreach (PropertyDescriptor property in TypeDescriptor.GetProperties(propertyGrid.SelectedObject))
+				{
+					shownValues[property.Name] = property.GetValue(propertyGrid.SelectedObject);
+				}
+			}
 		}
 
 		/// <summary>
@@ -83,7 +107,7 @@ namespace SoltaLor.PdfTemplateEditor
 			itemTree.EndUpdate();
 			isUpdating = false;
 			OnEditorController_SelectionChanged(EditorController.Instance.SelectedItems);
-			propertyGrid.SelectedObject = EditorController.Instance.ShownObject;
+			OnShowObjectProperties(EditorController.Instance.ShownObject);
 		}
 
 		private void AddNodes(TreeNodeCollection nodes, IEnumerable<EditorItem> items)
@@ -136,8 +160,9 @@ namespace SoltaLor.PdfTemplateEditor
 			// border's width, has no name on the item.
 			if (item != null && name != null && item.GetType().GetProperty(name) != null)
 			{
-				ActionManager.Instance.EditorItemUpdate(item, name, e.OldValue, e.ChangedItem.Value);
+				ActionManager.Instance.EditorItemUpdate(item, name, shownValues[name], e.ChangedItem.Value);
 			}
+			KeepShownValues(sender, e);
 			if (name == "Name")
 			{
 				OnEditorController_EditorItemHierarchyChanged();
