@@ -252,6 +252,40 @@ namespace PdfTemplateEditor.Tests
             }
         }
 
+        [Fact]
+        public void EveryStepOfTheBasicTutorialPointsIntoTheMainWindow()
+        {
+            MainForm main = Start();
+            try
+            {
+                // the steps as the main window adds them (the tutorial manager keeps the first
+                // main window's of the test run)
+                Tutorial tutorial = new Tutorial("BASIC_TUTORIAL");
+                typeof(MainForm).GetMethod("AddTutorialSteps", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { tutorial });
+                tutorial.Start();
+                do
+                {
+                    Assert.InRange(tutorial.CurrentStep.Location.X, main.Left, main.Right);
+                }
+                while (tutorial.NextStep());
+            }
+            finally
+            {
+                Stop(main);
+            }
+        }
+
+        [Fact]
+        public void ExitWithAProjectOpenClosesItAndTheMainWindow()
+        {
+            MainForm main = Start();
+            controller.NewProject(main, false);
+            controller.ProjectSaved = true;
+            Field<ToolStripMenuItem>(main, "menuItem7").PerformClick();
+            Assert.Null(controller.EditorProject);
+            Assert.True(main.IsDisposed);
+        }
+
         /// <summary>Answers the next file dialog with a path and its accept button.</summary>
         private static void AnswerFileDialog(string path, string accept)
         {

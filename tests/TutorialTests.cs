@@ -61,10 +61,10 @@ namespace PdfTemplateEditor.Tests
                 tutorial.CreateNewStep("Head", "Text", target, "", "", -5, 12, TutorialStep.OrientationEnum.BottomRightArrow);
                 tutorial.Start();
 
-                Point screen = target.PointToScreen(Point.Empty);
+                Point screen = target.PointToScreen(new Point(target.Width, 0));
                 Assert.Equal(new Point(screen.X - 5, screen.Y + 12), tutorial.CurrentStep.Location);
                 owner.Location = new Point(150, 120);
-                screen = target.PointToScreen(Point.Empty);
+                screen = target.PointToScreen(new Point(target.Width, 0));
                 Assert.Equal(new Point(screen.X - 5, screen.Y + 12), tutorial.CurrentStep.Location);
             }
         }

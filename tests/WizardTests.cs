@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using SoltaLor.PdfTemplateEditor;
@@ -31,8 +33,17 @@ namespace PdfTemplateEditor.Tests
             return warned;
         }
 
+        private static void AddNames(EditorItem item, List<string> names)
+        {
+            foreach (EditorItem child in item.Children)
+            {
+                names.Add(child.Name);
+                AddNames(child, names);
+            }
+        }
+
         [Fact]
-        public void WizardWithATableOfTwoColumnsBuildsItsTemplate()
+        public void WizardWithATableOfTwoColumnsAndASummaryBuildsItsTemplate()
         {
             EditorController.Instance.NullProject();
             ModalDriver.WhenShown<frmWizardMain>(wizard =>
@@ -47,6 +58,9 @@ namespace PdfTemplateEditor.Tests
                 wizard.NextButton.PerformClick();
                 Assert.Same(wizard.Items, wizard.Host.Controls[0]);
                 wizard.Items.DataStreamCombo.SelectedItem = "Orders";
+                wizard.Items.ShowSummary.Checked = true;
+                wizard.NextButton.PerformClick();
+                Assert.Same(wizard.Summary, wizard.Host.Controls[0]);
                 wizard.FinishButton.PerformClick();
             });
             Assert.Equal(DialogResult.OK, new frmWizardMain().ShowDialog());
@@ -60,7 +74,11 @@ namespace PdfTemplateEditor.Tests
             Assert.Equal("Orders", rows.SourceDataStream);
             Assert.Equal(new[] { "Customer", "Total" }, rows.Children.OfType<DynamicText>().Select(t => t.SourceColumn));
             Assert.All(rows.Children.OfType<DynamicText>(), t => Assert.Equal("Orders", t.SourceDataStream));
-            Assert.Equal(new[] { "Customer", "Total" }, column.Children.OfType<StaticBalloon>().Single().Children.OfType<StaticText>().Select(t => t.Text));
+            Assert.Equal(new[] { "Customer", "Total" }, column.Children.OfType<StaticBalloon>().First().Children.OfType<StaticText>().Select(t => t.Text));
+            List<string> names = new List<string>();
+            AddNames(page, names);
+            Assert.Contains("SummaryBalloon", names);
+            Assert.Equal(names.Distinct(), names);
         }
 
         [Fact]
@@ -84,6 +102,23 @@ namespace PdfTemplateEditor.Tests
                 });
                 Assert.True(Refused(ModalDriver.Field<Button>(wizard.Tables, "btnAddTable")));
                 Assert.Single(WizardPageProperties.Instance.DS.Tables.Cast<System.Data.DataTable>());
+                wizard.CancelBtn.PerformClick();
+            });
+            new frmWizardMain().ShowDialog();
+        }
+
+        [Fact]
+        public void APresetSizeIsTakenAgainAfterBackAndNext()
+        {
+            ModalDriver.WhenShown<frmWizardMain>(wizard =>
+            {
+                ModalDriver.Field<ComboBox>(wizard.Basics, "cmbPresettings").SelectedIndex = 0;
+                wizard.NextButton.PerformClick();
+                wizard.BackButton.PerformClick();
+                EventHandler warning = ModalDriver.WhenShown<Form>(box => box.Close(), box => !(box is frmWizardMain));
+                wizard.NextButton.PerformClick();
+                Application.Idle -= warning;
+                Assert.Same(wizard.Tables, wizard.Host.Controls[0]);
                 wizard.CancelBtn.PerformClick();
             });
             new frmWizardMain().ShowDialog();

@@ -339,13 +339,6 @@ namespace SoltaLor.PdfTemplateEditor
                 StaticBalloon oItemBalloon = null;
                 StaticBalloon oItemHeaderBalloon = null;
                 DynamicBalloon oDynItemBalloon = null;
-                // With a single item column, the summary is taken off the page here and added back
-                // inside the item column balloon after the loop. This lets it sit at the bottom of
-                // that column rather than at the bottom of the page.
-                if (WizardPageProperties.Instance.ItemsColumnCount == 1 && oSummaryBalloon != null)
-                {
-                    EditorController.Instance.EditorProject.CurrentReportPage.Children.Remove(oSummaryBalloon);
-                }
                 for (int i = 0; i < WizardPageProperties.Instance.ItemsColumnCount; i++)
                 {
                     if(WizardPageProperties.Instance.Type == WizardTemplateType.List)
@@ -496,12 +489,17 @@ namespace SoltaLor.PdfTemplateEditor
                         }
                     }
                 }
+                // With a single item column, the summary is moved from the page into the item
+                // column balloon once the loop has named the column's texts (new names are looked
+                // up on the page, so the summary's texts must still be there). It then sits at the
+                // bottom of that column rather than at the bottom of the page.
                 // This relies on the loop having run at least once so that oItemBalloon is set.
                 // The summary's Y position is the column's pixel height minus the summary height
                 // and 5 more pixels. For example, a column 600 px high with a 45 px summary puts
                 // the summary at 550.
                 if (WizardPageProperties.Instance.ItemsColumnCount == 1 && oSummaryBalloon != null)
                 {
+                    EditorController.Instance.EditorProject.CurrentReportPage.Children.Remove(oSummaryBalloon);
                     oItemBalloon.AddNewItem(oSummaryBalloon, 0, oItemBalloon.HeightInPixels - summaryHeight - 5, summaryWidth, summaryHeight, true, true);
                     oSummaryBalloon.DockPositionString = "Left,Bottom,Right";
                 }

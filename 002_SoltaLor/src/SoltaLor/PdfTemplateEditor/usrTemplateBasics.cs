@@ -31,10 +31,10 @@ namespace SoltaLor.PdfTemplateEditor
 			}
 			else
 			{
-				// The stored number goes back into the box with the current unit name appended, so
-				// reopening the page shows the last size.
-				txtWidth.Text = WizardPageProperties.Instance.ProjectWidth.ToString() + "" + UnitsManager.Instance.UnitToString(AppOptions.Instance.Unit);
-				txtHeight.Text = WizardPageProperties.Instance.ProjectHeight.ToString() + "" + UnitsManager.Instance.UnitToString(AppOptions.Instance.Unit);
+				// The stored number goes back into the box with a space and the current unit name
+				// after it, the form IsValid reads, so reopening the page shows the last size.
+				txtWidth.Text = WizardPageProperties.Instance.ProjectWidth.ToString() + " " + UnitsManager.Instance.UnitToString(AppOptions.Instance.Unit);
+				txtHeight.Text = WizardPageProperties.Instance.ProjectHeight.ToString() + " " + UnitsManager.Instance.UnitToString(AppOptions.Instance.Unit);
 			}
 			lblWindowDescription.Text = Resources.FrmBasicsWindowDescription ;
 		}

@@ -107,12 +107,15 @@ namespace SoltaLor.PdfTemplateEditor.Common
 
 		public OrientationEnum Orientation { get; }
 
-		/// <summary>The screen point of the target control now, moved by the step's offsets.</summary>
+		/// <summary>
+		/// The screen point of the target control's top right corner now, moved by the step's
+		/// offsets: the main window's steps count a tool strip's buttons from its right end.
+		/// </summary>
 		public Point Location
 		{
 			get
 			{
-				Point origin = target == null ? Point.Empty : target.PointToScreen(Point.Empty);
+				Point origin = target == null ? Point.Empty : target.PointToScreen(new Point(target.Width, 0));
 				return new Point(origin.X + offset.X, origin.Y + offset.Y);
 			}
 		}

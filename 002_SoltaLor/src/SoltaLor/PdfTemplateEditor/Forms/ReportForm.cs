@@ -1327,11 +1327,12 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 				}
 			}
 			// Preview mode is left before the project is closed and the lists are cleared, and the
-			// controller's project is nulled last.
-			EditorController.Instance.MainFormOfTheProject.ExitPreviewMode();
+			// controller's project is nulled last. Under Mono, Application.Exit raises this once
+			// more after the main window has been disposed: there is no main window left then.
+			EditorController.Instance.MainFormOfTheProject?.ExitPreviewMode();
 			// close the project
 			SoltaLor.PdfTemplateEditor.EditorStuff.EditorController.Instance.CloseProject(false);
-			SoltaLor.PdfTemplateEditor.EditorStuff.EditorController.Instance.MainFormOfTheProject.clearAllLists();
+			SoltaLor.PdfTemplateEditor.EditorStuff.EditorController.Instance.MainFormOfTheProject?.clearAllLists();
 			
 			EditorController.Instance.NullProject();
 
