@@ -16,7 +16,7 @@ namespace PdfTemplateEditor.Tests
         private static EditorController controller = EditorController.Instance;
 
         /// <summary>Starts the main window as the launcher does, without the start-up dialog.</summary>
-        private static MainForm Start(params string[] args)
+        internal static MainForm Start(params string[] args)
         {
             controller.NullProject();
             AppOptions.Instance.Unit = MeasureUnits.pixel;
@@ -28,7 +28,7 @@ namespace PdfTemplateEditor.Tests
             return main;
         }
 
-        private static void Stop(MainForm main)
+        internal static void Stop(MainForm main)
         {
             controller.ProjectSaved = true;
             main.Close();
@@ -176,6 +176,17 @@ namespace PdfTemplateEditor.Tests
             }
         }
 
+        /// <summary>The entry at a path of labels in the grid, such as Font then Name.</summary>
+        private static GridItem FindGridItem(PropertyGrid grid, params string[] labels)
+        {
+            GridItem item = grid.SelectedGridItem;
+            while (item.Parent != null)
+            {
+                item = item.Parent;
+            }
+            return labels.Aggregate(item, FindGridItem);
+        }
+
         private static GridItem FindGridItem(GridItem item, string label)
         {
             if (item.Label == label)
@@ -195,13 +206,8 @@ namespace PdfTemplateEditor.Tests
                 RectangleShape box = (RectangleShape)Add(controller.EditorProject.ReportPage, new RectangleShape { FillColor = Color.Blue }, 40, 40, 100, 50);
                 controller.SelectItem(box);
                 PropertyGrid grid = Field<PropertyGrid>(main, "propertyGrid");
-                GridItem root = grid.SelectedGridItem;
-                while (root.Parent != null)
-                {
-                    root = root.Parent;
-                }
                 // the grid's own entry takes the value and raises PropertyValueChanged, as when typed
-                GridItem fill = FindGridItem(root, "FillColor");
+                GridItem fill = FindGridItem(grid, "FillColor");
                 object[] valueAndError = { Color.Red, null };
                 Assert.True((bool)fill.GetType().GetMethod("SetValue").Invoke(fill, valueAndError));
                 Assert.Equal(Color.Red, box.FillColor);
@@ -210,6 +216,22 @@ namespace PdfTemplateEditor.Tests
                 Assert.Equal(Color.Blue, box.FillColor);
                 Field<ToolStripMenuItem>(main, "menuItem10").PerformClick();
                 Assert.Equal(Color.Red, box.FillColor);
+
+                // a part of a value, Font > Name, is undone on the text's Font
+                StaticText text = (StaticText)Add(controller.EditorProject.ReportPage, new StaticText { Text = "Hi" }, 40, 120, 100, 20);
+                controller.SelectItem(text);
+                string name = text.Name;
+                Font before = text.Font;
+                GridItem fontName = FindGridItem(grid, "Font", "Name");
+                valueAndError[0] = "DejaVu Serif";
+                Assert.True((bool)fontName.GetType().GetMethod("SetValue").Invoke(fontName, valueAndError));
+                Font after = text.Font;
+                Assert.NotSame(before, after);
+                Field<ToolStripMenuItem>(main, "menuItem9").PerformClick();
+                Assert.Same(before, text.Font);
+                Field<ToolStripMenuItem>(main, "menuItem10").PerformClick();
+                Assert.Same(after, text.Font);
+                Assert.Equal(name, text.Name);
             }
             finally
             {

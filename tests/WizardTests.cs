@@ -45,40 +45,51 @@ namespace PdfTemplateEditor.Tests
         [Fact]
         public void WizardWithATableOfTwoColumnsAndASummaryBuildsItsTemplate()
         {
-            EditorController.Instance.NullProject();
-            ModalDriver.WhenShown<frmWizardMain>(wizard =>
+            MainForm main = MainFormTests.Start();
+            try
             {
-                wizard.NextButton.PerformClick();
-                AddByName(wizard.Tables, "btnAddTable", "Orders");
-                AddByName(wizard.Tables, "btnAddColumn", "Customer");
-                AddByName(wizard.Tables, "btnAddColumn", "Total");
-                wizard.NextButton.PerformClick();
-                wizard.NextButton.PerformClick();
-                wizard.NextButton.PerformClick();
-                wizard.NextButton.PerformClick();
-                Assert.Same(wizard.Items, wizard.Host.Controls[0]);
-                wizard.Items.DataStreamCombo.SelectedItem = "Orders";
-                wizard.Items.ShowSummary.Checked = true;
-                wizard.NextButton.PerformClick();
-                Assert.Same(wizard.Summary, wizard.Host.Controls[0]);
-                wizard.FinishButton.PerformClick();
-            });
-            Assert.Equal(DialogResult.OK, new frmWizardMain().ShowDialog());
+                ModalDriver.WhenShown<frmWizardMain>(wizard =>
+                {
+                    wizard.NextButton.PerformClick();
+                    AddByName(wizard.Tables, "btnAddTable", "Orders");
+                    AddByName(wizard.Tables, "btnAddColumn", "Customer");
+                    AddByName(wizard.Tables, "btnAddColumn", "Total");
+                    wizard.NextButton.PerformClick();
+                    wizard.NextButton.PerformClick();
+                    wizard.NextButton.PerformClick();
+                    wizard.NextButton.PerformClick();
+                    Assert.Same(wizard.Items, wizard.Host.Controls[0]);
+                    wizard.Items.DataStreamCombo.SelectedItem = "Orders";
+                    wizard.Items.ShowSummary.Checked = true;
+                    wizard.NextButton.PerformClick();
+                    Assert.Same(wizard.Summary, wizard.Host.Controls[0]);
+                    wizard.FinishButton.PerformClick();
+                });
+                ModalDriver.Field<ToolStripMenuItem>(main, "menuItem32").PerformClick();
 
-            EditorProject project = EditorController.Instance.EditorProject;
-            ReportPage page = project.ReportPage;
-            Assert.Equal(new[] { "Customer", "Total" }, project.DataStreams.Single(s => s.Name == "Orders").Columns.Select(c => c.Name));
-            Assert.Contains(page.Children, item => item.Name == "HeaderBalloon");
-            EditorItem column = page.Children.Single(item => item.Name == "ItemColumnBalloon_1");
-            DynamicBalloon rows = column.Children.OfType<DynamicBalloon>().Single();
-            Assert.Equal("Orders", rows.SourceDataStream);
-            Assert.Equal(new[] { "Customer", "Total" }, rows.Children.OfType<DynamicText>().Select(t => t.SourceColumn));
-            Assert.All(rows.Children.OfType<DynamicText>(), t => Assert.Equal("Orders", t.SourceDataStream));
-            Assert.Equal(new[] { "Customer", "Total" }, column.Children.OfType<StaticBalloon>().First().Children.OfType<StaticText>().Select(t => t.Text));
-            List<string> names = new List<string>();
-            AddNames(page, names);
-            Assert.Contains("SummaryBalloon", names);
-            Assert.Equal(names.Distinct(), names);
+                EditorProject project = EditorController.Instance.EditorProject;
+                ReportPage page = project.ReportPage;
+                Assert.Equal(new[] { "Customer", "Total" }, project.DataStreams.Single(s => s.Name == "Orders").Columns.Select(c => c.Name));
+                Assert.Contains(page.Children, item => item.Name == "HeaderBalloon");
+                EditorItem column = page.Children.Single(item => item.Name == "ItemColumnBalloon_1");
+                DynamicBalloon rows = column.Children.OfType<DynamicBalloon>().Single();
+                Assert.Equal("Orders", rows.SourceDataStream);
+                Assert.Equal(new[] { "Customer", "Total" }, rows.Children.OfType<DynamicText>().Select(t => t.SourceColumn));
+                Assert.All(rows.Children.OfType<DynamicText>(), t => Assert.Equal("Orders", t.SourceDataStream));
+                Assert.Equal(new[] { "Customer", "Total" }, column.Children.OfType<StaticBalloon>().First().Children.OfType<StaticText>().Select(t => t.Text));
+                List<string> names = new List<string>();
+                AddNames(page, names);
+                Assert.Contains("SummaryBalloon", names);
+                Assert.Equal(names.Distinct(), names);
+                // the object tree shows the page as the wizard left it, the summary inside the column
+                TreeNodeCollection nodes = ModalDriver.Field<TreeView>(main, "itemTree").Nodes;
+                Assert.Equal(page.Children, nodes.Cast<TreeNode>().Select(node => node.Tag));
+                Assert.Contains(nodes.Cast<TreeNode>().Single(node => node.Tag == column).Nodes.Cast<TreeNode>(), node => node.Text == "SummaryBalloon");
+            }
+            finally
+            {
+                MainFormTests.Stop(main);
+            }
         }
 
         [Fact]

@@ -155,12 +155,16 @@ namespace SoltaLor.PdfTemplateEditor
 		{
 			EditorController.Instance.ProjectSaved = false;
 			EditorItem item = propertyGrid.SelectedObject as EditorItem;
-			string name = e.ChangedItem.PropertyDescriptor == null ? null : e.ChangedItem.PropertyDescriptor.Name;
-			// Only the item's own properties can be undone by name; a part of one, such as a
-			// border's width, has no name on the item.
+			// A part of a value (Font > Name) is undone on the item's own property above it.
+			GridItem entry = e.ChangedItem;
+			while (entry.Parent != null && entry.Parent.GridItemType == GridItemType.Property)
+			{
+				entry = entry.Parent;
+			}
+			string name = entry.PropertyDescriptor == null ? null : entry.PropertyDescriptor.Name;
 			if (item != null && name != null && item.GetType().GetProperty(name) != null)
 			{
-				ActionManager.Instance.EditorItemUpdate(item, name, shownValues[name], e.ChangedItem.Value);
+				ActionManager.Instance.EditorItemUpdate(item, name, shownValues[name], entry.Value);
 			}
 			KeepShownValues(sender, e);
 			if (name == "Name")

@@ -502,6 +502,7 @@ namespace SoltaLor.PdfTemplateEditor
                     EditorController.Instance.EditorProject.CurrentReportPage.Children.Remove(oSummaryBalloon);
                     oItemBalloon.AddNewItem(oSummaryBalloon, 0, oItemBalloon.HeightInPixels - summaryHeight - 5, summaryWidth, summaryHeight, true, true);
                     oSummaryBalloon.DockPositionString = "Left,Bottom,Right";
+                    EditorController.Instance.NotifyHierarchyChanged();
                 }
             }
 
