@@ -26,6 +26,13 @@ namespace PdfTemplateEditor.Tests
                 Find<ComboBox>(form, "UnitsComboBox").SelectedItem = "Points";
                 Find<ComboBox>(form, "gridUnit").SelectedItem = "Millimeters";
                 Find<NumericTextBox>(form, "gridinterval").Text = "5";
+                // an interval past the 16-bit range is refused with a message, not a crash
+                Find<NumericTextBox>(form, "timeIntervalAutoSave").Text = "40000";
+                bool refused = false;
+                ModalDriver.WhenShown<Form>(box => { refused = true; box.Close(); }, box => !(box is OptionsForm));
+                Find<Button>(form, "OKBtn").PerformClick();
+                Assert.True(refused);
+                Find<NumericTextBox>(form, "timeIntervalAutoSave").Text = "300";
                 Find<Button>(form, "OKBtn").PerformClick();
             });
             new OptionsForm().OpenDialog(OptionsForm.OptionsTab.Grid);
@@ -61,16 +68,19 @@ namespace PdfTemplateEditor.Tests
         }
 
         [Fact]
-        public void BorderPropertyFormRefusesAZeroWidth()
+        public void BorderPropertyFormRefusesAZeroOrNonNumericWidth()
         {
             StaticBalloon balloon = new StaticBalloon();
-            bool refused = false;
             ModalDriver.WhenShown<BorderPropertyForm>(form =>
             {
-                ModalDriver.Field<TextBox>(form, "topWidthTextBox").Text = "0";
-                ModalDriver.WhenShown<Form>(box => { refused = true; box.Close(); }, box => !(box is BorderPropertyForm));
-                ModalDriver.Field<Button>(form, "okButton").PerformClick();
-                Assert.True(refused);
+                foreach (string width in new[] { "0", "wide" })
+                {
+                    bool refused = false;
+                    ModalDriver.Field<TextBox>(form, "topWidthTextBox").Text = width;
+                    ModalDriver.WhenShown<Form>(box => { refused = true; box.Close(); }, box => !(box is BorderPropertyForm));
+                    ModalDriver.Field<Button>(form, "okButton").PerformClick();
+                    Assert.True(refused);
+                }
                 Assert.Equal(1f, balloon.Borders.Top.LineWidth);
                 ModalDriver.Field<TextBox>(form, "topWidthTextBox").Text = "2.5";
                 ModalDriver.Field<Button>(form, "okButton").PerformClick();
@@ -152,6 +162,11 @@ namespace PdfTemplateEditor.Tests
             project.ReportPage.AddNewItem(rows, 10, 40, 200, 30, false, true);
             DynamicText inBalloon = new DynamicText { SourceDataStream = "Orders", SourceColumn = "Customer" };
             rows.AddNewItem(inBalloon, 5, 20, 50, 15, true, true);
+            DataStream returns = new DataStream { Name = "Returns" };
+            returns.Columns.Add(new Column("Customer", "System.String"));
+            project.DataStreams.Add(returns);
+            DynamicText otherStream = new DynamicText { SourceDataStream = "Returns", SourceColumn = "Customer" };
+            project.ReportPage.AddNewItem(otherStream, 10, 80, 50, 15, false, true);
             EditorController.Instance.ProjectSaved = true;
 
             ModalDriver.WhenShown<DataStreamForm>(form =>
@@ -159,14 +174,18 @@ namespace PdfTemplateEditor.Tests
                 TreeView tree = Field<TreeView>(form, "treeView_DataStreams");
                 tree.SelectedNode = tree.Nodes[0];
                 Rename(form, "toolStripButton3", "Sales");
+                // the tree is rebuilt: the rename buttons follow what it now selects
+                Assert.Equal(tree.SelectedNode?.Level == 0, Field<ToolStripButton>(form, "toolStripButton3").Enabled);
                 tree.SelectedNode = tree.Nodes[0].Nodes[0];
                 Rename(form, "toolStripButton6", "Buyer");
+                Assert.Equal(tree.SelectedNode?.Level == 1, Field<ToolStripButton>(form, "toolStripButton6").Enabled);
                 Field<Button>(form, "buttonOk").PerformClick();
             });
             new DataStreamForm().ShowDialog();
 
-            Assert.Equal("Sales", project.DataStreams.Single().Name);
+            Assert.Equal(new[] { "Sales", "Returns" }, project.DataStreams.Select(stream => stream.Name));
             Assert.Equal("Buyer", project.DataStreams[0].Columns.Single().Name);
+            Assert.Equal("Customer", otherStream.SourceColumn);
             foreach (DynamicText text in new[] { onPage, inBalloon })
             {
                 Assert.Equal("Sales", text.SourceDataStream);

@@ -113,6 +113,41 @@ namespace PdfTemplateEditor.Tests
                 });
                 Assert.True(Refused(ModalDriver.Field<Button>(wizard.Tables, "btnAddTable")));
                 Assert.Single(WizardPageProperties.Instance.DS.Tables.Cast<System.Data.DataTable>());
+
+                // an empty name is given the data set's own name, which the list shows
+                ListView tables = ModalDriver.Field<ListView>(wizard.Tables, "lstTables");
+                AddByName(wizard.Tables, "btnAddTable", "");
+                AddByName(wizard.Tables, "btnAddColumn", "");
+                System.Data.DataTable added = WizardPageProperties.Instance.DS.Tables[1];
+                Assert.Equal(added.TableName, tables.SelectedItems[0].Text);
+                Assert.Equal(added.Columns[0].ColumnName, ModalDriver.Field<ListView>(wizard.Tables, "lstColumns").Items[0].Text);
+                wizard.CancelBtn.PerformClick();
+            });
+            new frmWizardMain().ShowDialog();
+        }
+
+        [Fact]
+        public void HeaderSetupKeepsTheStoredPictureModeAndLeavesAStreamThatIsGone()
+        {
+            ModalDriver.WhenShown<frmWizardMain>(wizard =>
+            {
+                wizard.NextButton.PerformClick();
+                AddByName(wizard.Tables, "btnAddTable", "Orders");
+                AddByName(wizard.Tables, "btnAddColumn", "Customer");
+                WizardPageProperties.Instance.HeaderPictureIsDynamic = true;
+                WizardPageProperties.Instance.HeaderCaptionDataStream = "Gone";
+                wizard.NextButton.PerformClick();
+                wizard.NextButton.PerformClick();
+                Assert.Same(wizard.HeaderSetup, wizard.Host.Controls[0]);
+                ListView items = ModalDriver.Field<ListView>(wizard.HeaderSetup, "lvHeaderItems");
+
+                items.Items[4].Selected = true;
+                Assert.True(WizardPageProperties.Instance.HeaderPictureIsDynamic);
+                Assert.True(ModalDriver.Field<RadioButton>(wizard.HeaderSetup, "rbDynamicPicture").Checked);
+
+                items.Items[1].Selected = true;
+                Assert.Equal("Orders", WizardPageProperties.Instance.HeaderCaptionDataStream);
+                Assert.Equal("Customer", WizardPageProperties.Instance.HeaderCaptionColumn);
                 wizard.CancelBtn.PerformClick();
             });
             new frmWizardMain().ShowDialog();

@@ -73,8 +73,10 @@ namespace AssemblyLoading
                             // the requested name, the lookup below still returns null.
                             this.loadedAssemblies.Add(this.GetShortName(assembly.FullName.Trim()), assembly);
                         }
-                        catch
+                        catch (Exception exception)
                         {
+                            // A resource that does not load is shown to the user as well.
+                            System.Windows.Forms.MessageBox.Show(exception.ToString());
                         }
                     }
                 }

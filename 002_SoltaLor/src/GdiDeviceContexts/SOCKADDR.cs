@@ -47,7 +47,11 @@ namespace GdiDeviceContexts
                     }
                     else if (hFont != System.IntPtr.Zero)
                     {
+                        // A font still selected into the HDC cannot be deleted: the HDC's default
+                        // font is selected back first.
+                        GdiNative.NativeMethods.SelectObject(new HandleRef(this, GetHdc()), new HandleRef(this, GdiNative.NativeMethods.GetStockObject(GdiNative.NativeMethods.SYSTEM_FONT)));
                         GdiNative.NativeMethods.DeleteObject(new HandleRef(this, hFont));
+                        hFont = System.IntPtr.Zero;
                     }
                 }
             }
@@ -97,6 +101,11 @@ namespace GdiNative
 
         [DllImport("Gdi32", EntryPoint = "DeleteObject", CharSet = System.Runtime.InteropServices.CharSet.Auto, ExactSpelling = true, SetLastError = true)]
         public static extern bool DeleteObject(HandleRef hObject);
+
+        public const int SYSTEM_FONT = 13;
+
+        [DllImport("Gdi32", EntryPoint = "GetStockObject", ExactSpelling = true)]
+        public static extern System.IntPtr GetStockObject(int fnObject);
     }
 }
 
@@ -132,10 +141,11 @@ namespace FontMetrics
       public int Overhang;
       public int DigitizedAspectX;
       public int DigitizedAspectY;
-      public byte FirstChar;
-      public byte LastChar;
-      public byte DefaultChar;
-      public byte BreakChar;
+      // Two-byte characters, as the wide-character API fills them.
+      public char FirstChar;
+      public char LastChar;
+      public char DefaultChar;
+      public char BreakChar;
       public byte Italic;
       public byte Underlined;
       public byte StruckOut;
@@ -299,11 +309,12 @@ namespace FontMetrics
       matrix.M12.Value = 0;
       matrix.M21.Value = 0;
       matrix.M22.Value = 1;
-      using (DeviceContextWrapper dc = new DeviceContextWrapper(System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero)))
+      // Creating the font at em height in pixels makes one pixel equal one design unit. For
+      // example, an em of 2048 gives a 2048 px font.
+      using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero))
+      using (System.Drawing.Font emFont = new System.Drawing.Font(font.FontFamily, font.FontFamily.GetEmHeight(font.Style), font.Style, System.Drawing.GraphicsUnit.Pixel))
+      using (DeviceContextWrapper dc = new DeviceContextWrapper(graphics))
       {
-        // Creating the font at em height in pixels makes one pixel equal one design unit. For
-        // example, an em of 2048 gives a 2048 px font.
-        System.Drawing.Font emFont = new System.Drawing.Font(font.FontFamily, font.FontFamily.GetEmHeight(font.Style), font.Style, System.Drawing.GraphicsUnit.Pixel);
         dc.Font = emFont;
         System.IntPtr hdc = dc.GetHdc();
         // With a zero buffer size and a null buffer, only the metrics structure is filled.
@@ -403,9 +414,10 @@ namespace FontMetrics
 
     public static byte[] GetFontBytes(System.Drawing.Font font)
     {
-      using (DeviceContextWrapper dc = new DeviceContextWrapper(System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero)))
+      using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero))
+      using (System.Drawing.Font emFont = new System.Drawing.Font(font.FontFamily, font.FontFamily.GetEmHeight(font.Style), font.Style, System.Drawing.GraphicsUnit.Pixel))
+      using (DeviceContextWrapper dc = new DeviceContextWrapper(graphics))
       {
-        System.Drawing.Font emFont = new System.Drawing.Font(font.FontFamily, font.FontFamily.GetEmHeight(font.Style), font.Style, System.Drawing.GraphicsUnit.Pixel);
         dc.Font = emFont;
         System.IntPtr hdc = dc.GetHdc();
         // The first call, with a null buffer and size 0, asks only for the byte count of the font
@@ -439,9 +451,10 @@ namespace FontMetrics
     /// </summary>
     public FontMetricsReader(System.Drawing.Font font)
     {
-      using (DeviceContextWrapper dc = new DeviceContextWrapper(System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero)))
+      using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(System.IntPtr.Zero))
+      using (System.Drawing.Font emFont = new System.Drawing.Font(font.FontFamily, font.FontFamily.GetEmHeight(font.Style), font.Style, System.Drawing.GraphicsUnit.Pixel))
+      using (DeviceContextWrapper dc = new DeviceContextWrapper(graphics))
       {
-        System.Drawing.Font emFont = new System.Drawing.Font(font.FontFamily, font.FontFamily.GetEmHeight(font.Style), font.Style, System.Drawing.GraphicsUnit.Pixel);
         dc.Font = emFont;
         System.IntPtr hdc = dc.GetHdc();
         uint size = GetOutlineTextMetrics(hdc, 0u, System.IntPtr.Zero);
@@ -464,28 +477,28 @@ namespace FontMetrics
             // the other fields are still filled.
             try
             {
-              namePointer = new System.IntPtr(buffer.ToInt32() + metrics.FullName);
+              namePointer = new System.IntPtr(buffer.ToInt64() + metrics.FullName);
               fullName = Marshal.PtrToStringAuto(namePointer);
             }
             catch
             {}
             try
             {
-              namePointer = new System.IntPtr(buffer.ToInt32() + metrics.FaceName);
+              namePointer = new System.IntPtr(buffer.ToInt64() + metrics.FaceName);
               faceName = Marshal.PtrToStringAuto(namePointer);
             }
             catch
             {}
             try
             {
-              namePointer = new System.IntPtr(buffer.ToInt32() + metrics.FamilyName);
+              namePointer = new System.IntPtr(buffer.ToInt64() + metrics.FamilyName);
               familyName = Marshal.PtrToStringAuto(namePointer);
             }
             catch
             {}
             try
             {
-              namePointer = new System.IntPtr(buffer.ToInt32() + metrics.StyleName);
+              namePointer = new System.IntPtr(buffer.ToInt64() + metrics.StyleName);
               styleName = Marshal.PtrToStringAuto(namePointer);
             }
             catch
@@ -493,8 +506,8 @@ namespace FontMetrics
             capHeight = (int)metrics.CapHeight;
             fontBox = metrics.FontBox;
             maxCharWidth = metrics.TextMetrics.MaxCharWidth;
-            firstChar = metrics.TextMetrics.FirstChar;
-            lastChar = metrics.TextMetrics.LastChar;
+            firstChar = (byte)System.Math.Min((int)metrics.TextMetrics.FirstChar, 255);
+            lastChar = (byte)System.Math.Min((int)metrics.TextMetrics.LastChar, 255);
             // A LastChar of 0 is widened to 255, so the range covers every byte value.
             if (LastChar == 0)
             {

@@ -46,12 +46,12 @@ namespace SoltaLor.PdfTemplateEditor
             // an angle of 90 makes the gradient run top to bottom.
             if (e.ToolStrip is MenuStrip)
             {
-                Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(e.AffectedBounds, ColorA, ColorB, 90);
+                using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(e.AffectedBounds, ColorA, ColorB, 90);
                 e.Graphics.FillRectangle(b, e.AffectedBounds);
             }
             else if (e.ToolStrip != null)
             {
-                Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(e.AffectedBounds, ColorC, ColorD, 90);
+                using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(e.AffectedBounds, ColorC, ColorD, 90);
                 e.Graphics.FillRectangle(b, e.AffectedBounds);
             }
         }
@@ -98,16 +98,16 @@ namespace SoltaLor.PdfTemplateEditor
         {
             // Base call lets the renderer draw the standard background for the
             // menu item.
-            base.OnRenderButtonBackground(e);
+            base.OnRenderMenuItemBackground(e);
 
             // if the item is selected draw a gradient with a border.
             if (e.Item.Selected)
             {
-                Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
+                using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
                     e.Item.ContentRectangle, ColorJ, ColorI, 90);
                 e.Graphics.FillRectangle(b, e.Item.ContentRectangle);
-                e.Graphics.DrawRectangle(new System.Drawing.Pen(this.ColorG,
-                    1), e.Item.ContentRectangle);
+                using Pen pen = new System.Drawing.Pen(this.ColorG, 1);
+                e.Graphics.DrawRectangle(pen, e.Item.ContentRectangle);
             }
         }
 
@@ -124,19 +124,19 @@ namespace SoltaLor.PdfTemplateEditor
                 ToolStripButton button = (ToolStripButton)e.Item;
                 if (button.Checked)
                 {
-                    e.Graphics.DrawRectangle(new System.Drawing.Pen(this.ColorG,
-                        1), e.Item.ContentRectangle);
+                    using Pen pen = new System.Drawing.Pen(this.ColorG, 1);
+                    e.Graphics.DrawRectangle(pen, e.Item.ContentRectangle);
                 }
             }
 
             // if the button is selected draw a gradient with a border.
             if (e.Item.Selected)
             {
-                Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
+                using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
                     e.Item.ContentRectangle, ColorJ, ColorI, 90);
                 e.Graphics.FillRectangle(b, e.Item.ContentRectangle);
-                e.Graphics.DrawRectangle(new System.Drawing.Pen(this.ColorG,
-                    1), e.Item.ContentRectangle);
+                using Pen pen = new System.Drawing.Pen(this.ColorG, 1);
+                e.Graphics.DrawRectangle(pen, e.Item.ContentRectangle);
             }
         }
 
@@ -149,11 +149,11 @@ namespace SoltaLor.PdfTemplateEditor
             // if the button is selected draw a gradient with a border.
             if (e.Item.Selected)
             {
-                Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
+                using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
                     e.Item.ContentRectangle, ColorJ, ColorI, 90);
                 e.Graphics.FillRectangle(b, e.Item.ContentRectangle);
-                e.Graphics.DrawRectangle(new System.Drawing.Pen(this.ColorG,
-                    1), e.Item.ContentRectangle);
+                using Pen pen = new System.Drawing.Pen(this.ColorG, 1);
+                e.Graphics.DrawRectangle(pen, e.Item.ContentRectangle);
             }
 
             // Draw down arrow in the right-hand part of the button.
@@ -178,7 +178,7 @@ namespace SoltaLor.PdfTemplateEditor
             {
                 if (e.ToolStripPanel.DisplayRectangle.Height > 0)
                 {
-                    Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
+                    using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
                         e.ToolStripPanel.DisplayRectangle, ColorA, ColorB, 90);
                     e.Graphics.FillRectangle(b, e.ToolStripPanel.DisplayRectangle);
                     // Handled stops the default panel background from painting over the gradient.

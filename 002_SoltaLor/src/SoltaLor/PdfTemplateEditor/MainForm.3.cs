@@ -880,7 +880,7 @@ namespace SoltaLor.PdfTemplateEditor
                 return;
             }
 
-            Forms.DataStreamForm dataStreamForm = new SoltaLor.PdfTemplateEditor.Forms.DataStreamForm();
+            using Forms.DataStreamForm dataStreamForm = new SoltaLor.PdfTemplateEditor.Forms.DataStreamForm();
             dataStreamForm.ShowDialog();
         }
 

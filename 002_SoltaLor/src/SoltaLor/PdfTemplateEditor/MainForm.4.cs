@@ -553,7 +553,7 @@ namespace SoltaLor.PdfTemplateEditor
 
 		private void ShowAboutDialog(object sender, EventArgs e)
 		{
-			formAbout f = new formAbout(Properties.Resources.pdfEditorIcon);
+			using formAbout f = new formAbout(Properties.Resources.pdfEditorIcon);
 			f.LinkProduct = "http://www.vendor.example";
 			f.Details = "PdfTemplateEditor 2.3";
 			f.ShowDialog();

@@ -251,10 +251,11 @@ namespace SoltaLor.PdfTemplateEditor
 
 			// Asks only when a project exists and has unsaved changes. With no project, or a saved
 			// one, it goes straight to creating the new project.
+			bool declinedToSave = false;
 			if (EditorController.Instance.EditorProject != null && !EditorController.Instance.ProjectSaved)
 			{
-				if (DialogResult.Yes == MessageBox.Show("THE_PROJECT_WAS_MODIFIED_BEFORE_CREATING_A_NEW_ONE_SAVE_IT?",
-					"CREATE_NEW_PROJECT", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
+				if (DialogResult.Yes == MessageBox.Show(ResourceController.Instance.GetString("THE_PROJECT_WAS_MODIFIED_BEFORE_CREATING_A_NEW_ONE_SAVE_IT?"),
+					ResourceController.Instance.GetString("CREATE_NEW_PROJECT"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
 				{
 					this.miSave_Click(this, EventArgs.Empty);
 				}
@@ -262,6 +263,7 @@ namespace SoltaLor.PdfTemplateEditor
 				{
 					// Declining to save marks the project as saved, so the changes are dropped and
 					// NewProject is not held back by the unsaved state.
+					declinedToSave = true;
 					EditorController.Instance.ProjectSaved = true;
 				}
 			}
@@ -275,10 +277,10 @@ namespace SoltaLor.PdfTemplateEditor
 			}
 			else
 			{
-				// If creation fails or is cancelled, an existing project is marked unsaved again.
-				// The flag may have been forced to true above when the user declined to save, so
-				// this restores it and the unsaved changes are still caught by later prompts.
-				if(EditorController.Instance.EditorProject != null)
+				// If creation fails or is cancelled, an existing project whose flag was forced to
+				// true above, when the user declined to save, is marked unsaved again, so its
+				// changes are still caught by later prompts. A saved project stays saved.
+				if(EditorController.Instance.EditorProject != null && declinedToSave)
 				{
 					EditorController.Instance.ProjectSaved = false;
 				}

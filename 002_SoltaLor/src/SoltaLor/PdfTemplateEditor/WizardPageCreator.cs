@@ -76,11 +76,11 @@ namespace SoltaLor.PdfTemplateEditor
 				actualProjWidth -= WizardPageProperties.Instance.RightMarginWidth;
 			}
 			// This 800x800 bitmap at 72 DPI exists only to provide a Graphics object for
-			// MeasureString. All text sizes in this method are measured against it, and g is
-			// disposed at the end.
-			Bitmap bitmap = new Bitmap(800, 800);
+			// MeasureString. All text sizes in this method are measured against it; both are
+			// disposed when the method ends, also through an exception.
+			using Bitmap bitmap = new Bitmap(800, 800);
 			bitmap.SetResolution(72, 72);
-			Graphics g = Graphics.FromImage(bitmap);
+			using Graphics g = Graphics.FromImage(bitmap);
 			// A new project is created before anything else, because every later step writes into
 			// EditorController.Instance.EditorProject.
 			EditorController.Instance.NewProject(ParentFormForPage, true);
@@ -297,9 +297,9 @@ namespace SoltaLor.PdfTemplateEditor
                 summaryHeight = itemHeight * WizardPageProperties.Instance.SummaryItems.Count + 5;
                 summaryWidth = UnitsManager.Instance.ConvertUnit(actualProjWidth, AppOptions.Instance.Unit, MeasureUnits.pixel);
                 summaryX = UnitsManager.Instance.ConvertUnit(WizardPageProperties.Instance.LeftMarginWidth, AppOptions.Instance.Unit, MeasureUnits.pixel) + 5;
-                // The summary sits just above the footer area: project height minus bottom margin
-                // minus footer height, converted to pixels, minus 5 px.
-                summaryY = UnitsManager.Instance.ConvertUnit(WizardPageProperties.Instance.ProjectHeight - WizardPageProperties.Instance.BottomMarginHeight - WizardPageProperties.Instance.FooterHeight, AppOptions.Instance.Unit, MeasureUnits.pixel) - 5;
+                // The summary sits just above the footer area: project height minus bottom margin,
+                // converted to pixels, minus the footer height (already pixels), minus 5 px.
+                summaryY = UnitsManager.Instance.ConvertUnit(WizardPageProperties.Instance.ProjectHeight - WizardPageProperties.Instance.BottomMarginHeight, AppOptions.Instance.Unit, MeasureUnits.pixel) - WizardPageProperties.Instance.FooterHeight - 5;
                 EditorController.Instance.EditorProject.ReportPage.AddNewItem(oSummaryBalloon, summaryX, summaryY, summaryWidth, summaryHeight, false, true);
                 EditorItemFactory.Instance.CreateItem(oSummaryBalloon);
                 oSummaryBalloon.DockPositionString = "Left,Bottom,Right";
@@ -457,9 +457,9 @@ namespace SoltaLor.PdfTemplateEditor
                         float step = width / 2;
                         float testHeight = g.MeasureString("A", WizardPageProperties.Instance.ItemsFont).Height;
                         // The vertical step is the 80 px card height divided by the number of
-                        // fields, plus one line of text height. For example, 4 fields with 14 px
-                        // text give 80 / 4 + 14 = 34 px.
-                        float stepY = 80 / availWidth + testHeight;
+                        // fields, so all of them stay on the card. For example, 4 fields give
+                        // 80 / 4 = 20 px.
+                        float stepY = 80 / availWidth;
                         foreach (DataColumn col in WizardPageProperties.Instance.DS.Tables[WizardPageProperties.Instance.ItemsDataStream].Columns)
                         {
                             StaticText oText = new StaticText();

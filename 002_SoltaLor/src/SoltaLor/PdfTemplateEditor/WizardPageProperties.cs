@@ -124,16 +124,14 @@ namespace SoltaLor.PdfTemplateEditor
         /// <returns>Returns the Next Step. If there is not next -> returns the current step.</returns>
         public WizardStep NextStep()
         {
-            // Moving forward from the last step sets currentStep to null, which returns null, not
-            // the current step; the next call then starts over at the first step.
+            // On the last step there is no next one, so the current step stays and is returned.
             if (this.currentStep != null)
             {
-                this.currentStep = this.currentStep.NextStep;
+                this.currentStep = this.currentStep.NextStep ?? this.currentStep;
             }
             else if (this.steps.Count > 0)
             {
-                // The first call, or the first after running off the end, returns steps[0]; with
-                // no steps it returns null.
+                // The first call returns steps[0]; with no steps it returns null.
                 this.currentStep = this.steps[0];
             }
 
@@ -146,11 +144,10 @@ namespace SoltaLor.PdfTemplateEditor
         /// <returns>Returns the Prev Step. If there is not prev -> returns the current step.</returns>
         public WizardStep PrevStep()
         {
-            // Moving back from the first step sets currentStep to null, and a following NextStep
-            // call restarts at steps[0].
+            // On the first step there is no previous one, so the current step stays and is returned.
             if (this.currentStep != null)
             {
-                this.currentStep = this.currentStep.PrevStep;
+                this.currentStep = this.currentStep.PrevStep ?? this.currentStep;
             }
 
             return this.currentStep;

@@ -444,6 +444,9 @@ namespace SoltaLor.PdfTemplateEditor {
       lvHeaderItems.Items[2].Checked = WizardPageProperties.Instance.ShowHeaderDescription;
       lvHeaderItems.Items[3].Checked = WizardPageProperties.Instance.ShowHeaderDateTime;
       lvHeaderItems.Items[4].Checked = WizardPageProperties.Instance.ShowHeaderPicture;
+      // The radios show the stored picture mode, which selecting the picture item writes back.
+      rbDynamicPicture.Checked = WizardPageProperties.Instance.HeaderPictureIsDynamic;
+      rbStaticPicture.Checked = !WizardPageProperties.Instance.HeaderPictureIsDynamic;
       lvHeaderItems.Items[0].Selected = true;
       ShowFontInfo(WizardPageProperties.Instance.HeaderTitleFont);
       lblDescription.Text = SoltaLor.PdfTemplateEditor.Properties.Resources.HeaderSetupIntro();
@@ -598,6 +601,7 @@ namespace SoltaLor.PdfTemplateEditor {
         rbDynamicPicture_CheckedChanged(this, EventArgs.Empty);
         SelectDataSource(WizardPageProperties.Instance.HeaderPictureDataStream, WizardPageProperties.Instance.HeaderPictureColumn);
         pnlPicture.Enabled = lvHeaderItems.SelectedItems[0].Checked;
+        pnlDataSource.Enabled = pnlDataSource.Enabled && lvHeaderItems.SelectedItems[0].Checked;
         pnlFont.Enabled = lvHeaderItems.SelectedItems[0].Checked;
         lblItemHelp.Text = SoltaLor.PdfTemplateEditor.Properties.Resources.HeaderPictureHint();
         break;
@@ -608,10 +612,15 @@ namespace SoltaLor.PdfTemplateEditor {
     }
     
     /// <summary>
-    /// With no stored stream, falls back to the first table and, if no column is stored either, to
-    /// its first column. These fallbacks are written back through the change handlers.
+    /// With no stored stream, or one no longer among the tables, falls back to the first table and,
+    /// if no column is stored either, to its first column. These fallbacks are written back through
+    /// the change handlers.
     /// </summary>
     private void SelectDataSource(string dataStream, string column) {
+      if (!string.IsNullOrEmpty(dataStream) && !cmbDataStream.Items.Contains(dataStream)) {
+        // A stream that is gone counts as none, and so does the column stored with it.
+        dataStream = column = null;
+      }
       if (string.IsNullOrEmpty(dataStream)) {
         // With no tables there is nothing to select, and the handlers below would fail on a
         // missing selection.
@@ -630,7 +639,6 @@ namespace SoltaLor.PdfTemplateEditor {
           return;
         }
       }
-      // A stored name not found in the list leaves the current selection as it is.
       foreach (object item in cmbDataStream.Items) {
         if ((dataStream == item.ToString())) {
           cmbDataStream.SelectedIndex = cmbDataStream.Items.IndexOf(item);

@@ -190,10 +190,12 @@ namespace SoltaLor.PdfTemplateEditor
                     lblWidthHeight.Visible = true;
                     chkNodeoption.Visible = false;
                     label3.Text = Properties.Resources.Margin_Properties_Margin_Explanation;
-                    // One shared value is shown only when left and right agree. Top and bottom are
-                    // not compared. Setting Text raises TextChanged, and for an empty string that
-                    // handler returns immediately.
-                    if (WizardPageProperties.Instance.LeftMarginWidth == WizardPageProperties.Instance.RightMarginWidth)
+                    // One shared value is shown only when all four sides agree, since a value shown
+                    // here is written back to all four. Setting Text raises TextChanged, and for an
+                    // empty string that handler returns immediately.
+                    if (WizardPageProperties.Instance.LeftMarginWidth == WizardPageProperties.Instance.RightMarginWidth
+                        && WizardPageProperties.Instance.LeftMarginWidth == WizardPageProperties.Instance.TopMarginHeight
+                        && WizardPageProperties.Instance.LeftMarginWidth == WizardPageProperties.Instance.BottomMarginHeight)
                     {
                         txtWidthHeight.Text = WizardPageProperties.Instance.LeftMarginWidth.ToString();
                         txtWidthHeight.Text += " " + Common.UnitsManager.Instance.UnitToString(Common.AppOptions.Instance.Unit);

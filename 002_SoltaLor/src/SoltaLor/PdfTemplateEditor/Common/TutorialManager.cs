@@ -41,7 +41,7 @@ namespace SoltaLor.PdfTemplateEditor.Common
 		public void StartTutorial(Form owner, string name)
 		{
 			// The first tutorial registered under the name wins; if none matches, the previously
-			// current tutorial stays selected.
+			// current tutorial stays selected, and with none nothing starts.
 			foreach (Tutorial tutorial in tutorials)
 			{
 				if (tutorial.Name == name)
@@ -52,7 +52,14 @@ namespace SoltaLor.PdfTemplateEditor.Common
 				}
 			}
 
-			// Each start opens a new form; the first step is shown without a help link.
+			if (currentTutorial == null)
+			{
+				return;
+			}
+
+			// Each start opens a new form, in place of one still open; the first step is shown
+			// without a help link.
+			tutorialForm?.Close();
 			tutorialForm = new TutorialForm();
 
 			tutorialForm.SetFormProperties(currentTutorial.CurrentStep.HeadLineText, currentTutorial.CurrentStep.TutorialText, "", "", currentTutorial.CurrentStep.Location, currentTutorial.CurrentStep.Orientation, currentTutorial.LastStep, currentTutorial.FirstStep);

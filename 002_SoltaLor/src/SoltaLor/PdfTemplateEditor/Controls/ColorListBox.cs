@@ -124,7 +124,7 @@ namespace SoltaLor.PdfTemplateEditor.Controls
                         text = "Custom";
                     }
 
-                    StringFormat sf = new StringFormat();
+                    using StringFormat sf = new StringFormat();
                     sf.LineAlignment = StringAlignment.Center;
 
                     r = e.Bounds;

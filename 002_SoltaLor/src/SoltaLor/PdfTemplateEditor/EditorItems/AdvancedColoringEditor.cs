@@ -48,6 +48,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems {
                 // step with the list.
                 b.FillColor = coloringDialog.ColorList[0];
             }
+            coloringDialog.Dispose();
 
             // Refreshes even on cancel.
             EditorStuff.EditorController.Instance.EditorViewer.RefreshView();

@@ -91,6 +91,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorItems
 		public void Clear()
 		{
 			editorItems.Clear();
+			raiseCollectionCleared();
 		}
 
 		public bool Contains(EditorItem item)

@@ -49,7 +49,9 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			lineWidth = original.lineWidth;
 			lineColor = original.lineColor;
 			lineStyle = original.lineStyle;
-			// Cloned so the copy owns its own pen instead of sharing it with the original.
+			// Cloned so the copy owns its own pen instead of sharing it with the original; the
+			// default pen made above is freed first.
+			line.Dispose();
 			line = (Pen) original.line.Clone();
 		}
 

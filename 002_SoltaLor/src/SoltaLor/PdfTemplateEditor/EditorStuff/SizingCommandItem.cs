@@ -89,7 +89,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
         public override void Move(float dx, float dy)
         {
             //Calculate inverted transformation matrix
-            Matrix matrix = Owner.DrawMatrix.Clone();
+            using Matrix matrix = Owner.DrawMatrix.Clone();
             matrix.Multiply(TransformationMatrix, MatrixOrder.Append);
             matrix.Multiply(Owner.ViewMatrix, MatrixOrder.Append);
             matrix.Invert();

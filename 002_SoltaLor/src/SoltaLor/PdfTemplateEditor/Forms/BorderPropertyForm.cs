@@ -107,28 +107,28 @@ namespace SoltaLor.PdfTemplateEditor.Forms
         }
 
         /// <summary>
-        /// All four widths are checked before any value is written. A rejected width therefore
-        /// leaves the balloon unchanged and keeps the dialog open. Disabled sides are checked too,
-        /// so every side needs a positive width.
+        /// All four widths are checked before any value is written. A rejected width, empty, not a
+        /// number or not positive, therefore leaves the balloon unchanged and keeps the dialog
+        /// open. Disabled sides are checked too, so every side needs a positive width.
         /// </summary>
         private void okButton_Click(object sender, EventArgs e)
         {
-            if (topWidthTextBox.Text == "" || Convert.ToDouble(topWidthTextBox.Text) <= 0)
+            if (topWidthTextBox.Text == "" || !double.TryParse(topWidthTextBox.Text, out double topWidth) || topWidth <= 0)
             {
                 MessageBox.Show(NativeHelpers.DecryptConfigString(53254), NativeHelpers.DecryptConfigString(53396), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (rightWidthTextBox.Text == "" || Convert.ToDouble(rightWidthTextBox.Text) <= 0)
+            if (rightWidthTextBox.Text == "" || !double.TryParse(rightWidthTextBox.Text, out double rightWidth) || rightWidth <= 0)
             {
                 MessageBox.Show(NativeHelpers.DecryptConfigString(53410), NativeHelpers.DecryptConfigString(53556), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (leftWidthTextBox.Text == "" || Convert.ToDouble(leftWidthTextBox.Text) <= 0)
+            if (leftWidthTextBox.Text == "" || !double.TryParse(leftWidthTextBox.Text, out double leftWidth) || leftWidth <= 0)
             {
                 MessageBox.Show(NativeHelpers.DecryptConfigString(53570), NativeHelpers.DecryptConfigString(53714), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (bottomWidthTextBox.Text == "" || Convert.ToDouble(bottomWidthTextBox.Text) <= 0)
+            if (bottomWidthTextBox.Text == "" || !double.TryParse(bottomWidthTextBox.Text, out double bottomWidth) || bottomWidth <= 0)
             {
                 MessageBox.Show(NativeHelpers.DecryptConfigString(53728), NativeHelpers.DecryptConfigString(53876), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;

@@ -358,9 +358,9 @@ namespace SoltaLor.PdfTemplateEditor.Forms
                     }
                     else if (renItem.Type == 1)
                     {
-                        // A column rename matches on the column name alone, whatever stream the
-                        // mapping points to.
-                        if (dsfItem.SourceColumn == renItem.Before)
+                        // A column rename matches only mappings to the renamed column's own
+                        // stream; another stream may have a column of the same name.
+                        if (dsfItem.SourceColumn == renItem.Before && dsfItem.SourceDataStream == renItem.DataStream)
                         {
                             dsfItem.SourceColumn = renItem.After;
                         }
@@ -460,7 +460,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 
         private void toolStripButton1_Click(object sender, EventArgs e)
         {
-            UserTextInput inp = new UserTextInput();
+            using UserTextInput inp = new UserTextInput();
             inp.Text = "add DataStream";
             inp.TextBoxTitle = "Name";
             if (inp.ShowDialog() == DialogResult.OK)
@@ -477,7 +477,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
             {
                 return;
             }
-            UserTextInput inp = new UserTextInput();
+            using UserTextInput inp = new UserTextInput();
             inp.Text = "add Column";
             inp.TextBoxTitle = "Name";
             if (inp.ShowDialog() == DialogResult.OK)
@@ -565,7 +565,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 
         private void toolStripButton3_Click(object sender, EventArgs e)
         {
-            UserTextInput inp = new UserTextInput();
+            using UserTextInput inp = new UserTextInput();
             inp.Text = "rename DataStream";
             inp.TextBoxTitle = "Name";
             // Prefills the input with the current name so the user edits it instead of retyping
@@ -594,6 +594,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
                         // returns right after it.
                         tmpDs.Name = inp.ReturnText;
                         loadDataStreamTree("");
+                        treeView_DataStreams_AfterSelect(null, null);
                         return;
                     }
                 }
@@ -602,7 +603,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 
         private void toolStripButton6_Click(object sender, EventArgs e)
         {
-            UserTextInput inp = new UserTextInput();
+            using UserTextInput inp = new UserTextInput();
 
             inp.ReturnText = treeView_DataStreams.SelectedNode.Text;
             inp.Text = "rename Column";
@@ -636,9 +637,11 @@ namespace SoltaLor.PdfTemplateEditor.Forms
                                 tti.Before = tmpCo.Name;
                                 tti.After = inp.ReturnText;
                                 tti.Type = 1;
+                                tti.DataStream = tmpDs.Name;
                                 _renamedItems.Add(tti);
                                 tmpCo.Name = inp.ReturnText;
                                 loadDataStreamTree("");
+                                treeView_DataStreams_AfterSelect(null, null);
                                 return;
                             }
                         }

@@ -68,7 +68,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 
         /// <summary>
         /// Tabs are selected by page Name. generalPage is General, TabPage1 holds the ruler units
-        /// and TabPage2 the grid, whatever their captions say.
+        /// and TabPage2 the grid.
         /// </summary>
         public void OpenDialog(OptionsTab defaultTab)
         {
@@ -105,8 +105,8 @@ namespace SoltaLor.PdfTemplateEditor.Forms
                 }
                 if (EditorController.Instance.EditorProject != null)
                 {
-                    // Options affect the open design, so the project is flagged as needing a save.
-                    // Apply does not do this.
+                    // Options affect the open design, so the project is flagged as needing a save,
+                    // as Apply does.
                     EditorController.Instance.ProjectSaved = false;
                 }
                 base.Close();
@@ -117,7 +117,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
         {
             // AllowFullOpen and FullOpen show the custom-colour panel at once, and the picker
             // starts from the current grid colour.
-            ColorDialog dialog1 = new ColorDialog();
+            using ColorDialog dialog1 = new ColorDialog();
             dialog1.Color = this.BGClorButton.BackColor;
             dialog1.AllowFullOpen = true;
             dialog1.FullOpen = true;
@@ -352,7 +352,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
             this.TabPage1.Padding = new Padding(3);
             this.TabPage1.Size = new System.Drawing.Size(0x147, 0xc9);
             this.TabPage1.TabIndex = 0;
-            this.TabPage1.Text = "General";
+            this.TabPage1.Text = "Rulers";
             this.TabPage1.UseVisualStyleBackColor = true;
             this.UnitsComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             this.UnitsComboBox.FlatStyle = FlatStyle.System;
@@ -575,22 +575,22 @@ namespace SoltaLor.PdfTemplateEditor.Forms
         }
 
         /// <summary>
-        /// Checks only that the three required text boxes are non-empty. Anything else typed in
-        /// them reaches Convert in SaveValues.
+        /// Checks that the three required text boxes hold numbers that SaveValues can convert: the
+        /// save interval a whole number of seconds up to 32767.
         /// </summary>
         private bool PreValidate()
         {
-            if (this.timeIntervalAutoSave.Text == "")
+            if (!short.TryParse(this.timeIntervalAutoSave.Text, out short interval))
             {
                 MessageBox.Show("Timer interval shoul have a value!", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
-            if (this.gridinterval.Text == "")
+            if (!double.TryParse(this.gridinterval.Text, out double gridInterval))
             {
                 MessageBox.Show("Grid interval shoul have a value!", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
-            if (this.unitSpace.Text == "")
+            if (!double.TryParse(this.unitSpace.Text, out double subdivisions))
             {
                 MessageBox.Show("Grid subdivisions shoul have a value!", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
@@ -609,8 +609,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
                 return false;
             }
             AppOptions.Instance.AutoSave = this.checkBoxAutoSave.Checked;
-            // Convert.ToInt16 throws on text that is not an integer or lies outside -32768..32767,
-            // for example "40000".
+            // PreValidate has checked that the text is an integer within -32768..32767.
             AppOptions.Instance.AutoSaveInterval = Convert.ToInt16(this.timeIntervalAutoSave.Text);
             AppOptions.Instance.ShowBalloonBorders = this.checkBoxBoarders.Checked;
             // A preview count that does not parse falls back to 10, the same value the designer
@@ -651,6 +650,10 @@ namespace SoltaLor.PdfTemplateEditor.Forms
                 if (EditorController.Instance.EditorViewer != null)
                 {
                     EditorController.Instance.EditorViewer.RefreshView();
+                }
+                if (EditorController.Instance.EditorProject != null)
+                {
+                    EditorController.Instance.ProjectSaved = false;
                 }
                 this.OKButton.Enabled = false;
             }

@@ -63,6 +63,8 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 		{
 			if( disposing )
 			{
+				// The undo manager outlives this form: it stops calling it.
+				ActionManager.Instance.AfterUndoRedo -= new ActionManager.UndoRedoPerformedDelegate(ActionPerformed);
 				if(components != null)
 				{
 					components.Dispose();
@@ -637,8 +639,11 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 				EditorController.Instance.StopMovingCommand();
 				panelReportEditor.Invalidate();
 			}
-			// Panning stops on every mouse release, whatever else was happening.
+			// Panning stops on every mouse release, whatever else was happening, and a press that
+			// did not turn into a drag arms nothing for the next one.
 			artWorkAreaMoveDone = false;
+			mouseDownToSelectExecuted = false;
+			moveArtworkAvailable = false;
 			// and make mousecursor the default arrow
 			this.Cursor = Cursors.Default;
 			RefreshPanels();
@@ -792,7 +797,6 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 			foreach (EditorItem editorItem in EditorController.Instance.SelectedItems)
 			{
 				editorItem.RotationAngle = 0;
-				break;
 			}
 			panelReportEditor.Invalidate();
 		}

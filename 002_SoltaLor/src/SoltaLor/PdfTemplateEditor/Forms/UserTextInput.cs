@@ -44,10 +44,15 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 		}
 	}
 
-	/// <summary>A rename made in the data streams dialog: Type 0 is a stream, 1 a column.</summary>
+	/// <summary>
+	/// A rename made in the data streams dialog: Type 0 is a stream, 1 a column of the stream
+	/// named in DataStream.
+	/// </summary>
 	public class RenamedItems
 	{
 		public int Type { get; set; }
+
+		public string DataStream { get; set; }
 
 		public string Before { get; set; }
 

@@ -52,8 +52,10 @@ namespace SoltaLor.PdfTemplateEditor.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(284, 264);
-            this.Controls.Add(this.pnlTop);
+            // The fill panel goes in first: the control added last is docked first, so the top
+            // panel takes its strip before the content panel fills the rest.
             this.Controls.Add(this.pnlContent);
+            this.Controls.Add(this.pnlTop);
             this.Name = "tempForm";
             this.Text = "tempForm";
             this.ResumeLayout(false);

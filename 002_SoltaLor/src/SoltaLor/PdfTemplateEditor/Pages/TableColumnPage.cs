@@ -98,9 +98,10 @@ namespace SoltaLor.PdfTemplateEditor.Pages
 				try
 				{
 					// DataTableCollection.Add throws on a duplicate name; the list item is added
-					// only after the data set accepts it.
-					WizardPageProperties.Instance.DS.Tables.Add(s);
-					lstTables.Items.Add(new ListViewItem(s, 0)).Selected = true;
+					// only after the data set accepts it, under the name the data set gives it (an
+					// empty name becomes "Table1").
+					DataTable table = WizardPageProperties.Instance.DS.Tables.Add(s);
+					lstTables.Items.Add(new ListViewItem(table.TableName, 0)).Selected = true;
 				}
 				catch
 				{
@@ -210,9 +211,10 @@ namespace SoltaLor.PdfTemplateEditor.Pages
 				try
 				{
 					// DataColumnCollection.Add throws on a duplicate name, so the list item is
-					// added only on success.
-					WizardPageProperties.Instance.DS.Tables[lstTables.SelectedItems[0].Text].Columns.Add(s);
-					lstColumns.Items.Add(new ListViewItem(s, 1)).Selected = true;
+					// added only on success, under the column's own name (an empty name becomes
+					// "Column1").
+					DataColumn column = WizardPageProperties.Instance.DS.Tables[lstTables.SelectedItems[0].Text].Columns.Add(s);
+					lstColumns.Items.Add(new ListViewItem(column.ColumnName, 1)).Selected = true;
 				}
 				catch
 				{
