@@ -580,17 +580,17 @@ namespace SoltaLor.PdfTemplateEditor.Forms
         /// </summary>
         private bool PreValidate()
         {
-            if (!short.TryParse(this.timeIntervalAutoSave.Text, out short interval))
+            if (!short.TryParse(this.timeIntervalAutoSave.Text, out _))
             {
                 MessageBox.Show("Timer interval shoul have a value!", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
-            if (!double.TryParse(this.gridinterval.Text, out double gridInterval))
+            if (!double.TryParse(this.gridinterval.Text, out _))
             {
                 MessageBox.Show("Grid interval shoul have a value!", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
-            if (!double.TryParse(this.unitSpace.Text, out double subdivisions))
+            if (!double.TryParse(this.unitSpace.Text, out _))
             {
                 MessageBox.Show("Grid subdivisions shoul have a value!", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
