@@ -513,7 +513,6 @@ namespace SoltaLor.PdfTemplateEditor
 			// nothing selected.
 			SelectAllItems(EditorController.Instance.EditorProject.CurrentReportPage);
 			DeselectAllItems(EditorController.Instance.EditorProject.CurrentReportPage);
-			g.Dispose();
 			return true;
 
         }
