@@ -17,7 +17,7 @@ namespace SoltaLor.PdfTemplateEditor {
             this.propertyGrid = new System.Windows.Forms.PropertyGrid();
             this.itemTree = new System.Windows.Forms.TreeView();
             this.editorItemComboBox = new System.Windows.Forms.ComboBox();
-            this.refreshTimer = new System.Windows.Forms.Timer(this.components);
+            this.autoSaveTimer = new System.Windows.Forms.Timer(this.components);
             this.iconImageList = new System.Windows.Forms.ImageList(this.components);
             this.toolStripContainer = new System.Windows.Forms.ToolStripContainer();
             this.menuStrip = new System.Windows.Forms.MenuStrip();
@@ -39,7 +39,7 @@ namespace SoltaLor.PdfTemplateEditor {
             this.menuSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.menuItem11 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-            this.cutCopyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.menuItem14 = new System.Windows.Forms.ToolStripMenuItem();
             this.menuItem15 = new System.Windows.Forms.ToolStripMenuItem();
@@ -74,7 +74,7 @@ namespace SoltaLor.PdfTemplateEditor {
             this.standardSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.standardButton4 = new System.Windows.Forms.ToolStripButton();
             this.standardButton5 = new System.Windows.Forms.ToolStripButton();
-            this.cutCopyToolButton = new System.Windows.Forms.ToolStripButton();
+            this.pasteToolButton = new System.Windows.Forms.ToolStripButton();
             this.standardSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.standardButton7 = new System.Windows.Forms.ToolStripButton();
             this.standardButton8 = new System.Windows.Forms.ToolStripButton();
@@ -205,11 +205,11 @@ namespace SoltaLor.PdfTemplateEditor {
             this.editorItemComboBox.TabIndex = 1;
             this.editorItemComboBox.SelectedValueChanged += new System.EventHandler(this.OnItemComboSelected);
             // 
-            // refreshTimer
+            // autoSaveTimer
             // 
-            this.refreshTimer.Enabled = true;
-            this.refreshTimer.Interval = 1000;
-            this.refreshTimer.Tick += new System.EventHandler(this.OnAutoSaveTick);
+            this.autoSaveTimer.Enabled = true;
+            this.autoSaveTimer.Interval = 1000;
+            this.autoSaveTimer.Tick += new System.EventHandler(this.OnAutoSaveTick);
             // 
             // iconImageList
             // 
@@ -336,7 +336,7 @@ namespace SoltaLor.PdfTemplateEditor {
             this.menuItem6.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F4;
             this.menuItem6.Size = new System.Drawing.Size(249, 22);
             this.menuItem6.Text = NativeHelpers.DecryptConfigString(20070);
-            this.menuItem6.Click += new System.EventHandler(this.OnCloseProjectClick2);
+            this.menuItem6.Click += new System.EventHandler(this.OnCloseProjectClick);
             // 
             // menuSeparator2
             // 
@@ -374,7 +374,7 @@ namespace SoltaLor.PdfTemplateEditor {
                 this.menuSeparator3,
                 this.menuItem11,
                 this.menuItem12,
-                this.cutCopyMenuItem,
+                this.pasteMenuItem,
                 this.menuSeparator4,
                 this.menuItem14});
             this.menuItem8.Name = NativeHelpers.DecryptConfigString(20366);
@@ -422,15 +422,15 @@ namespace SoltaLor.PdfTemplateEditor {
             this.menuItem12.Text = NativeHelpers.DecryptConfigString(20538);
             this.menuItem12.Click += new System.EventHandler(this.OnCopyClick);
             // 
-            // cutCopyMenuItem
+            // pasteMenuItem
             // 
-            this.cutCopyMenuItem.Enabled = false;
-            this.cutCopyMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Paste;
-            this.cutCopyMenuItem.Name = NativeHelpers.DecryptConfigString(20554);
-            this.cutCopyMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V;
-            this.cutCopyMenuItem.Size = new System.Drawing.Size(147, 22);
-            this.cutCopyMenuItem.Text = NativeHelpers.DecryptConfigString(20572);
-            this.cutCopyMenuItem.Click += new System.EventHandler(this.OnPasteClick);
+            this.pasteMenuItem.Enabled = false;
+            this.pasteMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Paste;
+            this.pasteMenuItem.Name = NativeHelpers.DecryptConfigString(20554);
+            this.pasteMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V;
+            this.pasteMenuItem.Size = new System.Drawing.Size(147, 22);
+            this.pasteMenuItem.Text = NativeHelpers.DecryptConfigString(20572);
+            this.pasteMenuItem.Click += new System.EventHandler(this.OnPasteClick);
             // 
             // menuSeparator4
             // 
@@ -658,7 +658,7 @@ namespace SoltaLor.PdfTemplateEditor {
                 this.standardSeparator1,
                 this.standardButton4,
                 this.standardButton5,
-                this.cutCopyToolButton,
+                this.pasteToolButton,
                 this.standardSeparator2,
                 this.standardButton7,
                 this.standardButton8});
@@ -711,7 +711,7 @@ namespace SoltaLor.PdfTemplateEditor {
             this.standardButton4.Name = NativeHelpers.DecryptConfigString(22702);
             this.standardButton4.Size = new System.Drawing.Size(23, 22);
             this.standardButton4.Text = NativeHelpers.DecryptConfigString(22718);
-            this.standardButton4.Click += new System.EventHandler(this.OnPrintReportClick);
+            this.standardButton4.Click += new System.EventHandler(this.OnCutToolClick);
             // 
             // standardButton5
             // 
@@ -721,18 +721,18 @@ namespace SoltaLor.PdfTemplateEditor {
             this.standardButton5.Name = NativeHelpers.DecryptConfigString(22728);
             this.standardButton5.Size = new System.Drawing.Size(23, 22);
             this.standardButton5.Text = NativeHelpers.DecryptConfigString(22746);
-            this.standardButton5.Click += new System.EventHandler(this.OnPreviewReportClick);
+            this.standardButton5.Click += new System.EventHandler(this.OnCopyToolClick);
             // 
-            // cutCopyToolButton
+            // pasteToolButton
             // 
-            this.cutCopyToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.cutCopyToolButton.Enabled = false;
-            this.cutCopyToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Paste;
-            this.cutCopyToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.cutCopyToolButton.Name = NativeHelpers.DecryptConfigString(22758);
-            this.cutCopyToolButton.Size = new System.Drawing.Size(23, 22);
-            this.cutCopyToolButton.Text = NativeHelpers.DecryptConfigString(22778);
-            this.cutCopyToolButton.Click += new System.EventHandler(this.OnExportPdfClick);
+            this.pasteToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.pasteToolButton.Enabled = false;
+            this.pasteToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Paste;
+            this.pasteToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.pasteToolButton.Name = NativeHelpers.DecryptConfigString(22758);
+            this.pasteToolButton.Size = new System.Drawing.Size(23, 22);
+            this.pasteToolButton.Text = NativeHelpers.DecryptConfigString(22778);
+            this.pasteToolButton.Click += new System.EventHandler(this.OnPasteToolClick);
             // 
             // standardSeparator2
             // 
@@ -747,7 +747,7 @@ namespace SoltaLor.PdfTemplateEditor {
             this.standardButton7.Name = NativeHelpers.DecryptConfigString(22836);
             this.standardButton7.Size = new System.Drawing.Size(23, 22);
             this.standardButton7.Text = NativeHelpers.DecryptConfigString(22854);
-            this.standardButton7.Click += new System.EventHandler(this.OnCloseProjectClick);
+            this.standardButton7.Click += new System.EventHandler(this.OnUndoToolClick);
             // 
             // standardButton8
             // 
@@ -757,7 +757,7 @@ namespace SoltaLor.PdfTemplateEditor {
             this.standardButton8.Name = NativeHelpers.DecryptConfigString(22866);
             this.standardButton8.Size = new System.Drawing.Size(23, 22);
             this.standardButton8.Text = NativeHelpers.DecryptConfigString(22884);
-            this.standardButton8.Click += new System.EventHandler(this.OnProjectPropertiesClick);
+            this.standardButton8.Click += new System.EventHandler(this.OnRedoToolClick);
             // 
             // toolStrip4
             // 

@@ -31,8 +31,8 @@ namespace SoltaLor.PdfTemplateEditor
 			// leaves them as they were.
 			if (EditorController.Instance.SelectedItems.Count != 0)
 			{
-				cutCopyMenuItem.Enabled = true;
-				cutCopyToolButton.Enabled = true;
+				pasteMenuItem.Enabled = true;
+				pasteToolButton.Enabled = true;
 			}
 
 			EditorController.Instance.Copy();
@@ -50,8 +50,8 @@ namespace SoltaLor.PdfTemplateEditor
 
 			if (EditorController.Instance.SelectedItems.Count != 0)
 			{
-				cutCopyMenuItem.Enabled = true;
-				cutCopyToolButton.Enabled = true;
+				pasteMenuItem.Enabled = true;
+				pasteToolButton.Enabled = true;
 			}
 
 			EditorController.Instance.Cut();
@@ -84,8 +84,8 @@ namespace SoltaLor.PdfTemplateEditor
 			EditorController.Instance.EditorProject.FrmReport.RefreshPanels();
 			// After a paste the cut/copy indicators are turned off until the next copy or cut with
 			// a selection.
-			cutCopyMenuItem.Enabled = false;
-			cutCopyToolButton.Enabled = false;
+			pasteMenuItem.Enabled = false;
+			pasteToolButton.Enabled = false;
 		}
 
 		#endregion
@@ -131,7 +131,7 @@ namespace SoltaLor.PdfTemplateEditor
 
 				// The user's border setting is kept here so it can be restored on exit, because
 				// preview forces borders off.
-				this.pLimiOr0Wh = AppOptions.Instance.ShowBalloonBorders;
+				this.balloonBordersBeforePreview = AppOptions.Instance.ShowBalloonBorders;
 				AppOptions.Instance.ShowBalloonBorders = false;
 
 				// Disable functions in preview mode
@@ -163,7 +163,7 @@ namespace SoltaLor.PdfTemplateEditor
 				previewToolButton.Checked = false;
 				// Restores the border setting saved when preview was entered; entering and exiting
 				// must stay paired or the saved value is stale.
-				AppOptions.Instance.ShowBalloonBorders = this.pLimiOr0Wh;
+				AppOptions.Instance.ShowBalloonBorders = this.balloonBordersBeforePreview;
 
 
 				// Enable functions in preview mode

@@ -14,7 +14,7 @@ namespace SoltaLor.PdfTemplateEditor
 		/// <summary>
 		/// Set while ShowBalloonBorders is forced off by the preview; holds the user's setting.
 		/// </summary>
-		private bool pLimiOr0Wh;
+		private bool balloonBordersBeforePreview;
 
 		private const string ProjectFilter = "Template projects (*.pte)|*.pte";
 

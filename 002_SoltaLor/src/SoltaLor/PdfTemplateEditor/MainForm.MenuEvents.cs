@@ -46,7 +46,7 @@ namespace SoltaLor.PdfTemplateEditor {
             if (InPreviewMode) {
                 return;
             }
-            // Saving, printing, preview, export, close and properties all need a loaded project
+            // Saving, cut, copy, paste, undo and redo all need a loaded project
             // and return quietly without one.
             if (EditorController.Instance.EditorProject == null) {
                 return;
@@ -54,7 +54,7 @@ namespace SoltaLor.PdfTemplateEditor {
             miSave_Click(null, new EventArgs());
         }
 
-        private void OnPrintReportClick(object sender, EventArgs e) {
+        private void OnCutToolClick(object sender, EventArgs e) {
             if (InPreviewMode) {
                 return;
             }
@@ -64,7 +64,7 @@ namespace SoltaLor.PdfTemplateEditor {
             OnCutClick(null, new EventArgs());
         }
 
-        private void OnPreviewReportClick(object sender, EventArgs e) {
+        private void OnCopyToolClick(object sender, EventArgs e) {
             if (InPreviewMode) {
                 return;
             }
@@ -74,7 +74,7 @@ namespace SoltaLor.PdfTemplateEditor {
             OnCopyClick(null, new EventArgs());
         }
 
-        private void OnExportPdfClick(object sender, EventArgs e) {
+        private void OnPasteToolClick(object sender, EventArgs e) {
             if (InPreviewMode) {
                 return;
             }
@@ -84,7 +84,7 @@ namespace SoltaLor.PdfTemplateEditor {
             OnPasteClick(null, new EventArgs());
         }
 
-        private void OnCloseProjectClick(object sender, EventArgs e) {
+        private void OnUndoToolClick(object sender, EventArgs e) {
             if (InPreviewMode) {
                 return;
             }
@@ -94,7 +94,7 @@ namespace SoltaLor.PdfTemplateEditor {
             OnUndo(null, new EventArgs());
         }
 
-        private void OnProjectPropertiesClick(object sender, EventArgs e) {
+        private void OnRedoToolClick(object sender, EventArgs e) {
             if (InPreviewMode) {
                 return;
             }

@@ -324,8 +324,8 @@ namespace SoltaLor.PdfTemplateEditor
         [MethodImpl(MethodImplOptions.NoInlining)] private void FindHorizontalExtremes()
         {
             anchorItem = null;
-            editorItemSlot1 = null;
-            editorItemSlot4 = null;
+            leftmostItem = null;
+            rightmostItem = null;
 
             foreach (EditorItem item in EditorController.Instance.SelectedItems)
             {
@@ -334,27 +334,27 @@ namespace SoltaLor.PdfTemplateEditor
                     anchorItem = item;
                 }
 
-                if (editorItemSlot1 == null)
+                if (leftmostItem == null)
                 {
-                    editorItemSlot1 = item;
+                    leftmostItem = item;
                 }
                 else
                 {
-                    if (item.LocationInPixelsX < editorItemSlot1.LocationInPixelsX)
+                    if (item.LocationInPixelsX < leftmostItem.LocationInPixelsX)
                     {
-                        editorItemSlot1 = item;
+                        leftmostItem = item;
                     }
                 }
 
-                if (editorItemSlot4 == null)
+                if (rightmostItem == null)
                 {
-                    editorItemSlot4 = item;
+                    rightmostItem = item;
                 }
                 else
                 {
-                    if (item.LocationInPixelsX > editorItemSlot4.LocationInPixelsX)
+                    if (item.LocationInPixelsX > rightmostItem.LocationInPixelsX)
                     {
-                        editorItemSlot4 = item;
+                        rightmostItem = item;
                     }
                 }
             }
@@ -367,7 +367,7 @@ namespace SoltaLor.PdfTemplateEditor
         [MethodImpl(MethodImplOptions.NoInlining)] private void FindVerticalExtremes()
         {
             anchorItem = null;
-            editorItemSlot5 = null;
+            topmostItem = null;
             bottommostItem = null;
 
             foreach (EditorItem item in EditorController.Instance.SelectedItems)
@@ -377,15 +377,15 @@ namespace SoltaLor.PdfTemplateEditor
                     anchorItem = item;
                 }
 
-                if (editorItemSlot5 == null)
+                if (topmostItem == null)
                 {
-                    editorItemSlot5 = item;
+                    topmostItem = item;
                 }
                 else
                 {
-                    if (item.LocationInPixelsY < editorItemSlot5.LocationInPixelsY)
+                    if (item.LocationInPixelsY < topmostItem.LocationInPixelsY)
                     {
-                        editorItemSlot5 = item;
+                        topmostItem = item;
                     }
                 }
 
@@ -409,7 +409,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// <summary>
         /// Spaces the selected items outward from the anchor item, first to the right and then to
         /// the left, each pass moving one item at a time relative to the item just placed. It needs
-        /// anchorItem, editorItemSlot1 and editorItemSlot4 set by FindHorizontalExtremes, and at
+        /// anchorItem, leftmostItem and rightmostItem set by FindHorizontalExtremes, and at
         /// least one selected item, since anchorItem.Parent is read.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)] private void DistributeHorizontally(float spacing, float minimumGap, bool useFixedGap)
@@ -419,8 +419,8 @@ namespace SoltaLor.PdfTemplateEditor
 
             #region right
 
-            editorItemSlot2 = null;
-            editorItemSlot3 = null;
+            nextItemToTheRight = null;
+            nextItemToTheLeft = null;
 
             bool nextItemFound = false;
 
@@ -435,33 +435,33 @@ namespace SoltaLor.PdfTemplateEditor
                     // containers are left where they are.
                     if (item != anchorItem && item.Parent == anchorItem.Parent)
                     {
-                        if (editorItemSlot2 == null)
+                        if (nextItemToTheRight == null)
                         {
                             // An item sharing the current item's exact X is never picked as the
                             // next item, so items with equal X positions after the first are
                             // skipped.
                             if (item.LocationInPixelsX > currentItem.LocationInPixelsX)
                             {
-                                editorItemSlot2 = item;
+                                nextItemToTheRight = item;
                             }
                         }
                         else
                         {
                             if (item.LocationInPixelsX > currentItem.LocationInPixelsX &&
-                                item.LocationInPixelsX < editorItemSlot2.LocationInPixelsX)
+                                item.LocationInPixelsX < nextItemToTheRight.LocationInPixelsX)
                             {
-                                editorItemSlot2 = item;
+                                nextItemToTheRight = item;
                             }
                         }
                     }
                 }
 
-                if (editorItemSlot2 != null)
+                if (nextItemToTheRight != null)
                 {
                     // The step starts as the current gap between the right edge of the current
                     // item and the left edge of the next one, so spacing is added on top of the
                     // existing layout rather than replacing it.
-                    float step = editorItemSlot2.LocationInPixelsX - (currentItem.LocationInPixelsX + currentItem.WidthInPixels);
+                    float step = nextItemToTheRight.LocationInPixelsX - (currentItem.LocationInPixelsX + currentItem.WidthInPixels);
 
                     // In fixed-gap mode every gap becomes exactly the spacing value, regardless of
                     // the current layout or minimumGap.
@@ -477,27 +477,27 @@ namespace SoltaLor.PdfTemplateEditor
                         if (step < minimumGap) step = minimumGap;
                     }
 
-                    oldLocation = editorItemSlot2.LocationInUnitsX;
+                    oldLocation = nextItemToTheRight.LocationInUnitsX;
 
                     // Positions are worked out in pixels and converted back to the user's unit
                     // before being stored, because LocationInUnitsX is the value the undo record
                     // keeps.
-                    editorItemSlot2.LocationInUnitsX = UnitsManager.Instance.ConvertUnit(currentItem.LocationInPixelsX + currentItem.WidthInPixels + step, MeasureUnits.pixel, AppOptions.Instance.Unit);
+                    nextItemToTheRight.LocationInUnitsX = UnitsManager.Instance.ConvertUnit(currentItem.LocationInPixelsX + currentItem.WidthInPixels + step, MeasureUnits.pixel, AppOptions.Instance.Unit);
 
                     ActionManager.Instance.EditorItemUpdate(
-                        editorItemSlot2,
+                        nextItemToTheRight,
                         "LocationInUnitsX",
                         oldLocation,
-                        editorItemSlot2.LocationInUnitsX);
+                        nextItemToTheRight.LocationInUnitsX);
                 }
 
                 // The walk stops once it has placed the rightmost item found by
                 // FindHorizontalExtremes, or when no further item lies to the right. The extremes
                 // must be found first, or the loop has no end marker to stop at.
-                if (editorItemSlot2 != editorItemSlot4 && editorItemSlot2 != null)
+                if (nextItemToTheRight != rightmostItem && nextItemToTheRight != null)
                 {
-                    currentItem = editorItemSlot2;
-                    editorItemSlot2 = null;
+                    currentItem = nextItemToTheRight;
+                    nextItemToTheRight = null;
                     currentStep = currentStep + 1;
                 }
                 else
@@ -521,29 +521,29 @@ namespace SoltaLor.PdfTemplateEditor
                 {
                     if (item != anchorItem && item.Parent == anchorItem.Parent)
                     {
-                        if (editorItemSlot3 == null)
+                        if (nextItemToTheLeft == null)
                         {
                             if (item.LocationInPixelsX < currentItem.LocationInPixelsX)
                             {
-                                editorItemSlot3 = item;
+                                nextItemToTheLeft = item;
                             }
                         }
                         else
                         {
                             if (item.LocationInPixelsX < currentItem.LocationInPixelsX &&
-                                item.LocationInPixelsX > editorItemSlot3.LocationInPixelsX)
+                                item.LocationInPixelsX > nextItemToTheLeft.LocationInPixelsX)
                             {
-                                editorItemSlot3 = item;
+                                nextItemToTheLeft = item;
                             }
                         }
                     }
                 }
 
-                if (editorItemSlot3 != null)
+                if (nextItemToTheLeft != null)
                 {
                     // Measured from the right edge of the item to the left over to the left edge
                     // of the current item.
-                    float step = currentItem.LocationInPixelsX - (editorItemSlot3.LocationInPixelsX + editorItemSlot3.WidthInPixels);
+                    float step = currentItem.LocationInPixelsX - (nextItemToTheLeft.LocationInPixelsX + nextItemToTheLeft.WidthInPixels);
 
                     if (useFixedGap) step = fixedGap;
                     else
@@ -553,25 +553,25 @@ namespace SoltaLor.PdfTemplateEditor
                         if (step < minimumGap) step = minimumGap;
                     }
 
-                    oldLocation = editorItemSlot3.LocationInUnitsX;
+                    oldLocation = nextItemToTheLeft.LocationInUnitsX;
 
                     // The item to the left is placed so that its right edge ends step pixels
                     // before the current item's left edge.
-                    editorItemSlot3.LocationInUnitsX = UnitsManager.Instance.ConvertUnit(currentItem.LocationInPixelsX - (editorItemSlot3.WidthInPixels + step), MeasureUnits.pixel, AppOptions.Instance.Unit);
+                    nextItemToTheLeft.LocationInUnitsX = UnitsManager.Instance.ConvertUnit(currentItem.LocationInPixelsX - (nextItemToTheLeft.WidthInPixels + step), MeasureUnits.pixel, AppOptions.Instance.Unit);
 
                     ActionManager.Instance.EditorItemUpdate(
-                        editorItemSlot3,
+                        nextItemToTheLeft,
                         "LocationInUnitsX",
                         oldLocation,
-                        editorItemSlot3.LocationInUnitsX);
+                        nextItemToTheLeft.LocationInUnitsX);
                 }
 
                 // Stops at the leftmost item found by FindHorizontalExtremes, or when nothing
                 // remains to the left.
-                if (editorItemSlot3 != editorItemSlot1 && editorItemSlot3 != null)
+                if (nextItemToTheLeft != leftmostItem && nextItemToTheLeft != null)
                 {
-                    currentItem = editorItemSlot3;
-                    editorItemSlot3 = null;
+                    currentItem = nextItemToTheLeft;
+                    nextItemToTheLeft = null;
                     currentStep = currentStep + 1;
                 }
                 else
@@ -587,7 +587,7 @@ namespace SoltaLor.PdfTemplateEditor
 
         /// <summary>
         /// Same scheme as DistributeHorizontally, but along Y, walking down from the anchor and
-        /// then up. It needs anchorItem, editorItemSlot5 and bottommostItem set by
+        /// then up. It needs anchorItem, topmostItem and bottommostItem set by
         /// FindVerticalExtremes.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)] private void DistributeVertically(float spacing, float minimumGap, bool useFixedGap)
@@ -598,8 +598,8 @@ namespace SoltaLor.PdfTemplateEditor
 
             #region to bottom
 
-            editorItemSlot6 = null;
-            editorItemSlot7 = null;
+            nextItemAbove = null;
+            nextItemBelow = null;
 
             bool nextItemFound = false;
 
@@ -616,27 +616,27 @@ namespace SoltaLor.PdfTemplateEditor
                     // of the candidates.
                     if (item.Parent == anchorItem.Parent)
                     {
-                        if (editorItemSlot7 == null)
+                        if (nextItemBelow == null)
                         {
                             if (item.LocationInPixelsY > currentItem.LocationInPixelsY)
                             {
-                                editorItemSlot7 = item;
+                                nextItemBelow = item;
                             }
                         }
                         else
                         {
                             if (item.LocationInPixelsY > currentItem.LocationInPixelsY &&
-                                item.LocationInPixelsY < editorItemSlot7.LocationInPixelsY)
+                                item.LocationInPixelsY < nextItemBelow.LocationInPixelsY)
                             {
-                                editorItemSlot7 = item;
+                                nextItemBelow = item;
                             }
                         }
                     }
                 }
 
-                if (editorItemSlot7 != null)
+                if (nextItemBelow != null)
                 {
-                    float step = editorItemSlot7.LocationInPixelsY - (currentItem.LocationInPixelsY + currentItem.HeightInPixels);
+                    float step = nextItemBelow.LocationInPixelsY - (currentItem.LocationInPixelsY + currentItem.HeightInPixels);
 
                     if (useFixedGap) step = diff2;
                     else
@@ -648,20 +648,20 @@ namespace SoltaLor.PdfTemplateEditor
                         if (step < minimumGap) step = minimumGap;
                     }
 
-                    oldLocationTop = editorItemSlot7.LocationInUnitsY;
-                    editorItemSlot7.LocationInUnitsY = UnitsManager.Instance.ConvertUnit(currentItem.LocationInPixelsY + currentItem.HeightInPixels + step, MeasureUnits.pixel, AppOptions.Instance.Unit);
+                    oldLocationTop = nextItemBelow.LocationInUnitsY;
+                    nextItemBelow.LocationInUnitsY = UnitsManager.Instance.ConvertUnit(currentItem.LocationInPixelsY + currentItem.HeightInPixels + step, MeasureUnits.pixel, AppOptions.Instance.Unit);
                     ActionManager.Instance.EditorItemUpdate(
-                        editorItemSlot7,
+                        nextItemBelow,
                         "LocationInUnitsY",
                         oldLocationTop,
-                        editorItemSlot7.LocationInUnitsY);
+                        nextItemBelow.LocationInUnitsY);
                 }
 
                 // Stops once the bottommost item has been placed, or when no item lies below.
-                if (editorItemSlot7 != bottommostItem && editorItemSlot7 != null)
+                if (nextItemBelow != bottommostItem && nextItemBelow != null)
                 {
-                    currentItem = editorItemSlot7;
-                    editorItemSlot7 = null;
+                    currentItem = nextItemBelow;
+                    nextItemBelow = null;
                     currentStep = currentStep + 1;
                 }
                 else
@@ -684,27 +684,27 @@ namespace SoltaLor.PdfTemplateEditor
                 {
                     if (item.Parent == anchorItem.Parent)
                     {
-                        if (editorItemSlot6 == null)
+                        if (nextItemAbove == null)
                         {
                             if (item.LocationInPixelsY < currentItem.LocationInPixelsY)
                             {
-                                editorItemSlot6 = item;
+                                nextItemAbove = item;
                             }
                         }
                         else
                         {
                             if (item.LocationInPixelsY < currentItem.LocationInPixelsY &&
-                                item.LocationInPixelsY > editorItemSlot6.LocationInPixelsY)
+                                item.LocationInPixelsY > nextItemAbove.LocationInPixelsY)
                             {
-                                editorItemSlot6 = item;
+                                nextItemAbove = item;
                             }
                         }
                     }
                 }
 
-                if (editorItemSlot6 != null)
+                if (nextItemAbove != null)
                 {
-                    float step = currentItem.LocationInPixelsY - (editorItemSlot6.LocationInPixelsY + editorItemSlot6.HeightInPixels);
+                    float step = currentItem.LocationInPixelsY - (nextItemAbove.LocationInPixelsY + nextItemAbove.HeightInPixels);
 
                     if (useFixedGap) step = spacing;
                     else
@@ -714,20 +714,20 @@ namespace SoltaLor.PdfTemplateEditor
                         if (step < minimumGap) step = minimumGap;
                     }
 
-                    oldLocationTop = editorItemSlot6.LocationInUnitsY;
-                    editorItemSlot6.LocationInUnitsY = UnitsManager.Instance.ConvertUnit(currentItem.LocationInPixelsY - (editorItemSlot6.HeightInPixels + step), MeasureUnits.pixel, AppOptions.Instance.Unit);
+                    oldLocationTop = nextItemAbove.LocationInUnitsY;
+                    nextItemAbove.LocationInUnitsY = UnitsManager.Instance.ConvertUnit(currentItem.LocationInPixelsY - (nextItemAbove.HeightInPixels + step), MeasureUnits.pixel, AppOptions.Instance.Unit);
                     ActionManager.Instance.EditorItemUpdate(
-                        editorItemSlot6,
+                        nextItemAbove,
                         "LocationInUnitsY",
                         oldLocationTop,
-                        editorItemSlot6.LocationInUnitsY);
+                        nextItemAbove.LocationInUnitsY);
                 }
 
                 // Stops at the topmost item, or when nothing lies above.
-                if (editorItemSlot6 != editorItemSlot5 && editorItemSlot6 != null)
+                if (nextItemAbove != topmostItem && nextItemAbove != null)
                 {
-                    currentItem = editorItemSlot6;
-                    editorItemSlot6 = null;
+                    currentItem = nextItemAbove;
+                    nextItemAbove = null;
                     currentStep = currentStep + 1;
                 }
                 else
@@ -910,7 +910,7 @@ namespace SoltaLor.PdfTemplateEditor
 
         #region close
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void OnCloseProjectClick2(object sender, EventArgs e)
+        [MethodImpl(MethodImplOptions.NoInlining)] private void OnCloseProjectClick(object sender, EventArgs e)
         {
             if (this.InPreviewMode) return;
 

@@ -30,13 +30,13 @@ namespace SoltaLor.PdfTemplateEditor
 		private List<string> stringList1;
 		private List<string> stringList2;
 		private List<string> stringList3;
-		private EditorItem editorItemSlot1;
-		private EditorItem editorItemSlot2;
-		private EditorItem editorItemSlot3;
-		private EditorItem editorItemSlot4;
-		private EditorItem editorItemSlot5;
-		private EditorItem editorItemSlot6;
-		private EditorItem editorItemSlot7;
+		private EditorItem leftmostItem;
+		private EditorItem nextItemToTheRight;
+		private EditorItem nextItemToTheLeft;
+		private EditorItem rightmostItem;
+		private EditorItem topmostItem;
+		private EditorItem nextItemAbove;
+		private EditorItem nextItemBelow;
 		private EditorItem bottommostItem;
 		private EditorItem anchorItem;
 		private bool isUpdating;
@@ -45,7 +45,7 @@ namespace SoltaLor.PdfTemplateEditor
 		private IContainer components;
 		private Panel mainPanel;
 		private ComboBox editorItemComboBox;
-		private System.Windows.Forms.Timer refreshTimer;
+		private System.Windows.Forms.Timer autoSaveTimer;
 		private SplitContainer mainSplitContainer;
 		private PropertyGrid propertyGrid;
 		private TreeView itemTree;
@@ -58,7 +58,7 @@ namespace SoltaLor.PdfTemplateEditor
 		private ToolStripSeparator standardSeparator1;
 		private ToolStripButton standardButton4;
 		private ToolStripButton standardButton5;
-		private ToolStripButton cutCopyToolButton;
+		private ToolStripButton pasteToolButton;
 		private ToolStripSeparator standardSeparator2;
 		private ToolStripButton standardButton7;
 		private ToolStripButton standardButton8;
@@ -112,7 +112,7 @@ namespace SoltaLor.PdfTemplateEditor
 		private ToolStripSeparator menuSeparator3;
 		private ToolStripMenuItem menuItem11;
 		private ToolStripMenuItem menuItem12;
-		private ToolStripMenuItem cutCopyMenuItem;
+		private ToolStripMenuItem pasteMenuItem;
 		private ToolStripSeparator menuSeparator4;
 		private ToolStripMenuItem menuItem14;
 		private ToolStripMenuItem menuItem15;
