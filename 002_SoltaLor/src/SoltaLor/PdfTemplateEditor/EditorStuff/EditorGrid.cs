@@ -136,14 +136,10 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			int iterX = (int) (refWidth / spacing);
             GridLine _line;
             float _lineY;
-            float val;
-            float val2;
             GridLine _line2;
             float val3;
             GridLine _line3;
             float _length;
-            float val7;
-            float val8;
 
 
 
@@ -151,20 +147,13 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			{
 				_line = new GridLine();
 
-                _lineY = 0;
-                _lineY = (float)i * spacing;
+                _lineY = i * spacing;
 
-				val = 0;
-				val2 = _lineY;
+				_line.x1 = 0;
+				_line.y1 = _lineY;
 
-				_line.x1 =val;
-				_line.y1 = val2;
-
-				val = refWidth;
-				val2 = _lineY;
-
-				_line.x2 = val;
-				_line.y2 = val2;
+				_line.x2 = refWidth;
+				_line.y2 = _lineY;
 
 				lines.Add(_line);
 			}
@@ -172,20 +161,13 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			{
 				_line2 = new GridLine();
 				
-                val3 = 0;
-                val3 = (float)j * spacing;
+                val3 = j * spacing;
 
-				val = val3;
-				val2 = 0;
+				_line2.x1 = val3;
+				_line2.y1 = 0;
 
-				_line2.x1 =val;
-				_line2.y1 = val2;
-
-				val = val3;
-				val2 = refHeight;
-
-				_line2.x2 = val;
-				_line2.y2 = val2;
+				_line2.x2 = val3;
+				_line2.y2 = refHeight;
 
 				lines1.Add(_line2);
 			}
@@ -209,22 +191,14 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
                 }
                 else{
                         _line3 = new GridLine();
-                        _length = 0;
-
                         // With spacing 1 and spacing2 4, i = 5 gives 1.25.
-                        _length = (float)i * spacing/spacing2;
+                        _length = i * spacing/spacing2;
 
-                        val7 = 0;
-                        val8 = _length;
+                        _line3.x1 = 0;
+                        _line3.y1 = _length;
 
-                        _line3.x1 = val7;
-                        _line3.y1 = val8;
-
-                        val7 = refWidth;
-                        val8 = _length;
-
-                        _line3.x2 = val7;
-                        _line3.y2 = val8;
+                        _line3.x2 = refWidth;
+                        _line3.y2 = _length;
                         // Only lines strictly inside the page height are kept.
                         if (_length < refHeight)
                         {
@@ -248,11 +222,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
                 else{
 
                         GridLine _line4 = new GridLine();
-                        float ee = 0;
-
-
-
-                        ee = (float)j * spacing / spacing2;
+                        float ee = j * spacing / spacing2;
 
 
 

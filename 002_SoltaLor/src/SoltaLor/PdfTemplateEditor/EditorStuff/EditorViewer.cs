@@ -91,7 +91,6 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 				return;
 			}
 			Matrix matrix = project.CurrentReportPage.LastDrawMatrix;
-			float step = TickStep(rulerUnit);
 			using (Font font = new Font(FontFamily.GenericSansSerif, 6.5f))
 			{
 				for (int i = 0; i < rulerTicks.Count; i++)

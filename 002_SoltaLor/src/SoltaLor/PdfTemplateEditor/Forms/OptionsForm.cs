@@ -614,10 +614,10 @@ namespace SoltaLor.PdfTemplateEditor.Forms
             AppOptions.Instance.ShowBalloonBorders = this.checkBoxBoarders.Checked;
             // A preview count that does not parse falls back to 10, the same value the designer
             // puts in the box.
-            int num = 10;
-            if (int.TryParse(this.numOffPreviewItems.Text, out num))
+            int previewItems = 10;
+            if (int.TryParse(this.numOffPreviewItems.Text, out previewItems))
             {
-                AppOptions.Instance.NumOffPreviewItems = num;
+                AppOptions.Instance.NumOffPreviewItems = previewItems;
             }
             else
             {

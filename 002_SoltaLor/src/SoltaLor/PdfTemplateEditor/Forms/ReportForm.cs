@@ -917,7 +917,6 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 			for (int i = 0; i < level; i++)
 				logPrefixString = logPrefixString + "   ";
 			DiagnosticLog.LogItem(logPrefixString + "CreateChildBallonCalled");
-			UnitsManager mgr = UnitsManager.Instance;
 
 			if (isStaticBalloon == true)
 			{
@@ -1173,7 +1172,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
 			{
 				if (editorItem is Balloon && editorItem is StaticBalloon)
 				{
-					StaticBalloon staticBalloon = (StaticBalloon)(editorItem as StaticBalloon);
+					StaticBalloon staticBalloon = editorItem as StaticBalloon;
 
 					if (staticBalloon.DockPosition == EditorItem.DockingPosition.DOCK_LEFT &&
 						staticBalloon.HasDynamicTopBallons == true)
