@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Runtime.CompilerServices;
 using SoltaLor.PdfTemplateEditor.EditorStuff;
 using SoltaLor.PdfTemplateEditor.Common;
 
@@ -16,7 +15,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// to that container's right edge. Otherwise the first selected item is the reference, and
         /// the others line up with its right edge.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] private void AlignRight(object sender, EventArgs e)
+        private void AlignRight(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -116,7 +115,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// width. Items of type BaseTextItems are skipped in both cases and are never used as the
         /// reference.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] private void MatchWidth(object sender, EventArgs e)
+        private void MatchWidth(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -183,7 +182,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// Like MatchWidth, but for height. The reference is read in pixels and stored in units, so
         /// the undo record holds the values in units.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] private void MatchHeight(object sender, EventArgs e)
+        private void MatchHeight(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -246,7 +245,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// <summary>
         /// Applies both width and height in one undo entry, so a single undo restores both sizes.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] private void MatchSize(object sender, EventArgs e)
+        private void MatchSize(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -321,7 +320,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// items by X. On ties the earlier item in the selection is kept. With an empty selection
         /// all three stay null.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] private void FindHorizontalExtremes()
+        private void FindHorizontalExtremes()
         {
             anchorItem = null;
             leftmostItem = null;
@@ -364,7 +363,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// Records the first selected item as the anchor, plus the topmost and bottommost selected
         /// items by Y. On ties the earlier item is kept.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] private void FindVerticalExtremes()
+        private void FindVerticalExtremes()
         {
             anchorItem = null;
             topmostItem = null;
@@ -412,7 +411,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// anchorItem, leftmostItem and rightmostItem set by FindHorizontalExtremes, and at
         /// least one selected item, since anchorItem.Parent is read.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] private void DistributeHorizontally(float spacing, float minimumGap, bool useFixedGap)
+        private void DistributeHorizontally(float spacing, float minimumGap, bool useFixedGap)
         {
             EditorItem currentItem = anchorItem;
             float currentStep = 1;
@@ -590,7 +589,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// then up. It needs anchorItem, topmostItem and bottommostItem set by
         /// FindVerticalExtremes.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] private void DistributeVertically(float spacing, float minimumGap, bool useFixedGap)
+        private void DistributeVertically(float spacing, float minimumGap, bool useFixedGap)
         {
             EditorItem currentItem = anchorItem;
 
@@ -746,7 +745,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// Sets every gap between selected items to 25 pixels, working outward from the first
         /// selected item.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] private void SetHorizontalGap(object sender, EventArgs e)
+        private void SetHorizontalGap(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -761,7 +760,7 @@ namespace SoltaLor.PdfTemplateEditor
         #endregion
         #region remove horizontal gaps
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void RemoveHorizontalGaps(object sender, EventArgs e)
+        private void RemoveHorizontalGaps(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -777,7 +776,7 @@ namespace SoltaLor.PdfTemplateEditor
         #endregion
         #region middle space
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void IncreaseHorizontalSpacing(object sender, EventArgs e)
+        private void IncreaseHorizontalSpacing(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -793,7 +792,7 @@ namespace SoltaLor.PdfTemplateEditor
         #endregion
         #region minus middle space
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void DecreaseHorizontalSpacing(object sender, EventArgs e)
+        private void DecreaseHorizontalSpacing(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -810,7 +809,7 @@ namespace SoltaLor.PdfTemplateEditor
         #endregion
         #region vertical gap
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void SetVerticalGap(object sender, EventArgs e)
+        private void SetVerticalGap(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -825,7 +824,7 @@ namespace SoltaLor.PdfTemplateEditor
         #endregion
         #region remove vertical gaps
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void RemoveVerticalGaps(object sender, EventArgs e)
+        private void RemoveVerticalGaps(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -841,7 +840,7 @@ namespace SoltaLor.PdfTemplateEditor
 
         #region middle space
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void IncreaseVerticalSpacing(object sender, EventArgs e)
+        private void IncreaseVerticalSpacing(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -856,7 +855,7 @@ namespace SoltaLor.PdfTemplateEditor
         #endregion
         #region minus middle space
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void DecreaseVerticalSpacing(object sender, EventArgs e)
+        private void DecreaseVerticalSpacing(object sender, EventArgs e)
         {
             if (EditorController.Instance.EditorProject == null) return;
 
@@ -870,7 +869,7 @@ namespace SoltaLor.PdfTemplateEditor
         }
         #endregion
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void ShowDataStreamForm(object sender, EventArgs e)
+        private void ShowDataStreamForm(object sender, EventArgs e)
         {
             if (InPreviewMode) return;
 
@@ -884,7 +883,7 @@ namespace SoltaLor.PdfTemplateEditor
             dataStreamForm.ShowDialog();
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void OnItemComboSelected(object sender, EventArgs e)
+        private void OnItemComboSelected(object sender, EventArgs e)
         {
             if (editorItemComboBox.SelectedItem != null)
             {
@@ -897,7 +896,7 @@ namespace SoltaLor.PdfTemplateEditor
         /// The combo's DataSource is released before the list is cleared, so the control stops
         /// being bound to a collection that is changing.
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)] public void clearAllLists()
+        public void clearAllLists()
         {
             itemTree.Nodes.Clear();
 
@@ -910,7 +909,7 @@ namespace SoltaLor.PdfTemplateEditor
 
         #region close
 
-        [MethodImpl(MethodImplOptions.NoInlining)] private void OnCloseProjectClick(object sender, EventArgs e)
+        private void OnCloseProjectClick(object sender, EventArgs e)
         {
             if (this.InPreviewMode) return;
 

@@ -17,7 +17,6 @@ namespace SoltaLor.PdfTemplateEditor
 		/// Opening is refused while in preview mode. Returning false tells the caller that nothing
 		/// was loaded.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private bool LoadProject(string FileToOpen)
 		{
 			if (InPreviewMode)
@@ -46,7 +45,6 @@ namespace SoltaLor.PdfTemplateEditor
 		#endregion
 
         #region menu events
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void miSave_Click(object sender, EventArgs e)
 		{
             // Saving does nothing while no project is open or the project has no unsaved changes.
@@ -91,7 +89,6 @@ namespace SoltaLor.PdfTemplateEditor
 				}
             }
         }
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Zoom50Click(object sender, EventArgs e)
 		{
 			if (EditorController.Instance.EditorProject == null)
@@ -103,7 +100,6 @@ namespace SoltaLor.PdfTemplateEditor
 			EditorController.Instance.EditorProject.CurrentReportPage.ZoomLevel = 50;
 			this.Refresh();
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Zoom100Click(object sender, EventArgs e)
 		{
 			if (EditorController.Instance.EditorProject == null)
@@ -113,7 +109,6 @@ namespace SoltaLor.PdfTemplateEditor
 			EditorController.Instance.EditorProject.CurrentReportPage.ZoomLevel = 100;
 			this.Refresh();
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Zoom150Click(object sender, EventArgs e)
 		{
 			if (EditorController.Instance.EditorProject == null)
@@ -123,7 +118,6 @@ namespace SoltaLor.PdfTemplateEditor
 			EditorController.Instance.EditorProject.CurrentReportPage.ZoomLevel = 150;
 			this.Refresh();
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Zoom200Click(object sender, EventArgs e)
 		{
 			if (EditorController.Instance.EditorProject == null)
@@ -135,7 +129,6 @@ namespace SoltaLor.PdfTemplateEditor
 		}
 		#endregion
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ShowOptionsForm(object sender, EventArgs e)
 		{
 			// The options window cannot be opened from preview mode.
@@ -149,7 +142,6 @@ namespace SoltaLor.PdfTemplateEditor
 			frm.Owner = this;
 			frm.Show();
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToggleGrid(object sender, EventArgs e)
 		{
 			if (InPreviewMode)
@@ -165,7 +157,6 @@ namespace SoltaLor.PdfTemplateEditor
 				EditorController.Instance.EditorViewer.RefreshView();
 			}
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void SaveOptionsOnClose(object sender, FormClosingEventArgs e)
 		{
 			// This runs on every close, including closes that are later cancelled by other
@@ -174,7 +165,6 @@ namespace SoltaLor.PdfTemplateEditor
 		}
 
 		#region vertical alignment menu handling
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AlignTop(object sender, EventArgs e)
 		{
 			if (EditorController.Instance.EditorProject == null)
@@ -252,7 +242,6 @@ namespace SoltaLor.PdfTemplateEditor
 			// Changing alignment marks the project as unsaved, so the next save is not skipped.
 			EditorController.Instance.ProjectSaved = false;
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AlignVerticalCenter(object sender, EventArgs e)
 		{
 			if (EditorController.Instance.EditorProject == null)
@@ -326,7 +315,6 @@ namespace SoltaLor.PdfTemplateEditor
 			EditorController.Instance.EditorViewer.RefreshView();
 			EditorController.Instance.ProjectSaved = false;
 		}
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AlignBottom(object sender, EventArgs e)
 		{
 			if (EditorController.Instance.EditorProject == null)
@@ -407,7 +395,6 @@ namespace SoltaLor.PdfTemplateEditor
 		/// sourceItem. A shared parent or descent from sourceItem gives true. Reaching an
 		/// unselected ancestor or the root first gives false.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private bool IsInSameAlignmentScope(EditorItem sourceItem, EditorItem targetItem)
 		{
 			bool retVal = true;
@@ -451,7 +438,6 @@ namespace SoltaLor.PdfTemplateEditor
 		#endregion
 
 		#region horizotal alignment menu handling
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AlignLeft(object sender, EventArgs e)
 		{
 			if (EditorController.Instance.EditorProject == null)
@@ -527,7 +513,6 @@ namespace SoltaLor.PdfTemplateEditor
 		/// location, recursively up to the root. For example, an item at 10 inside a parent at 25
 		/// gives 35. The argument must not be null.
 		/// </summary>
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private PointF GetAbsoluteLocation(EditorItem parentItem)
 		{
 			PointF retVal = new PointF(parentItem.LocationInPixelsX, parentItem.LocationInPixelsY);
@@ -541,7 +526,6 @@ namespace SoltaLor.PdfTemplateEditor
 		}
 
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AlignHorizontalCenter(object sender, EventArgs e)
 		{
 			if (EditorController.Instance.EditorProject == null)

@@ -9,7 +9,6 @@ using System.IO;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using System.IO.Compression;
-using System.Runtime.CompilerServices;
 using System.Resources;
 using System.Web;
 using System.Web.Services;
@@ -30,7 +29,6 @@ namespace SoltaLor.PdfTemplateEditor
     {
         private static WizardPageCreator _instance = null;
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private WizardPageCreator()
 		{
 		}
@@ -39,7 +37,6 @@ namespace SoltaLor.PdfTemplateEditor
 		/// </summary>
 		public static WizardPageCreator Instance
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				if (_instance == null)
@@ -54,13 +51,11 @@ namespace SoltaLor.PdfTemplateEditor
 		/// Replaces the singleton and resets the wizard properties, so that a new wizard run starts
 		/// from defaults.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static void CleanStart()
 		{
 			_instance = new WizardPageCreator();
 			WizardPageProperties.CleanStart();
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool CreateTemplatePage(Form ParentFormForPage)
 		{
 			// This is the usable width in project units: the full project width minus whichever
@@ -520,7 +515,6 @@ namespace SoltaLor.PdfTemplateEditor
 		/// <summary>
 		/// Recursion visits the children before the parent item itself gets selected.
 		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SelectAllItems(EditorItem i)
 		{
 			foreach (EditorItem child in i.Children)
@@ -529,7 +523,6 @@ namespace SoltaLor.PdfTemplateEditor
 				EditorController.Instance.EditorProject.SelectItem(child.LocationInPixelsX + 5, child.LocationInPixelsY + 5);
 			}
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DeselectAllItems(EditorItem i)
 		{
 			foreach (EditorItem child in i.Children)
@@ -538,7 +531,6 @@ namespace SoltaLor.PdfTemplateEditor
 				child.IsSelected = false;
 			}
 		}
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		public Color GetLighterColor(Color original)
 		{
 			// Gray is handled separately and maps to LightGray. Any other color has 150 added to

@@ -46,7 +46,6 @@ namespace SoltaLor.PdfTemplateEditor.Controls
 		#region Control functins
 		#region Dispose
 
-		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		protected override void Dispose(bool disposing)
 		{
 			// Managed components are released only on an explicit Dispose call; when called from
