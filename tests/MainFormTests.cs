@@ -96,7 +96,7 @@ namespace PdfTemplateEditor.Tests
             try
             {
                 controller.NewProject(main, false);
-                Click(main, "toolStrip3Button5");
+                Click(main, "staticTextToolButton");
                 Control canvas = Field<Panel>(controller.EditorProject.FrmReport, "panelReportEditor");
                 Mouse(canvas, "Move", 60, 60);
                 Mouse(canvas, "Down", 60, 60);
@@ -106,7 +106,7 @@ namespace PdfTemplateEditor.Tests
                 StaticText text = (StaticText)controller.EditorProject.ReportPage.Children.Single();
                 Assert.Equal(new[] { text.Name }, TreeNames(main));
                 Assert.Same(text, ((MainForm.EditorItemComboItem)Field<ComboBox>(main, "editorItemComboBox").Items[0]).Item);
-                Assert.False(Field<ToolStripButton>(main, "toolStrip3Button5").Checked);
+                Assert.False(Field<ToolStripButton>(main, "staticTextToolButton").Checked);
                 Assert.Null(controller.EditorItemSelectedForCreation);
             }
             finally
@@ -163,11 +163,11 @@ namespace PdfTemplateEditor.Tests
                 controller.SelectItem(PageViewer.Margin + 125, PageViewer.Margin + 105, true);
                 Assert.Equal(2, controller.SelectedItems.Count);
 
-                Click(main, "toolStrip4Button2");
+                Click(main, "alignLeftToolButton");
                 Assert.Equal(40f, second.LocationInPixelsX);
-                Click(main, "standardButton7");
+                Click(main, "undoToolButton");
                 Assert.Equal(120f, second.LocationInPixelsX);
-                Click(main, "standardButton8");
+                Click(main, "redoToolButton");
                 Assert.Equal(40f, second.LocationInPixelsX);
             }
             finally
@@ -212,9 +212,9 @@ namespace PdfTemplateEditor.Tests
                 Assert.True((bool)fill.GetType().GetMethod("SetValue").Invoke(fill, valueAndError));
                 Assert.Equal(Color.Red, box.FillColor);
 
-                Field<ToolStripMenuItem>(main, "menuItem9").PerformClick();
+                Field<ToolStripMenuItem>(main, "undoMenuItem").PerformClick();
                 Assert.Equal(Color.Blue, box.FillColor);
-                Field<ToolStripMenuItem>(main, "menuItem10").PerformClick();
+                Field<ToolStripMenuItem>(main, "redoMenuItem").PerformClick();
                 Assert.Equal(Color.Red, box.FillColor);
 
                 // a part of a value, Font > Name, is undone on the text's Font
@@ -227,9 +227,9 @@ namespace PdfTemplateEditor.Tests
                 Assert.True((bool)fontName.GetType().GetMethod("SetValue").Invoke(fontName, valueAndError));
                 Font after = text.Font;
                 Assert.NotSame(before, after);
-                Field<ToolStripMenuItem>(main, "menuItem9").PerformClick();
+                Field<ToolStripMenuItem>(main, "undoMenuItem").PerformClick();
                 Assert.Same(before, text.Font);
-                Field<ToolStripMenuItem>(main, "menuItem10").PerformClick();
+                Field<ToolStripMenuItem>(main, "redoMenuItem").PerformClick();
                 Assert.Same(after, text.Font);
                 Assert.Equal(name, text.Name);
             }
@@ -303,7 +303,7 @@ namespace PdfTemplateEditor.Tests
             MainForm main = Start();
             controller.NewProject(main, false);
             controller.ProjectSaved = true;
-            Field<ToolStripMenuItem>(main, "menuItem7").PerformClick();
+            Field<ToolStripMenuItem>(main, "exitMenuItem").PerformClick();
             Assert.Null(controller.EditorProject);
             Assert.True(main.IsDisposed);
         }
@@ -331,14 +331,14 @@ namespace PdfTemplateEditor.Tests
                 Add(page, new StaticText { Text = "Saved" }, 30, 40, 60, 15);
                 Add(page, new DynamicBalloon { SourceDataStream = "Orders" }, 20, 80, 300, 30);
                 AnswerFileDialog(path, "Save");
-                Field<ToolStripMenuItem>(main, "menuItem5").PerformClick();
+                Field<ToolStripMenuItem>(main, "saveProjectAsMenuItem").PerformClick();
                 Assert.Equal(path, controller.ProjectFileName);
                 Assert.True(controller.ProjectSaved);
 
                 controller.NewProject(main, false);
                 controller.ProjectSaved = true;
                 AnswerFileDialog(path, "Open");
-                Field<ToolStripMenuItem>(main, "menuItem3").PerformClick();
+                Field<ToolStripMenuItem>(main, "openProjectMenuItem").PerformClick();
 
                 EditorItem[] items = controller.EditorProject.ReportPage.Children.ToArray();
                 Assert.Equal(path, controller.ProjectFileName);

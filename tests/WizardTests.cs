@@ -65,7 +65,7 @@ namespace PdfTemplateEditor.Tests
                     Assert.Same(wizard.Summary, wizard.Host.Controls[0]);
                     wizard.FinishButton.PerformClick();
                 });
-                ModalDriver.Field<ToolStripMenuItem>(main, "menuItem32").PerformClick();
+                ModalDriver.Field<ToolStripMenuItem>(main, "newProjectWizardMenuItem").PerformClick();
 
                 EditorProject project = EditorController.Instance.EditorProject;
                 ReportPage page = project.ReportPage;

@@ -21,122 +21,122 @@ namespace SoltaLor.PdfTemplateEditor {
             this.iconImageList = new System.Windows.Forms.ImageList(this.components);
             this.toolStripContainer = new System.Windows.Forms.ToolStripContainer();
             this.menuStrip = new System.Windows.Forms.MenuStrip();
-            this.menuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem2 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem32 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newProjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newProjectWizardMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openProjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveProjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveProjectAsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closeProjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem31 = new System.Windows.Forms.ToolStripMenuItem();
+            this.projectInformationMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator11 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem7 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem8 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem9 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem10 = new System.Windows.Forms.ToolStripMenuItem();
+            this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.undoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.redoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem11 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem12 = new System.Windows.Forms.ToolStripMenuItem();
+            this.cutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pasteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem14 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem15 = new System.Windows.Forms.ToolStripMenuItem();
+            this.optionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.generalOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator5 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem16 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem17 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem18 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem19 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem20 = new System.Windows.Forms.ToolStripMenuItem();
+            this.rulersOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gridOptionsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.dataStreamsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.viewMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showGridMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.showRulersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.balloonBordersMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator10 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem21 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem23 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem24 = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextHelpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpIndexMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator6 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem25 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem26 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem27 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem28 = new System.Windows.Forms.ToolStripMenuItem();
+            this.onlineMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.websiteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.supportMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.forumMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator7 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem29 = new System.Windows.Forms.ToolStripMenuItem();
+            this.releaseNotesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem30 = new System.Windows.Forms.ToolStripMenuItem();
+            this.userManualMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuSeparator9 = new System.Windows.Forms.ToolStripSeparator();
-            this.menuItem22 = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.standardToolStrip = new System.Windows.Forms.ToolStrip();
-            this.standardButton1 = new System.Windows.Forms.ToolStripButton();
-            this.standardButton2 = new System.Windows.Forms.ToolStripButton();
-            this.standardButton3 = new System.Windows.Forms.ToolStripButton();
+            this.newProjectToolButton = new System.Windows.Forms.ToolStripButton();
+            this.openProjectToolButton = new System.Windows.Forms.ToolStripButton();
+            this.saveProjectToolButton = new System.Windows.Forms.ToolStripButton();
             this.standardSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.standardButton4 = new System.Windows.Forms.ToolStripButton();
-            this.standardButton5 = new System.Windows.Forms.ToolStripButton();
+            this.cutToolButton = new System.Windows.Forms.ToolStripButton();
+            this.copyToolButton = new System.Windows.Forms.ToolStripButton();
             this.pasteToolButton = new System.Windows.Forms.ToolStripButton();
             this.standardSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.standardButton7 = new System.Windows.Forms.ToolStripButton();
-            this.standardButton8 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4 = new System.Windows.Forms.ToolStrip();
-            this.toolStrip4Button1 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button2 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button3 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button4 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Separator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStrip4Button5 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button6 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button7 = new System.Windows.Forms.ToolStripButton();
+            this.undoToolButton = new System.Windows.Forms.ToolStripButton();
+            this.redoToolButton = new System.Windows.Forms.ToolStripButton();
+            this.layoutToolStrip = new System.Windows.Forms.ToolStrip();
+            this.layoutToolButton1 = new System.Windows.Forms.ToolStripButton();
+            this.alignLeftToolButton = new System.Windows.Forms.ToolStripButton();
+            this.alignHorizontalCenterToolButton = new System.Windows.Forms.ToolStripButton();
+            this.alignRightToolButton = new System.Windows.Forms.ToolStripButton();
+            this.layoutSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.alignTopToolButton = new System.Windows.Forms.ToolStripButton();
+            this.alignVerticalCenterToolButton = new System.Windows.Forms.ToolStripButton();
+            this.alignBottomToolButton = new System.Windows.Forms.ToolStripButton();
             this.menuSeparator12 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Separator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStrip4Button8 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button9 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button10 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Separator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStrip4Button11 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button12 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button13 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button14 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Separator4 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStrip4Button15 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button16 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button17 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip4Button18 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip2 = new System.Windows.Forms.ToolStrip();
-            this.toolStrip2Button1 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip2Button2 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip2Button3 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip2Separator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStrip2Button4 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip2Button5 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip2Button6 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip2Separator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStrip2Button7 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip2Button8 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3 = new System.Windows.Forms.ToolStrip();
-            this.toolStrip3Button1 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Separator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripSplitButton1 = new System.Windows.Forms.ToolStripSplitButton();
-            this.menuItem33 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem34 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem35 = new System.Windows.Forms.ToolStripMenuItem();
-            this.menuItem36 = new System.Windows.Forms.ToolStripMenuItem();
+            this.resetXPositionToolButton = new System.Windows.Forms.ToolStripButton();
+            this.centerPositionToolButton = new System.Windows.Forms.ToolStripButton();
+            this.rightPositionToolButton = new System.Windows.Forms.ToolStripButton();
+            this.layoutSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.matchWidthToolButton = new System.Windows.Forms.ToolStripButton();
+            this.matchHeightToolButton = new System.Windows.Forms.ToolStripButton();
+            this.matchSizeToolButton = new System.Windows.Forms.ToolStripButton();
+            this.layoutSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.horizontalGapToolButton = new System.Windows.Forms.ToolStripButton();
+            this.increaseHorizontalSpacingToolButton = new System.Windows.Forms.ToolStripButton();
+            this.decreaseHorizontalSpacingToolButton = new System.Windows.Forms.ToolStripButton();
+            this.removeHorizontalGapsToolButton = new System.Windows.Forms.ToolStripButton();
+            this.layoutSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.verticalGapToolButton = new System.Windows.Forms.ToolStripButton();
+            this.increaseVerticalSpacingToolButton = new System.Windows.Forms.ToolStripButton();
+            this.decreaseVerticalSpacingToolButton = new System.Windows.Forms.ToolStripButton();
+            this.removeVerticalGapsToolButton = new System.Windows.Forms.ToolStripButton();
+            this.balloonToolStrip = new System.Windows.Forms.ToolStrip();
+            this.dockTopHalfToolButton = new System.Windows.Forms.ToolStripButton();
+            this.dockTopThirdToolButton = new System.Windows.Forms.ToolStripButton();
+            this.dockTopQuarterToolButton = new System.Windows.Forms.ToolStripButton();
+            this.balloonSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.dockLeftHalfToolButton = new System.Windows.Forms.ToolStripButton();
+            this.dockLeftThirdToolButton = new System.Windows.Forms.ToolStripButton();
+            this.dockLeftQuarterToolButton = new System.Windows.Forms.ToolStripButton();
+            this.balloonSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.sendToBottomToolButton = new System.Windows.Forms.ToolStripButton();
+            this.bringToTopToolButton = new System.Windows.Forms.ToolStripButton();
+            this.itemsToolStrip = new System.Windows.Forms.ToolStrip();
+            this.pointerToolButton = new System.Windows.Forms.ToolStripButton();
+            this.itemsSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.zoomSplitButton = new System.Windows.Forms.ToolStripSplitButton();
+            this.zoom50MenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom100MenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom150MenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom200MenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.previewToolButton = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Separator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStrip3Button3 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Button4 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Button5 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Button6 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Button7 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Button8 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Button9 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Button10 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Button11 = new System.Windows.Forms.ToolStripButton();
-            this.toolStrip3Button12 = new System.Windows.Forms.ToolStripButton();
+            this.itemsSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.staticBalloonToolButton = new System.Windows.Forms.ToolStripButton();
+            this.dynamicBalloonToolButton = new System.Windows.Forms.ToolStripButton();
+            this.staticTextToolButton = new System.Windows.Forms.ToolStripButton();
+            this.dynamicTextToolButton = new System.Windows.Forms.ToolStripButton();
+            this.imageToolButton = new System.Windows.Forms.ToolStripButton();
+            this.dynamicImageToolButton = new System.Windows.Forms.ToolStripButton();
+            this.counterToolButton = new System.Windows.Forms.ToolStripButton();
+            this.precalculatedToolButton = new System.Windows.Forms.ToolStripButton();
+            this.dateTimeToolButton = new System.Windows.Forms.ToolStripButton();
+            this.pageNumberToolButton = new System.Windows.Forms.ToolStripButton();
+            this.rectangleToolButton = new System.Windows.Forms.ToolStripButton();
             this.mainPanel.SuspendLayout();
             this.mainSplitContainer.Panel1.SuspendLayout();
             this.mainSplitContainer.Panel2.SuspendLayout();
@@ -145,9 +145,9 @@ namespace SoltaLor.PdfTemplateEditor {
             this.toolStripContainer.SuspendLayout();
             this.menuStrip.SuspendLayout();
             this.standardToolStrip.SuspendLayout();
-            this.toolStrip4.SuspendLayout();
-            this.toolStrip2.SuspendLayout();
-            this.toolStrip3.SuspendLayout();
+            this.layoutToolStrip.SuspendLayout();
+            this.balloonToolStrip.SuspendLayout();
+            this.itemsToolStrip.SuspendLayout();
             this.SuspendLayout();
             // 
             // mainPanel
@@ -241,9 +241,9 @@ namespace SoltaLor.PdfTemplateEditor {
             this.toolStripContainer.TopToolStripPanel.BackColor = System.Drawing.SystemColors.Control;
             this.toolStripContainer.TopToolStripPanel.Controls.Add(this.menuStrip);
             this.toolStripContainer.TopToolStripPanel.Controls.Add(this.standardToolStrip);
-            this.toolStripContainer.TopToolStripPanel.Controls.Add(this.toolStrip4);
-            this.toolStripContainer.TopToolStripPanel.Controls.Add(this.toolStrip2);
-            this.toolStripContainer.TopToolStripPanel.Controls.Add(this.toolStrip3);
+            this.toolStripContainer.TopToolStripPanel.Controls.Add(this.layoutToolStrip);
+            this.toolStripContainer.TopToolStripPanel.Controls.Add(this.balloonToolStrip);
+            this.toolStripContainer.TopToolStripPanel.Controls.Add(this.itemsToolStrip);
             // 
             // menuStrip
             // 
@@ -251,176 +251,176 @@ namespace SoltaLor.PdfTemplateEditor {
             this.menuStrip.Dock = System.Windows.Forms.DockStyle.None;
             this.menuStrip.GripStyle = System.Windows.Forms.ToolStripGripStyle.Visible;
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.menuItem1,
-                this.menuItem8,
-                this.menuItem18,
-                this.menuItem20,
-                this.menuItem21});
+                this.fileMenuItem,
+                this.editMenuItem,
+                this.toolsMenuItem,
+                this.viewMenuItem,
+                this.helpMenuItem});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = NativeHelpers.DecryptConfigString(19636);
             this.menuStrip.Size = new System.Drawing.Size(1190, 24);
             this.menuStrip.TabIndex = 12;
             this.menuStrip.Text = NativeHelpers.DecryptConfigString(19660);
             // 
-            // menuItem1
+            // fileMenuItem
             // 
-            this.menuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.menuItem2,
-                this.menuItem32,
-                this.menuItem3,
+            this.fileMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.newProjectMenuItem,
+                this.newProjectWizardMenuItem,
+                this.openProjectMenuItem,
                 this.menuSeparator1,
-                this.menuItem4,
-                this.menuItem5,
-                this.menuItem6,
+                this.saveProjectMenuItem,
+                this.saveProjectAsMenuItem,
+                this.closeProjectMenuItem,
                 this.menuSeparator2,
-                this.menuItem31,
+                this.projectInformationMenuItem,
                 this.menuSeparator11,
-                this.menuItem7});
-            this.menuItem1.Name = NativeHelpers.DecryptConfigString(19684);
-            this.menuItem1.Size = new System.Drawing.Size(37, 20);
-            this.menuItem1.Text = NativeHelpers.DecryptConfigString(19700);
+                this.exitMenuItem});
+            this.fileMenuItem.Name = NativeHelpers.DecryptConfigString(19684);
+            this.fileMenuItem.Size = new System.Drawing.Size(37, 20);
+            this.fileMenuItem.Text = NativeHelpers.DecryptConfigString(19700);
             // 
-            // menuItem2
+            // newProjectMenuItem
             // 
-            this.menuItem2.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.NewProject;
-            this.menuItem2.Name = NativeHelpers.DecryptConfigString(19714);
-            this.menuItem2.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.N;
-            this.menuItem2.Size = new System.Drawing.Size(249, 22);
-            this.menuItem2.Text = NativeHelpers.DecryptConfigString(19742);
-            this.menuItem2.Click += new System.EventHandler(this.OnNewProject);
+            this.newProjectMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.NewProject;
+            this.newProjectMenuItem.Name = NativeHelpers.DecryptConfigString(19714);
+            this.newProjectMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.N;
+            this.newProjectMenuItem.Size = new System.Drawing.Size(249, 22);
+            this.newProjectMenuItem.Text = NativeHelpers.DecryptConfigString(19742);
+            this.newProjectMenuItem.Click += new System.EventHandler(this.OnNewProject);
             // 
-            // menuItem32
+            // newProjectWizardMenuItem
             // 
-            this.menuItem32.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.NewProjectWizard;
-            this.menuItem32.Name = NativeHelpers.DecryptConfigString(19776);
-            this.menuItem32.Size = new System.Drawing.Size(249, 22);
-            this.menuItem32.Text = NativeHelpers.DecryptConfigString(19820);
-            this.menuItem32.Click += new System.EventHandler(this.OnNewProjectWizardClick);
+            this.newProjectWizardMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.NewProjectWizard;
+            this.newProjectWizardMenuItem.Name = NativeHelpers.DecryptConfigString(19776);
+            this.newProjectWizardMenuItem.Size = new System.Drawing.Size(249, 22);
+            this.newProjectWizardMenuItem.Text = NativeHelpers.DecryptConfigString(19820);
+            this.newProjectWizardMenuItem.Click += new System.EventHandler(this.OnNewProjectWizardClick);
             // 
-            // menuItem3
+            // openProjectMenuItem
             // 
-            this.menuItem3.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.OpenProject;
-            this.menuItem3.Name = NativeHelpers.DecryptConfigString(19868);
-            this.menuItem3.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O;
-            this.menuItem3.Size = new System.Drawing.Size(249, 22);
-            this.menuItem3.Text = NativeHelpers.DecryptConfigString(19898);
-            this.menuItem3.Click += new System.EventHandler(this.OnOpenProject);
+            this.openProjectMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.OpenProject;
+            this.openProjectMenuItem.Name = NativeHelpers.DecryptConfigString(19868);
+            this.openProjectMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O;
+            this.openProjectMenuItem.Size = new System.Drawing.Size(249, 22);
+            this.openProjectMenuItem.Text = NativeHelpers.DecryptConfigString(19898);
+            this.openProjectMenuItem.Click += new System.EventHandler(this.OnOpenProject);
             // 
             // menuSeparator1
             // 
             this.menuSeparator1.Name = NativeHelpers.DecryptConfigString(19934);
             this.menuSeparator1.Size = new System.Drawing.Size(246, 6);
             // 
-            // menuItem4
+            // saveProjectMenuItem
             // 
-            this.menuItem4.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.SaveProject;
-            this.menuItem4.Name = NativeHelpers.DecryptConfigString(19976);
-            this.menuItem4.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S;
-            this.menuItem4.Size = new System.Drawing.Size(249, 22);
-            this.menuItem4.Text = NativeHelpers.DecryptConfigString(19992);
-            this.menuItem4.Click += new System.EventHandler(this.miSave_Click);
+            this.saveProjectMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.SaveProject;
+            this.saveProjectMenuItem.Name = NativeHelpers.DecryptConfigString(19976);
+            this.saveProjectMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S;
+            this.saveProjectMenuItem.Size = new System.Drawing.Size(249, 22);
+            this.saveProjectMenuItem.Text = NativeHelpers.DecryptConfigString(19992);
+            this.saveProjectMenuItem.Click += new System.EventHandler(this.miSave_Click);
             // 
-            // menuItem5
+            // saveProjectAsMenuItem
             // 
-            this.menuItem5.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.SaveProjectAs;
-            this.menuItem5.Name = NativeHelpers.DecryptConfigString(20006);
-            this.menuItem5.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.S;
-            this.menuItem5.Size = new System.Drawing.Size(249, 22);
-            this.menuItem5.Text = NativeHelpers.DecryptConfigString(20026);
-            this.menuItem5.Click += new System.EventHandler(this.OnSaveProjectAs);
+            this.saveProjectAsMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.SaveProjectAs;
+            this.saveProjectAsMenuItem.Name = NativeHelpers.DecryptConfigString(20006);
+            this.saveProjectAsMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift | System.Windows.Forms.Keys.S;
+            this.saveProjectAsMenuItem.Size = new System.Drawing.Size(249, 22);
+            this.saveProjectAsMenuItem.Text = NativeHelpers.DecryptConfigString(20026);
+            this.saveProjectAsMenuItem.Click += new System.EventHandler(this.OnSaveProjectAs);
             // 
-            // menuItem6
+            // closeProjectMenuItem
             // 
-            this.menuItem6.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.CloseProject;
-            this.menuItem6.Name = NativeHelpers.DecryptConfigString(20052);
-            this.menuItem6.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F4;
-            this.menuItem6.Size = new System.Drawing.Size(249, 22);
-            this.menuItem6.Text = NativeHelpers.DecryptConfigString(20070);
-            this.menuItem6.Click += new System.EventHandler(this.OnCloseProjectClick);
+            this.closeProjectMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.CloseProject;
+            this.closeProjectMenuItem.Name = NativeHelpers.DecryptConfigString(20052);
+            this.closeProjectMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F4;
+            this.closeProjectMenuItem.Size = new System.Drawing.Size(249, 22);
+            this.closeProjectMenuItem.Text = NativeHelpers.DecryptConfigString(20070);
+            this.closeProjectMenuItem.Click += new System.EventHandler(this.OnCloseProjectClick);
             // 
             // menuSeparator2
             // 
             this.menuSeparator2.Name = NativeHelpers.DecryptConfigString(20086);
             this.menuSeparator2.Size = new System.Drawing.Size(246, 6);
             // 
-            // menuItem31
+            // projectInformationMenuItem
             // 
-            this.menuItem31.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.ProjectInformation;
-            this.menuItem31.Name = NativeHelpers.DecryptConfigString(20126);
-            this.menuItem31.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.E;
-            this.menuItem31.Size = new System.Drawing.Size(249, 22);
-            this.menuItem31.Text = NativeHelpers.DecryptConfigString(20208);
-            this.menuItem31.Click += new System.EventHandler(this.OnProjectInformationClick);
+            this.projectInformationMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.ProjectInformation;
+            this.projectInformationMenuItem.Name = NativeHelpers.DecryptConfigString(20126);
+            this.projectInformationMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.E;
+            this.projectInformationMenuItem.Size = new System.Drawing.Size(249, 22);
+            this.projectInformationMenuItem.Text = NativeHelpers.DecryptConfigString(20208);
+            this.projectInformationMenuItem.Click += new System.EventHandler(this.OnProjectInformationClick);
             // 
             // menuSeparator11
             // 
             this.menuSeparator11.Name = NativeHelpers.DecryptConfigString(20268);
             this.menuSeparator11.Size = new System.Drawing.Size(246, 6);
             // 
-            // menuItem7
+            // exitMenuItem
             // 
-            this.menuItem7.Image = (System.Drawing.Image)resources.GetObject(NativeHelpers.DecryptConfigString(20308));
-            this.menuItem7.Name = NativeHelpers.DecryptConfigString(20336);
-            this.menuItem7.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4;
-            this.menuItem7.Size = new System.Drawing.Size(249, 22);
-            this.menuItem7.Text = NativeHelpers.DecryptConfigString(20352);
-            this.menuItem7.Click += new System.EventHandler(this.OnExit);
+            this.exitMenuItem.Image = (System.Drawing.Image)resources.GetObject(NativeHelpers.DecryptConfigString(20308));
+            this.exitMenuItem.Name = NativeHelpers.DecryptConfigString(20336);
+            this.exitMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.F4;
+            this.exitMenuItem.Size = new System.Drawing.Size(249, 22);
+            this.exitMenuItem.Text = NativeHelpers.DecryptConfigString(20352);
+            this.exitMenuItem.Click += new System.EventHandler(this.OnExit);
             // 
-            // menuItem8
+            // editMenuItem
             // 
-            this.menuItem8.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.menuItem9,
-                this.menuItem10,
+            this.editMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.undoMenuItem,
+                this.redoMenuItem,
                 this.menuSeparator3,
-                this.menuItem11,
-                this.menuItem12,
+                this.cutMenuItem,
+                this.copyMenuItem,
                 this.pasteMenuItem,
                 this.menuSeparator4,
-                this.menuItem14});
-            this.menuItem8.Name = NativeHelpers.DecryptConfigString(20366);
-            this.menuItem8.Size = new System.Drawing.Size(39, 20);
-            this.menuItem8.Text = NativeHelpers.DecryptConfigString(20382);
+                this.optionsMenuItem});
+            this.editMenuItem.Name = NativeHelpers.DecryptConfigString(20366);
+            this.editMenuItem.Size = new System.Drawing.Size(39, 20);
+            this.editMenuItem.Text = NativeHelpers.DecryptConfigString(20382);
             // 
-            // menuItem9
+            // undoMenuItem
             // 
-            this.menuItem9.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Undo;
-            this.menuItem9.Name = NativeHelpers.DecryptConfigString(20396);
-            this.menuItem9.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z;
-            this.menuItem9.Size = new System.Drawing.Size(147, 22);
-            this.menuItem9.Text = NativeHelpers.DecryptConfigString(20412);
-            this.menuItem9.Click += new System.EventHandler(this.OnUndo);
+            this.undoMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Undo;
+            this.undoMenuItem.Name = NativeHelpers.DecryptConfigString(20396);
+            this.undoMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z;
+            this.undoMenuItem.Size = new System.Drawing.Size(147, 22);
+            this.undoMenuItem.Text = NativeHelpers.DecryptConfigString(20412);
+            this.undoMenuItem.Click += new System.EventHandler(this.OnUndo);
             // 
-            // menuItem10
+            // redoMenuItem
             // 
-            this.menuItem10.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Redo;
-            this.menuItem10.Name = NativeHelpers.DecryptConfigString(20426);
-            this.menuItem10.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.R;
-            this.menuItem10.Size = new System.Drawing.Size(147, 22);
-            this.menuItem10.Text = NativeHelpers.DecryptConfigString(20442);
-            this.menuItem10.Click += new System.EventHandler(this.OnRedo);
+            this.redoMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Redo;
+            this.redoMenuItem.Name = NativeHelpers.DecryptConfigString(20426);
+            this.redoMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.R;
+            this.redoMenuItem.Size = new System.Drawing.Size(147, 22);
+            this.redoMenuItem.Text = NativeHelpers.DecryptConfigString(20442);
+            this.redoMenuItem.Click += new System.EventHandler(this.OnRedo);
             // 
             // menuSeparator3
             // 
             this.menuSeparator3.Name = NativeHelpers.DecryptConfigString(20456);
             this.menuSeparator3.Size = new System.Drawing.Size(144, 6);
             // 
-            // menuItem11
+            // cutMenuItem
             // 
-            this.menuItem11.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Cut;
-            this.menuItem11.Name = NativeHelpers.DecryptConfigString(20496);
-            this.menuItem11.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X;
-            this.menuItem11.Size = new System.Drawing.Size(147, 22);
-            this.menuItem11.Text = NativeHelpers.DecryptConfigString(20510);
-            this.menuItem11.Click += new System.EventHandler(this.OnCutClick);
+            this.cutMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Cut;
+            this.cutMenuItem.Name = NativeHelpers.DecryptConfigString(20496);
+            this.cutMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X;
+            this.cutMenuItem.Size = new System.Drawing.Size(147, 22);
+            this.cutMenuItem.Text = NativeHelpers.DecryptConfigString(20510);
+            this.cutMenuItem.Click += new System.EventHandler(this.OnCutClick);
             // 
-            // menuItem12
+            // copyMenuItem
             // 
-            this.menuItem12.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Copy;
-            this.menuItem12.Name = NativeHelpers.DecryptConfigString(20522);
-            this.menuItem12.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C;
-            this.menuItem12.Size = new System.Drawing.Size(147, 22);
-            this.menuItem12.Text = NativeHelpers.DecryptConfigString(20538);
-            this.menuItem12.Click += new System.EventHandler(this.OnCopyClick);
+            this.copyMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Copy;
+            this.copyMenuItem.Name = NativeHelpers.DecryptConfigString(20522);
+            this.copyMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C;
+            this.copyMenuItem.Size = new System.Drawing.Size(147, 22);
+            this.copyMenuItem.Text = NativeHelpers.DecryptConfigString(20538);
+            this.copyMenuItem.Click += new System.EventHandler(this.OnCopyClick);
             // 
             // pasteMenuItem
             // 
@@ -437,70 +437,70 @@ namespace SoltaLor.PdfTemplateEditor {
             this.menuSeparator4.Name = NativeHelpers.DecryptConfigString(20588);
             this.menuSeparator4.Size = new System.Drawing.Size(144, 6);
             // 
-            // menuItem14
+            // optionsMenuItem
             // 
-            this.menuItem14.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.menuItem15,
+            this.optionsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.generalOptionsMenuItem,
                 this.menuSeparator5,
-                this.menuItem16,
-                this.menuItem17});
-            this.menuItem14.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Options;
-            this.menuItem14.Name = NativeHelpers.DecryptConfigString(20632);
-            this.menuItem14.Size = new System.Drawing.Size(147, 22);
-            this.menuItem14.Text = NativeHelpers.DecryptConfigString(20662);
+                this.rulersOptionsMenuItem,
+                this.gridOptionsMenuItem});
+            this.optionsMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Options;
+            this.optionsMenuItem.Name = NativeHelpers.DecryptConfigString(20632);
+            this.optionsMenuItem.Size = new System.Drawing.Size(147, 22);
+            this.optionsMenuItem.Text = NativeHelpers.DecryptConfigString(20662);
             // 
-            // menuItem15
+            // generalOptionsMenuItem
             // 
-            this.menuItem15.Name = NativeHelpers.DecryptConfigString(20690);
-            this.menuItem15.Size = new System.Drawing.Size(148, 22);
-            this.menuItem15.Text = NativeHelpers.DecryptConfigString(20712);
-            this.menuItem15.Click += new System.EventHandler(this.OpenGeneralOptions);
+            this.generalOptionsMenuItem.Name = NativeHelpers.DecryptConfigString(20690);
+            this.generalOptionsMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.generalOptionsMenuItem.Text = NativeHelpers.DecryptConfigString(20712);
+            this.generalOptionsMenuItem.Click += new System.EventHandler(this.OpenGeneralOptions);
             // 
             // menuSeparator5
             // 
             this.menuSeparator5.Name = NativeHelpers.DecryptConfigString(20732);
             this.menuSeparator5.Size = new System.Drawing.Size(145, 6);
             // 
-            // menuItem16
+            // rulersOptionsMenuItem
             // 
-            this.menuItem16.Name = NativeHelpers.DecryptConfigString(20776);
-            this.menuItem16.Size = new System.Drawing.Size(148, 22);
-            this.menuItem16.Text = NativeHelpers.DecryptConfigString(20806);
-            this.menuItem16.Click += new System.EventHandler(this.OpenRulersOptions);
+            this.rulersOptionsMenuItem.Name = NativeHelpers.DecryptConfigString(20776);
+            this.rulersOptionsMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.rulersOptionsMenuItem.Text = NativeHelpers.DecryptConfigString(20806);
+            this.rulersOptionsMenuItem.Click += new System.EventHandler(this.OpenRulersOptions);
             // 
-            // menuItem17
+            // gridOptionsMenuItem
             // 
-            this.menuItem17.Name = NativeHelpers.DecryptConfigString(20844);
-            this.menuItem17.Size = new System.Drawing.Size(148, 22);
-            this.menuItem17.Text = NativeHelpers.DecryptConfigString(20874);
-            this.menuItem17.Click += new System.EventHandler(this.OpenGridOptions);
+            this.gridOptionsMenuItem.Name = NativeHelpers.DecryptConfigString(20844);
+            this.gridOptionsMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.gridOptionsMenuItem.Text = NativeHelpers.DecryptConfigString(20874);
+            this.gridOptionsMenuItem.Click += new System.EventHandler(this.OpenGridOptions);
             // 
-            // menuItem18
+            // toolsMenuItem
             // 
-            this.menuItem18.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.menuItem19});
-            this.menuItem18.Name = NativeHelpers.DecryptConfigString(20910);
-            this.menuItem18.Size = new System.Drawing.Size(48, 20);
-            this.menuItem18.Text = NativeHelpers.DecryptConfigString(20928);
+            this.toolsMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.dataStreamsMenuItem});
+            this.toolsMenuItem.Name = NativeHelpers.DecryptConfigString(20910);
+            this.toolsMenuItem.Size = new System.Drawing.Size(48, 20);
+            this.toolsMenuItem.Text = NativeHelpers.DecryptConfigString(20928);
             // 
-            // menuItem19
+            // dataStreamsMenuItem
             // 
-            this.menuItem19.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DataStream;
-            this.menuItem19.Name = NativeHelpers.DecryptConfigString(20944);
-            this.menuItem19.Size = new System.Drawing.Size(143, 22);
-            this.menuItem19.Text = NativeHelpers.DecryptConfigString(20974);
-            this.menuItem19.Click += new System.EventHandler(this.ShowDataStreamForm);
+            this.dataStreamsMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DataStream;
+            this.dataStreamsMenuItem.Name = NativeHelpers.DecryptConfigString(20944);
+            this.dataStreamsMenuItem.Size = new System.Drawing.Size(143, 22);
+            this.dataStreamsMenuItem.Text = NativeHelpers.DecryptConfigString(20974);
+            this.dataStreamsMenuItem.Click += new System.EventHandler(this.ShowDataStreamForm);
             // 
-            // menuItem20
+            // viewMenuItem
             // 
-            this.menuItem20.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.viewMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.showGridMenuItem,
                 this.showRulersMenuItem,
                 this.balloonBordersMenuItem,
                 this.menuSeparator10});
-            this.menuItem20.Name = NativeHelpers.DecryptConfigString(21004);
-            this.menuItem20.Size = new System.Drawing.Size(44, 20);
-            this.menuItem20.Text = NativeHelpers.DecryptConfigString(21020);
+            this.viewMenuItem.Name = NativeHelpers.DecryptConfigString(21004);
+            this.viewMenuItem.Size = new System.Drawing.Size(44, 20);
+            this.viewMenuItem.Text = NativeHelpers.DecryptConfigString(21020);
             // 
             // showGridMenuItem
             // 
@@ -535,193 +535,193 @@ namespace SoltaLor.PdfTemplateEditor {
             this.menuSeparator10.Name = NativeHelpers.DecryptConfigString(21226);
             this.menuSeparator10.Size = new System.Drawing.Size(227, 6);
             // 
-            // menuItem21
+            // helpMenuItem
             // 
-            this.menuItem21.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.menuItem23,
-                this.menuItem24,
+            this.helpMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.contextHelpMenuItem,
+                this.helpIndexMenuItem,
                 this.menuSeparator6,
-                this.menuItem25,
+                this.onlineMenuItem,
                 this.menuSeparator8,
-                this.menuItem30,
+                this.userManualMenuItem,
                 this.menuSeparator9,
-                this.menuItem22});
-            this.menuItem21.Name = NativeHelpers.DecryptConfigString(21270);
-            this.menuItem21.Size = new System.Drawing.Size(44, 20);
-            this.menuItem21.Text = NativeHelpers.DecryptConfigString(21286);
+                this.aboutMenuItem});
+            this.helpMenuItem.Name = NativeHelpers.DecryptConfigString(21270);
+            this.helpMenuItem.Size = new System.Drawing.Size(44, 20);
+            this.helpMenuItem.Text = NativeHelpers.DecryptConfigString(21286);
             // 
-            // menuItem23
+            // contextHelpMenuItem
             // 
-            this.menuItem23.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.ContextHelp;
-            this.menuItem23.Name = NativeHelpers.DecryptConfigString(21300);
-            this.menuItem23.ShortcutKeys = System.Windows.Forms.Keys.F1;
-            this.menuItem23.Size = new System.Drawing.Size(242, 22);
-            this.menuItem23.Text = NativeHelpers.DecryptConfigString(21382);
-            this.menuItem23.Click += new System.EventHandler(this.OnContextHelpClick);
+            this.contextHelpMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.ContextHelp;
+            this.contextHelpMenuItem.Name = NativeHelpers.DecryptConfigString(21300);
+            this.contextHelpMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F1;
+            this.contextHelpMenuItem.Size = new System.Drawing.Size(242, 22);
+            this.contextHelpMenuItem.Text = NativeHelpers.DecryptConfigString(21382);
+            this.contextHelpMenuItem.Click += new System.EventHandler(this.OnContextHelpClick);
             // 
-            // menuItem24
+            // helpIndexMenuItem
             // 
-            this.menuItem24.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.HelpIndex;
-            this.menuItem24.Name = NativeHelpers.DecryptConfigString(21444);
-            this.menuItem24.Size = new System.Drawing.Size(242, 22);
-            this.menuItem24.Text = NativeHelpers.DecryptConfigString(21502);
-            this.menuItem24.Click += new System.EventHandler(this.OnHelpIndexClick);
+            this.helpIndexMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.HelpIndex;
+            this.helpIndexMenuItem.Name = NativeHelpers.DecryptConfigString(21444);
+            this.helpIndexMenuItem.Size = new System.Drawing.Size(242, 22);
+            this.helpIndexMenuItem.Text = NativeHelpers.DecryptConfigString(21502);
+            this.helpIndexMenuItem.Click += new System.EventHandler(this.OnHelpIndexClick);
             // 
             // menuSeparator6
             // 
             this.menuSeparator6.Name = NativeHelpers.DecryptConfigString(21558);
             this.menuSeparator6.Size = new System.Drawing.Size(239, 6);
             // 
-            // menuItem25
+            // onlineMenuItem
             // 
-            this.menuItem25.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.menuItem26,
-                this.menuItem27,
-                this.menuItem28,
+            this.onlineMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.websiteMenuItem,
+                this.supportMenuItem,
+                this.forumMenuItem,
                 this.menuSeparator7,
-                this.menuItem29});
-            this.menuItem25.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Online;
-            this.menuItem25.Name = NativeHelpers.DecryptConfigString(21600);
-            this.menuItem25.Size = new System.Drawing.Size(242, 22);
-            this.menuItem25.Text = NativeHelpers.DecryptConfigString(21672);
+                this.releaseNotesMenuItem});
+            this.onlineMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Online;
+            this.onlineMenuItem.Name = NativeHelpers.DecryptConfigString(21600);
+            this.onlineMenuItem.Size = new System.Drawing.Size(242, 22);
+            this.onlineMenuItem.Text = NativeHelpers.DecryptConfigString(21672);
             // 
-            // menuItem26
+            // websiteMenuItem
             // 
-            this.menuItem26.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.WebLink;
-            this.menuItem26.Name = NativeHelpers.DecryptConfigString(21714);
-            this.menuItem26.Size = new System.Drawing.Size(199, 22);
-            this.menuItem26.Text = NativeHelpers.DecryptConfigString(21788);
-            this.menuItem26.Click += new System.EventHandler(this.OnWebsiteClick);
+            this.websiteMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.WebLink;
+            this.websiteMenuItem.Name = NativeHelpers.DecryptConfigString(21714);
+            this.websiteMenuItem.Size = new System.Drawing.Size(199, 22);
+            this.websiteMenuItem.Text = NativeHelpers.DecryptConfigString(21788);
+            this.websiteMenuItem.Click += new System.EventHandler(this.OnWebsiteClick);
             // 
-            // menuItem27
+            // supportMenuItem
             // 
-            this.menuItem27.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.WebLink;
-            this.menuItem27.Name = NativeHelpers.DecryptConfigString(21838);
-            this.menuItem27.Size = new System.Drawing.Size(199, 22);
-            this.menuItem27.Text = NativeHelpers.DecryptConfigString(21910);
-            this.menuItem27.Click += new System.EventHandler(this.OnSupportClick);
+            this.supportMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.WebLink;
+            this.supportMenuItem.Name = NativeHelpers.DecryptConfigString(21838);
+            this.supportMenuItem.Size = new System.Drawing.Size(199, 22);
+            this.supportMenuItem.Text = NativeHelpers.DecryptConfigString(21910);
+            this.supportMenuItem.Click += new System.EventHandler(this.OnSupportClick);
             // 
-            // menuItem28
+            // forumMenuItem
             // 
-            this.menuItem28.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.WebLink;
-            this.menuItem28.Name = NativeHelpers.DecryptConfigString(21960);
-            this.menuItem28.Size = new System.Drawing.Size(199, 22);
-            this.menuItem28.Text = NativeHelpers.DecryptConfigString(22030);
-            this.menuItem28.Click += new System.EventHandler(this.OnForumClick);
+            this.forumMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.WebLink;
+            this.forumMenuItem.Name = NativeHelpers.DecryptConfigString(21960);
+            this.forumMenuItem.Size = new System.Drawing.Size(199, 22);
+            this.forumMenuItem.Text = NativeHelpers.DecryptConfigString(22030);
+            this.forumMenuItem.Click += new System.EventHandler(this.OnForumClick);
             // 
             // menuSeparator7
             // 
             this.menuSeparator7.Name = NativeHelpers.DecryptConfigString(22078);
             this.menuSeparator7.Size = new System.Drawing.Size(196, 6);
             // 
-            // menuItem29
+            // releaseNotesMenuItem
             // 
-            this.menuItem29.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.WebLink;
-            this.menuItem29.Name = NativeHelpers.DecryptConfigString(22122);
-            this.menuItem29.Size = new System.Drawing.Size(199, 22);
-            this.menuItem29.Text = NativeHelpers.DecryptConfigString(22192);
-            this.menuItem29.Click += new System.EventHandler(this.OnReleaseNotesClick);
+            this.releaseNotesMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.WebLink;
+            this.releaseNotesMenuItem.Name = NativeHelpers.DecryptConfigString(22122);
+            this.releaseNotesMenuItem.Size = new System.Drawing.Size(199, 22);
+            this.releaseNotesMenuItem.Text = NativeHelpers.DecryptConfigString(22192);
+            this.releaseNotesMenuItem.Click += new System.EventHandler(this.OnReleaseNotesClick);
             // 
             // menuSeparator8
             // 
             this.menuSeparator8.Name = NativeHelpers.DecryptConfigString(22240);
             this.menuSeparator8.Size = new System.Drawing.Size(239, 6);
             // 
-            // menuItem30
+            // userManualMenuItem
             // 
-            this.menuItem30.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.UserManual;
-            this.menuItem30.Name = NativeHelpers.DecryptConfigString(22284);
-            this.menuItem30.Size = new System.Drawing.Size(242, 22);
-            this.menuItem30.Text = NativeHelpers.DecryptConfigString(22346);
-            this.menuItem30.Click += new System.EventHandler(this.OnUserManualClick);
+            this.userManualMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.UserManual;
+            this.userManualMenuItem.Name = NativeHelpers.DecryptConfigString(22284);
+            this.userManualMenuItem.Size = new System.Drawing.Size(242, 22);
+            this.userManualMenuItem.Text = NativeHelpers.DecryptConfigString(22346);
+            this.userManualMenuItem.Click += new System.EventHandler(this.OnUserManualClick);
             // 
             // menuSeparator9
             // 
             this.menuSeparator9.Name = NativeHelpers.DecryptConfigString(22384);
             this.menuSeparator9.Size = new System.Drawing.Size(239, 6);
             // 
-            // menuItem22
+            // aboutMenuItem
             // 
-            this.menuItem22.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.About;
-            this.menuItem22.Name = NativeHelpers.DecryptConfigString(22428);
-            this.menuItem22.Size = new System.Drawing.Size(242, 22);
-            this.menuItem22.Text = NativeHelpers.DecryptConfigString(22446);
-            this.menuItem22.Click += new System.EventHandler(this.ShowAboutDialog);
+            this.aboutMenuItem.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.About;
+            this.aboutMenuItem.Name = NativeHelpers.DecryptConfigString(22428);
+            this.aboutMenuItem.Size = new System.Drawing.Size(242, 22);
+            this.aboutMenuItem.Text = NativeHelpers.DecryptConfigString(22446);
+            this.aboutMenuItem.Click += new System.EventHandler(this.ShowAboutDialog);
             // 
             // standardToolStrip
             // 
             this.standardToolStrip.Dock = System.Windows.Forms.DockStyle.None;
             this.standardToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.standardButton1,
-                this.standardButton2,
-                this.standardButton3,
+                this.newProjectToolButton,
+                this.openProjectToolButton,
+                this.saveProjectToolButton,
                 this.standardSeparator1,
-                this.standardButton4,
-                this.standardButton5,
+                this.cutToolButton,
+                this.copyToolButton,
                 this.pasteToolButton,
                 this.standardSeparator2,
-                this.standardButton7,
-                this.standardButton8});
+                this.undoToolButton,
+                this.redoToolButton});
             this.standardToolStrip.Location = new System.Drawing.Point(3, 24);
             this.standardToolStrip.Name = NativeHelpers.DecryptConfigString(22468);
             this.standardToolStrip.Size = new System.Drawing.Size(208, 25);
             this.standardToolStrip.TabIndex = 10;
             this.standardToolStrip.Text = NativeHelpers.DecryptConfigString(22506);
             // 
-            // standardButton1
+            // newProjectToolButton
             // 
-            this.standardButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.standardButton1.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.NewProject;
-            this.standardButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.standardButton1.Name = NativeHelpers.DecryptConfigString(22530);
-            this.standardButton1.Size = new System.Drawing.Size(23, 22);
-            this.standardButton1.Text = NativeHelpers.DecryptConfigString(22560);
-            this.standardButton1.Click += new System.EventHandler(this.OnNewProjectClick);
+            this.newProjectToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.newProjectToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.NewProject;
+            this.newProjectToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.newProjectToolButton.Name = NativeHelpers.DecryptConfigString(22530);
+            this.newProjectToolButton.Size = new System.Drawing.Size(23, 22);
+            this.newProjectToolButton.Text = NativeHelpers.DecryptConfigString(22560);
+            this.newProjectToolButton.Click += new System.EventHandler(this.OnNewProjectClick);
             // 
-            // standardButton2
+            // openProjectToolButton
             // 
-            this.standardButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.standardButton2.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.OpenProject;
-            this.standardButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.standardButton2.Name = NativeHelpers.DecryptConfigString(22570);
-            this.standardButton2.Size = new System.Drawing.Size(23, 22);
-            this.standardButton2.Text = NativeHelpers.DecryptConfigString(22602);
-            this.standardButton2.Click += new System.EventHandler(this.OnOpenProjectClick);
+            this.openProjectToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.openProjectToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.OpenProject;
+            this.openProjectToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.openProjectToolButton.Name = NativeHelpers.DecryptConfigString(22570);
+            this.openProjectToolButton.Size = new System.Drawing.Size(23, 22);
+            this.openProjectToolButton.Text = NativeHelpers.DecryptConfigString(22602);
+            this.openProjectToolButton.Click += new System.EventHandler(this.OnOpenProjectClick);
             // 
-            // standardButton3
+            // saveProjectToolButton
             // 
-            this.standardButton3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.standardButton3.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.SaveProject;
-            this.standardButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.standardButton3.Name = NativeHelpers.DecryptConfigString(22614);
-            this.standardButton3.Size = new System.Drawing.Size(23, 22);
-            this.standardButton3.Text = NativeHelpers.DecryptConfigString(22646);
-            this.standardButton3.Click += new System.EventHandler(this.OnSaveProjectClick);
+            this.saveProjectToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.saveProjectToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.SaveProject;
+            this.saveProjectToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.saveProjectToolButton.Name = NativeHelpers.DecryptConfigString(22614);
+            this.saveProjectToolButton.Size = new System.Drawing.Size(23, 22);
+            this.saveProjectToolButton.Text = NativeHelpers.DecryptConfigString(22646);
+            this.saveProjectToolButton.Click += new System.EventHandler(this.OnSaveProjectClick);
             // 
             // standardSeparator1
             // 
             this.standardSeparator1.Name = NativeHelpers.DecryptConfigString(22658);
             this.standardSeparator1.Size = new System.Drawing.Size(6, 25);
             // 
-            // standardButton4
+            // cutToolButton
             // 
-            this.standardButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.standardButton4.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Cut;
-            this.standardButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.standardButton4.Name = NativeHelpers.DecryptConfigString(22702);
-            this.standardButton4.Size = new System.Drawing.Size(23, 22);
-            this.standardButton4.Text = NativeHelpers.DecryptConfigString(22718);
-            this.standardButton4.Click += new System.EventHandler(this.OnCutToolClick);
+            this.cutToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.cutToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Cut;
+            this.cutToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.cutToolButton.Name = NativeHelpers.DecryptConfigString(22702);
+            this.cutToolButton.Size = new System.Drawing.Size(23, 22);
+            this.cutToolButton.Text = NativeHelpers.DecryptConfigString(22718);
+            this.cutToolButton.Click += new System.EventHandler(this.OnCutToolClick);
             // 
-            // standardButton5
+            // copyToolButton
             // 
-            this.standardButton5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.standardButton5.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Copy;
-            this.standardButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.standardButton5.Name = NativeHelpers.DecryptConfigString(22728);
-            this.standardButton5.Size = new System.Drawing.Size(23, 22);
-            this.standardButton5.Text = NativeHelpers.DecryptConfigString(22746);
-            this.standardButton5.Click += new System.EventHandler(this.OnCopyToolClick);
+            this.copyToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.copyToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Copy;
+            this.copyToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.copyToolButton.Name = NativeHelpers.DecryptConfigString(22728);
+            this.copyToolButton.Size = new System.Drawing.Size(23, 22);
+            this.copyToolButton.Text = NativeHelpers.DecryptConfigString(22746);
+            this.copyToolButton.Click += new System.EventHandler(this.OnCopyToolClick);
             // 
             // pasteToolButton
             // 
@@ -739,502 +739,502 @@ namespace SoltaLor.PdfTemplateEditor {
             this.standardSeparator2.Name = NativeHelpers.DecryptConfigString(22792);
             this.standardSeparator2.Size = new System.Drawing.Size(6, 25);
             // 
-            // standardButton7
+            // undoToolButton
             // 
-            this.standardButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.standardButton7.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Undo;
-            this.standardButton7.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.standardButton7.Name = NativeHelpers.DecryptConfigString(22836);
-            this.standardButton7.Size = new System.Drawing.Size(23, 22);
-            this.standardButton7.Text = NativeHelpers.DecryptConfigString(22854);
-            this.standardButton7.Click += new System.EventHandler(this.OnUndoToolClick);
+            this.undoToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.undoToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Undo;
+            this.undoToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.undoToolButton.Name = NativeHelpers.DecryptConfigString(22836);
+            this.undoToolButton.Size = new System.Drawing.Size(23, 22);
+            this.undoToolButton.Text = NativeHelpers.DecryptConfigString(22854);
+            this.undoToolButton.Click += new System.EventHandler(this.OnUndoToolClick);
             // 
-            // standardButton8
+            // redoToolButton
             // 
-            this.standardButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.standardButton8.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Redo;
-            this.standardButton8.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.standardButton8.Name = NativeHelpers.DecryptConfigString(22866);
-            this.standardButton8.Size = new System.Drawing.Size(23, 22);
-            this.standardButton8.Text = NativeHelpers.DecryptConfigString(22884);
-            this.standardButton8.Click += new System.EventHandler(this.OnRedoToolClick);
+            this.redoToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.redoToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Redo;
+            this.redoToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.redoToolButton.Name = NativeHelpers.DecryptConfigString(22866);
+            this.redoToolButton.Size = new System.Drawing.Size(23, 22);
+            this.redoToolButton.Text = NativeHelpers.DecryptConfigString(22884);
+            this.redoToolButton.Click += new System.EventHandler(this.OnRedoToolClick);
             // 
-            // toolStrip4
+            // layoutToolStrip
             // 
-            this.toolStrip4.Dock = System.Windows.Forms.DockStyle.None;
-            this.toolStrip4.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.toolStrip4.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.toolStrip4Button1,
-                this.toolStrip4Button2,
-                this.toolStrip4Button3,
-                this.toolStrip4Button4,
-                this.toolStrip4Separator1,
-                this.toolStrip4Button5,
-                this.toolStrip4Button6,
-                this.toolStrip4Button7,
+            this.layoutToolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.layoutToolStrip.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.layoutToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.layoutToolButton1,
+                this.alignLeftToolButton,
+                this.alignHorizontalCenterToolButton,
+                this.alignRightToolButton,
+                this.layoutSeparator1,
+                this.alignTopToolButton,
+                this.alignVerticalCenterToolButton,
+                this.alignBottomToolButton,
                 this.menuSeparator12,
-                this.toolStripButton2,
-                this.toolStripButton3,
-                this.toolStripButton4,
-                this.toolStrip4Separator2,
-                this.toolStrip4Button8,
-                this.toolStrip4Button9,
-                this.toolStrip4Button10,
-                this.toolStrip4Separator3,
-                this.toolStrip4Button11,
-                this.toolStrip4Button12,
-                this.toolStrip4Button13,
-                this.toolStrip4Button14,
-                this.toolStrip4Separator4,
-                this.toolStrip4Button15,
-                this.toolStrip4Button16,
-                this.toolStrip4Button17,
-                this.toolStrip4Button18});
-            this.toolStrip4.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
-            this.toolStrip4.Location = new System.Drawing.Point(3, 49);
-            this.toolStrip4.Name = NativeHelpers.DecryptConfigString(22896);
-            this.toolStrip4.Size = new System.Drawing.Size(502, 25);
-            this.toolStrip4.TabIndex = 11;
+                this.resetXPositionToolButton,
+                this.centerPositionToolButton,
+                this.rightPositionToolButton,
+                this.layoutSeparator2,
+                this.matchWidthToolButton,
+                this.matchHeightToolButton,
+                this.matchSizeToolButton,
+                this.layoutSeparator3,
+                this.horizontalGapToolButton,
+                this.increaseHorizontalSpacingToolButton,
+                this.decreaseHorizontalSpacingToolButton,
+                this.removeHorizontalGapsToolButton,
+                this.layoutSeparator4,
+                this.verticalGapToolButton,
+                this.increaseVerticalSpacingToolButton,
+                this.decreaseVerticalSpacingToolButton,
+                this.removeVerticalGapsToolButton});
+            this.layoutToolStrip.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.HorizontalStackWithOverflow;
+            this.layoutToolStrip.Location = new System.Drawing.Point(3, 49);
+            this.layoutToolStrip.Name = NativeHelpers.DecryptConfigString(22896);
+            this.layoutToolStrip.Size = new System.Drawing.Size(502, 25);
+            this.layoutToolStrip.TabIndex = 11;
             // 
-            // toolStrip4Button1
+            // layoutToolButton1
             // 
-            this.toolStrip4Button1.CheckOnClick = true;
-            this.toolStrip4Button1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStrip4Button1.Enabled = false;
-            this.toolStrip4Button1.Image = (System.Drawing.Image)resources.GetObject(NativeHelpers.DecryptConfigString(22926));
-            this.toolStrip4Button1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button1.Name = NativeHelpers.DecryptConfigString(22970);
-            this.toolStrip4Button1.Size = new System.Drawing.Size(62, 22);
-            this.toolStrip4Button1.Text = NativeHelpers.DecryptConfigString(23002);
-            this.toolStrip4Button1.ToolTipText = NativeHelpers.DecryptConfigString(23024);
-            this.toolStrip4Button1.Visible = false;
+            this.layoutToolButton1.CheckOnClick = true;
+            this.layoutToolButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.layoutToolButton1.Enabled = false;
+            this.layoutToolButton1.Image = (System.Drawing.Image)resources.GetObject(NativeHelpers.DecryptConfigString(22926));
+            this.layoutToolButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.layoutToolButton1.Name = NativeHelpers.DecryptConfigString(22970);
+            this.layoutToolButton1.Size = new System.Drawing.Size(62, 22);
+            this.layoutToolButton1.Text = NativeHelpers.DecryptConfigString(23002);
+            this.layoutToolButton1.ToolTipText = NativeHelpers.DecryptConfigString(23024);
+            this.layoutToolButton1.Visible = false;
             // 
-            // toolStrip4Button2
+            // alignLeftToolButton
             // 
-            this.toolStrip4Button2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button2.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignLeft;
-            this.toolStrip4Button2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button2.Name = NativeHelpers.DecryptConfigString(23068);
-            this.toolStrip4Button2.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button2.Text = NativeHelpers.DecryptConfigString(23098);
-            this.toolStrip4Button2.Click += new System.EventHandler(this.AlignLeft);
+            this.alignLeftToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.alignLeftToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignLeft;
+            this.alignLeftToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.alignLeftToolButton.Name = NativeHelpers.DecryptConfigString(23068);
+            this.alignLeftToolButton.Size = new System.Drawing.Size(23, 22);
+            this.alignLeftToolButton.Text = NativeHelpers.DecryptConfigString(23098);
+            this.alignLeftToolButton.Click += new System.EventHandler(this.AlignLeft);
             // 
-            // toolStrip4Button3
+            // alignHorizontalCenterToolButton
             // 
-            this.toolStrip4Button3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button3.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignHorizontalCenter;
-            this.toolStrip4Button3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button3.Name = NativeHelpers.DecryptConfigString(23110);
-            this.toolStrip4Button3.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button3.Text = NativeHelpers.DecryptConfigString(23146);
-            this.toolStrip4Button3.Click += new System.EventHandler(this.AlignHorizontalCenter);
+            this.alignHorizontalCenterToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.alignHorizontalCenterToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignHorizontalCenter;
+            this.alignHorizontalCenterToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.alignHorizontalCenterToolButton.Name = NativeHelpers.DecryptConfigString(23110);
+            this.alignHorizontalCenterToolButton.Size = new System.Drawing.Size(23, 22);
+            this.alignHorizontalCenterToolButton.Text = NativeHelpers.DecryptConfigString(23146);
+            this.alignHorizontalCenterToolButton.Click += new System.EventHandler(this.AlignHorizontalCenter);
             // 
-            // toolStrip4Button4
+            // alignRightToolButton
             // 
-            this.toolStrip4Button4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button4.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignRight;
-            this.toolStrip4Button4.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button4.Name = NativeHelpers.DecryptConfigString(23170);
-            this.toolStrip4Button4.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button4.Text = NativeHelpers.DecryptConfigString(23202);
-            this.toolStrip4Button4.Click += new System.EventHandler(this.AlignRight);
+            this.alignRightToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.alignRightToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignRight;
+            this.alignRightToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.alignRightToolButton.Name = NativeHelpers.DecryptConfigString(23170);
+            this.alignRightToolButton.Size = new System.Drawing.Size(23, 22);
+            this.alignRightToolButton.Text = NativeHelpers.DecryptConfigString(23202);
+            this.alignRightToolButton.Click += new System.EventHandler(this.AlignRight);
             // 
-            // toolStrip4Separator1
+            // layoutSeparator1
             // 
-            this.toolStrip4Separator1.Name = NativeHelpers.DecryptConfigString(23216);
-            this.toolStrip4Separator1.Size = new System.Drawing.Size(6, 25);
+            this.layoutSeparator1.Name = NativeHelpers.DecryptConfigString(23216);
+            this.layoutSeparator1.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStrip4Button5
+            // alignTopToolButton
             // 
-            this.toolStrip4Button5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button5.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignTop;
-            this.toolStrip4Button5.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button5.Name = NativeHelpers.DecryptConfigString(23258);
-            this.toolStrip4Button5.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button5.Text = NativeHelpers.DecryptConfigString(23286);
-            this.toolStrip4Button5.Click += new System.EventHandler(this.AlignTop);
+            this.alignTopToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.alignTopToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignTop;
+            this.alignTopToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.alignTopToolButton.Name = NativeHelpers.DecryptConfigString(23258);
+            this.alignTopToolButton.Size = new System.Drawing.Size(23, 22);
+            this.alignTopToolButton.Text = NativeHelpers.DecryptConfigString(23286);
+            this.alignTopToolButton.Click += new System.EventHandler(this.AlignTop);
             // 
-            // toolStrip4Button6
+            // alignVerticalCenterToolButton
             // 
-            this.toolStrip4Button6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button6.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignVerticalCenter;
-            this.toolStrip4Button6.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button6.Name = NativeHelpers.DecryptConfigString(23296);
-            this.toolStrip4Button6.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button6.Text = NativeHelpers.DecryptConfigString(23332);
-            this.toolStrip4Button6.Click += new System.EventHandler(this.AlignVerticalCenter);
+            this.alignVerticalCenterToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.alignVerticalCenterToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignVerticalCenter;
+            this.alignVerticalCenterToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.alignVerticalCenterToolButton.Name = NativeHelpers.DecryptConfigString(23296);
+            this.alignVerticalCenterToolButton.Size = new System.Drawing.Size(23, 22);
+            this.alignVerticalCenterToolButton.Text = NativeHelpers.DecryptConfigString(23332);
+            this.alignVerticalCenterToolButton.Click += new System.EventHandler(this.AlignVerticalCenter);
             // 
-            // toolStrip4Button7
+            // alignBottomToolButton
             // 
-            this.toolStrip4Button7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button7.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignBottom;
-            this.toolStrip4Button7.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button7.Name = NativeHelpers.DecryptConfigString(23356);
-            this.toolStrip4Button7.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button7.Text = NativeHelpers.DecryptConfigString(23390);
-            this.toolStrip4Button7.Click += new System.EventHandler(this.AlignBottom);
+            this.alignBottomToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.alignBottomToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.AlignBottom;
+            this.alignBottomToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.alignBottomToolButton.Name = NativeHelpers.DecryptConfigString(23356);
+            this.alignBottomToolButton.Size = new System.Drawing.Size(23, 22);
+            this.alignBottomToolButton.Text = NativeHelpers.DecryptConfigString(23390);
+            this.alignBottomToolButton.Click += new System.EventHandler(this.AlignBottom);
             // 
             // menuSeparator12
             // 
             this.menuSeparator12.Name = NativeHelpers.DecryptConfigString(23406);
             this.menuSeparator12.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripButton2
+            // resetXPositionToolButton
             // 
-            this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton2.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.ResetXPosition;
-            this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton2.Name = NativeHelpers.DecryptConfigString(23450);
-            this.toolStripButton2.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton2.Text = NativeHelpers.DecryptConfigString(23484);
-            this.toolStripButton2.Click += new System.EventHandler(this.OnResetXPositionClick);
+            this.resetXPositionToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.resetXPositionToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.ResetXPosition;
+            this.resetXPositionToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.resetXPositionToolButton.Name = NativeHelpers.DecryptConfigString(23450);
+            this.resetXPositionToolButton.Size = new System.Drawing.Size(23, 22);
+            this.resetXPositionToolButton.Text = NativeHelpers.DecryptConfigString(23484);
+            this.resetXPositionToolButton.Click += new System.EventHandler(this.OnResetXPositionClick);
             // 
-            // toolStripButton3
+            // centerPositionToolButton
             // 
-            this.toolStripButton3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton3.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.CenterPosition;
-            this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton3.Name = NativeHelpers.DecryptConfigString(23512);
-            this.toolStripButton3.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton3.Text = NativeHelpers.DecryptConfigString(23550);
-            this.toolStripButton3.Click += new System.EventHandler(this.OnAlignCenterClick);
+            this.centerPositionToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.centerPositionToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.CenterPosition;
+            this.centerPositionToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.centerPositionToolButton.Name = NativeHelpers.DecryptConfigString(23512);
+            this.centerPositionToolButton.Size = new System.Drawing.Size(23, 22);
+            this.centerPositionToolButton.Text = NativeHelpers.DecryptConfigString(23550);
+            this.centerPositionToolButton.Click += new System.EventHandler(this.OnAlignCenterClick);
             // 
-            // toolStripButton4
+            // rightPositionToolButton
             // 
-            this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton4.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.RightPosition;
-            this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton4.Name = NativeHelpers.DecryptConfigString(23566);
-            this.toolStripButton4.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton4.Tag = NativeHelpers.DecryptConfigString(23602);
-            this.toolStripButton4.Text = NativeHelpers.DecryptConfigString(23632);
-            this.toolStripButton4.Click += new System.EventHandler(this.OnAlignRightClick);
+            this.rightPositionToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.rightPositionToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.RightPosition;
+            this.rightPositionToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.rightPositionToolButton.Name = NativeHelpers.DecryptConfigString(23566);
+            this.rightPositionToolButton.Size = new System.Drawing.Size(23, 22);
+            this.rightPositionToolButton.Tag = NativeHelpers.DecryptConfigString(23602);
+            this.rightPositionToolButton.Text = NativeHelpers.DecryptConfigString(23632);
+            this.rightPositionToolButton.Click += new System.EventHandler(this.OnAlignRightClick);
             // 
-            // toolStrip4Separator2
+            // layoutSeparator2
             // 
-            this.toolStrip4Separator2.Name = NativeHelpers.DecryptConfigString(23668);
-            this.toolStrip4Separator2.Size = new System.Drawing.Size(6, 25);
+            this.layoutSeparator2.Name = NativeHelpers.DecryptConfigString(23668);
+            this.layoutSeparator2.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStrip4Button8
+            // matchWidthToolButton
             // 
-            this.toolStrip4Button8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button8.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.MatchWidth;
-            this.toolStrip4Button8.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button8.Name = NativeHelpers.DecryptConfigString(23710);
-            this.toolStrip4Button8.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button8.Text = NativeHelpers.DecryptConfigString(23740);
-            this.toolStrip4Button8.Click += new System.EventHandler(this.MatchWidth);
+            this.matchWidthToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.matchWidthToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.MatchWidth;
+            this.matchWidthToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.matchWidthToolButton.Name = NativeHelpers.DecryptConfigString(23710);
+            this.matchWidthToolButton.Size = new System.Drawing.Size(23, 22);
+            this.matchWidthToolButton.Text = NativeHelpers.DecryptConfigString(23740);
+            this.matchWidthToolButton.Click += new System.EventHandler(this.MatchWidth);
             // 
-            // toolStrip4Button9
+            // matchHeightToolButton
             // 
-            this.toolStrip4Button9.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button9.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.MatchHeight;
-            this.toolStrip4Button9.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button9.Name = NativeHelpers.DecryptConfigString(23774);
-            this.toolStrip4Button9.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button9.Text = NativeHelpers.DecryptConfigString(23806);
-            this.toolStrip4Button9.Click += new System.EventHandler(this.MatchHeight);
+            this.matchHeightToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.matchHeightToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.MatchHeight;
+            this.matchHeightToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.matchHeightToolButton.Name = NativeHelpers.DecryptConfigString(23774);
+            this.matchHeightToolButton.Size = new System.Drawing.Size(23, 22);
+            this.matchHeightToolButton.Text = NativeHelpers.DecryptConfigString(23806);
+            this.matchHeightToolButton.Click += new System.EventHandler(this.MatchHeight);
             // 
-            // toolStrip4Button10
+            // matchSizeToolButton
             // 
-            this.toolStrip4Button10.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button10.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.MatchSize;
-            this.toolStrip4Button10.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button10.Name = NativeHelpers.DecryptConfigString(23842);
-            this.toolStrip4Button10.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button10.Text = NativeHelpers.DecryptConfigString(23870);
-            this.toolStrip4Button10.Click += new System.EventHandler(this.MatchSize);
+            this.matchSizeToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.matchSizeToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.MatchSize;
+            this.matchSizeToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.matchSizeToolButton.Name = NativeHelpers.DecryptConfigString(23842);
+            this.matchSizeToolButton.Size = new System.Drawing.Size(23, 22);
+            this.matchSizeToolButton.Text = NativeHelpers.DecryptConfigString(23870);
+            this.matchSizeToolButton.Click += new System.EventHandler(this.MatchSize);
             // 
-            // toolStrip4Separator3
+            // layoutSeparator3
             // 
-            this.toolStrip4Separator3.Name = NativeHelpers.DecryptConfigString(23904);
-            this.toolStrip4Separator3.Size = new System.Drawing.Size(6, 25);
+            this.layoutSeparator3.Name = NativeHelpers.DecryptConfigString(23904);
+            this.layoutSeparator3.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStrip4Button11
+            // horizontalGapToolButton
             // 
-            this.toolStrip4Button11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button11.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.HorizontalGap;
-            this.toolStrip4Button11.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button11.Name = NativeHelpers.DecryptConfigString(23946);
-            this.toolStrip4Button11.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button11.Text = NativeHelpers.DecryptConfigString(23982);
-            this.toolStrip4Button11.ToolTipText = NativeHelpers.DecryptConfigString(24010);
-            this.toolStrip4Button11.Click += new System.EventHandler(this.SetHorizontalGap);
+            this.horizontalGapToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.horizontalGapToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.HorizontalGap;
+            this.horizontalGapToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.horizontalGapToolButton.Name = NativeHelpers.DecryptConfigString(23946);
+            this.horizontalGapToolButton.Size = new System.Drawing.Size(23, 22);
+            this.horizontalGapToolButton.Text = NativeHelpers.DecryptConfigString(23982);
+            this.horizontalGapToolButton.ToolTipText = NativeHelpers.DecryptConfigString(24010);
+            this.horizontalGapToolButton.Click += new System.EventHandler(this.SetHorizontalGap);
             // 
-            // toolStrip4Button12
+            // increaseHorizontalSpacingToolButton
             // 
-            this.toolStrip4Button12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button12.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.IncreaseHorizontalSpacing;
-            this.toolStrip4Button12.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button12.Name = NativeHelpers.DecryptConfigString(24060);
-            this.toolStrip4Button12.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button12.Text = NativeHelpers.DecryptConfigString(24092);
-            this.toolStrip4Button12.ToolTipText = NativeHelpers.DecryptConfigString(24118);
-            this.toolStrip4Button12.Click += new System.EventHandler(this.IncreaseHorizontalSpacing);
+            this.increaseHorizontalSpacingToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.increaseHorizontalSpacingToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.IncreaseHorizontalSpacing;
+            this.increaseHorizontalSpacingToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.increaseHorizontalSpacingToolButton.Name = NativeHelpers.DecryptConfigString(24060);
+            this.increaseHorizontalSpacingToolButton.Size = new System.Drawing.Size(23, 22);
+            this.increaseHorizontalSpacingToolButton.Text = NativeHelpers.DecryptConfigString(24092);
+            this.increaseHorizontalSpacingToolButton.ToolTipText = NativeHelpers.DecryptConfigString(24118);
+            this.increaseHorizontalSpacingToolButton.Click += new System.EventHandler(this.IncreaseHorizontalSpacing);
             // 
-            // toolStrip4Button13
+            // decreaseHorizontalSpacingToolButton
             // 
-            this.toolStrip4Button13.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button13.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DecreaseHorizontalSpacing;
-            this.toolStrip4Button13.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button13.Name = NativeHelpers.DecryptConfigString(24176);
-            this.toolStrip4Button13.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button13.Text = NativeHelpers.DecryptConfigString(24210);
-            this.toolStrip4Button13.ToolTipText = NativeHelpers.DecryptConfigString(24236);
-            this.toolStrip4Button13.Click += new System.EventHandler(this.DecreaseHorizontalSpacing);
+            this.decreaseHorizontalSpacingToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.decreaseHorizontalSpacingToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DecreaseHorizontalSpacing;
+            this.decreaseHorizontalSpacingToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.decreaseHorizontalSpacingToolButton.Name = NativeHelpers.DecryptConfigString(24176);
+            this.decreaseHorizontalSpacingToolButton.Size = new System.Drawing.Size(23, 22);
+            this.decreaseHorizontalSpacingToolButton.Text = NativeHelpers.DecryptConfigString(24210);
+            this.decreaseHorizontalSpacingToolButton.ToolTipText = NativeHelpers.DecryptConfigString(24236);
+            this.decreaseHorizontalSpacingToolButton.Click += new System.EventHandler(this.DecreaseHorizontalSpacing);
             // 
-            // toolStrip4Button14
+            // removeHorizontalGapsToolButton
             // 
-            this.toolStrip4Button14.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button14.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.RemoveHorizontalGaps;
-            this.toolStrip4Button14.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button14.Name = NativeHelpers.DecryptConfigString(24294);
-            this.toolStrip4Button14.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button14.Text = NativeHelpers.DecryptConfigString(24326);
-            this.toolStrip4Button14.Click += new System.EventHandler(this.RemoveHorizontalGaps);
+            this.removeHorizontalGapsToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.removeHorizontalGapsToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.RemoveHorizontalGaps;
+            this.removeHorizontalGapsToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.removeHorizontalGapsToolButton.Name = NativeHelpers.DecryptConfigString(24294);
+            this.removeHorizontalGapsToolButton.Size = new System.Drawing.Size(23, 22);
+            this.removeHorizontalGapsToolButton.Text = NativeHelpers.DecryptConfigString(24326);
+            this.removeHorizontalGapsToolButton.Click += new System.EventHandler(this.RemoveHorizontalGaps);
             // 
-            // toolStrip4Separator4
+            // layoutSeparator4
             // 
-            this.toolStrip4Separator4.Name = NativeHelpers.DecryptConfigString(24372);
-            this.toolStrip4Separator4.Size = new System.Drawing.Size(6, 25);
+            this.layoutSeparator4.Name = NativeHelpers.DecryptConfigString(24372);
+            this.layoutSeparator4.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStrip4Button15
+            // verticalGapToolButton
             // 
-            this.toolStrip4Button15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button15.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.VerticalGap;
-            this.toolStrip4Button15.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button15.Name = NativeHelpers.DecryptConfigString(24414);
-            this.toolStrip4Button15.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button15.Text = NativeHelpers.DecryptConfigString(24450);
-            this.toolStrip4Button15.ToolTipText = NativeHelpers.DecryptConfigString(24482);
-            this.toolStrip4Button15.Click += new System.EventHandler(this.SetVerticalGap);
+            this.verticalGapToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.verticalGapToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.VerticalGap;
+            this.verticalGapToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.verticalGapToolButton.Name = NativeHelpers.DecryptConfigString(24414);
+            this.verticalGapToolButton.Size = new System.Drawing.Size(23, 22);
+            this.verticalGapToolButton.Text = NativeHelpers.DecryptConfigString(24450);
+            this.verticalGapToolButton.ToolTipText = NativeHelpers.DecryptConfigString(24482);
+            this.verticalGapToolButton.Click += new System.EventHandler(this.SetVerticalGap);
             // 
-            // toolStrip4Button16
+            // increaseVerticalSpacingToolButton
             // 
-            this.toolStrip4Button16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button16.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.IncreaseVerticalSpacing;
-            this.toolStrip4Button16.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button16.Name = NativeHelpers.DecryptConfigString(24528);
-            this.toolStrip4Button16.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button16.Text = NativeHelpers.DecryptConfigString(24562);
-            this.toolStrip4Button16.ToolTipText = NativeHelpers.DecryptConfigString(24592);
-            this.toolStrip4Button16.Click += new System.EventHandler(this.IncreaseVerticalSpacing);
+            this.increaseVerticalSpacingToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.increaseVerticalSpacingToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.IncreaseVerticalSpacing;
+            this.increaseVerticalSpacingToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.increaseVerticalSpacingToolButton.Name = NativeHelpers.DecryptConfigString(24528);
+            this.increaseVerticalSpacingToolButton.Size = new System.Drawing.Size(23, 22);
+            this.increaseVerticalSpacingToolButton.Text = NativeHelpers.DecryptConfigString(24562);
+            this.increaseVerticalSpacingToolButton.ToolTipText = NativeHelpers.DecryptConfigString(24592);
+            this.increaseVerticalSpacingToolButton.Click += new System.EventHandler(this.IncreaseVerticalSpacing);
             // 
-            // toolStrip4Button17
+            // decreaseVerticalSpacingToolButton
             // 
-            this.toolStrip4Button17.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button17.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DecreaseVerticalSpacing;
-            this.toolStrip4Button17.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button17.Name = NativeHelpers.DecryptConfigString(24646);
-            this.toolStrip4Button17.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button17.Text = NativeHelpers.DecryptConfigString(24680);
-            this.toolStrip4Button17.ToolTipText = NativeHelpers.DecryptConfigString(24710);
-            this.toolStrip4Button17.Click += new System.EventHandler(this.DecreaseVerticalSpacing);
+            this.decreaseVerticalSpacingToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.decreaseVerticalSpacingToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DecreaseVerticalSpacing;
+            this.decreaseVerticalSpacingToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.decreaseVerticalSpacingToolButton.Name = NativeHelpers.DecryptConfigString(24646);
+            this.decreaseVerticalSpacingToolButton.Size = new System.Drawing.Size(23, 22);
+            this.decreaseVerticalSpacingToolButton.Text = NativeHelpers.DecryptConfigString(24680);
+            this.decreaseVerticalSpacingToolButton.ToolTipText = NativeHelpers.DecryptConfigString(24710);
+            this.decreaseVerticalSpacingToolButton.Click += new System.EventHandler(this.DecreaseVerticalSpacing);
             // 
-            // toolStrip4Button18
+            // removeVerticalGapsToolButton
             // 
-            this.toolStrip4Button18.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip4Button18.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.RemoveVerticalGaps;
-            this.toolStrip4Button18.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip4Button18.Name = NativeHelpers.DecryptConfigString(24764);
-            this.toolStrip4Button18.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip4Button18.Text = NativeHelpers.DecryptConfigString(24796);
-            this.toolStrip4Button18.Click += new System.EventHandler(this.RemoveVerticalGaps);
+            this.removeVerticalGapsToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.removeVerticalGapsToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.RemoveVerticalGaps;
+            this.removeVerticalGapsToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.removeVerticalGapsToolButton.Name = NativeHelpers.DecryptConfigString(24764);
+            this.removeVerticalGapsToolButton.Size = new System.Drawing.Size(23, 22);
+            this.removeVerticalGapsToolButton.Text = NativeHelpers.DecryptConfigString(24796);
+            this.removeVerticalGapsToolButton.Click += new System.EventHandler(this.RemoveVerticalGaps);
             // 
-            // toolStrip2
+            // balloonToolStrip
             // 
-            this.toolStrip2.Dock = System.Windows.Forms.DockStyle.None;
-            this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.toolStrip2Button1,
-                this.toolStrip2Button2,
-                this.toolStrip2Button3,
-                this.toolStrip2Separator1,
-                this.toolStrip2Button4,
-                this.toolStrip2Button5,
-                this.toolStrip2Button6,
-                this.toolStrip2Separator2,
-                this.toolStrip2Button7,
-                this.toolStrip2Button8});
-            this.toolStrip2.Location = new System.Drawing.Point(3, 74);
-            this.toolStrip2.Name = NativeHelpers.DecryptConfigString(24838);
-            this.toolStrip2.Size = new System.Drawing.Size(208, 25);
-            this.toolStrip2.TabIndex = 8;
-            this.toolStrip2.Text = NativeHelpers.DecryptConfigString(24870);
+            this.balloonToolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.balloonToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.dockTopHalfToolButton,
+                this.dockTopThirdToolButton,
+                this.dockTopQuarterToolButton,
+                this.balloonSeparator1,
+                this.dockLeftHalfToolButton,
+                this.dockLeftThirdToolButton,
+                this.dockLeftQuarterToolButton,
+                this.balloonSeparator2,
+                this.sendToBottomToolButton,
+                this.bringToTopToolButton});
+            this.balloonToolStrip.Location = new System.Drawing.Point(3, 74);
+            this.balloonToolStrip.Name = NativeHelpers.DecryptConfigString(24838);
+            this.balloonToolStrip.Size = new System.Drawing.Size(208, 25);
+            this.balloonToolStrip.TabIndex = 8;
+            this.balloonToolStrip.Text = NativeHelpers.DecryptConfigString(24870);
             // 
-            // toolStrip2Button1
+            // dockTopHalfToolButton
             // 
-            this.toolStrip2Button1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip2Button1.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockTopHalf;
-            this.toolStrip2Button1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip2Button1.Name = NativeHelpers.DecryptConfigString(24894);
-            this.toolStrip2Button1.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip2Button1.Text = NativeHelpers.DecryptConfigString(24918);
-            this.toolStrip2Button1.Click += new System.EventHandler(this.DockBalloonTopHalf);
+            this.dockTopHalfToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.dockTopHalfToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockTopHalf;
+            this.dockTopHalfToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.dockTopHalfToolButton.Name = NativeHelpers.DecryptConfigString(24894);
+            this.dockTopHalfToolButton.Size = new System.Drawing.Size(23, 22);
+            this.dockTopHalfToolButton.Text = NativeHelpers.DecryptConfigString(24918);
+            this.dockTopHalfToolButton.Click += new System.EventHandler(this.DockBalloonTopHalf);
             // 
-            // toolStrip2Button2
+            // dockTopThirdToolButton
             // 
-            this.toolStrip2Button2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip2Button2.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockTopThird;
-            this.toolStrip2Button2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip2Button2.Name = NativeHelpers.DecryptConfigString(24942);
-            this.toolStrip2Button2.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip2Button2.Text = NativeHelpers.DecryptConfigString(24966);
-            this.toolStrip2Button2.Click += new System.EventHandler(this.DockBalloonTopThird);
+            this.dockTopThirdToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.dockTopThirdToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockTopThird;
+            this.dockTopThirdToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.dockTopThirdToolButton.Name = NativeHelpers.DecryptConfigString(24942);
+            this.dockTopThirdToolButton.Size = new System.Drawing.Size(23, 22);
+            this.dockTopThirdToolButton.Text = NativeHelpers.DecryptConfigString(24966);
+            this.dockTopThirdToolButton.Click += new System.EventHandler(this.DockBalloonTopThird);
             // 
-            // toolStrip2Button3
+            // dockTopQuarterToolButton
             // 
-            this.toolStrip2Button3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip2Button3.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockTopQuarter;
-            this.toolStrip2Button3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip2Button3.Name = NativeHelpers.DecryptConfigString(24990);
-            this.toolStrip2Button3.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip2Button3.Text = NativeHelpers.DecryptConfigString(25014);
-            this.toolStrip2Button3.Click += new System.EventHandler(this.DockBalloonTopQuarter);
+            this.dockTopQuarterToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.dockTopQuarterToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockTopQuarter;
+            this.dockTopQuarterToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.dockTopQuarterToolButton.Name = NativeHelpers.DecryptConfigString(24990);
+            this.dockTopQuarterToolButton.Size = new System.Drawing.Size(23, 22);
+            this.dockTopQuarterToolButton.Text = NativeHelpers.DecryptConfigString(25014);
+            this.dockTopQuarterToolButton.Click += new System.EventHandler(this.DockBalloonTopQuarter);
             // 
-            // toolStrip2Separator1
+            // balloonSeparator1
             // 
-            this.toolStrip2Separator1.Name = NativeHelpers.DecryptConfigString(25038);
-            this.toolStrip2Separator1.Size = new System.Drawing.Size(6, 25);
+            this.balloonSeparator1.Name = NativeHelpers.DecryptConfigString(25038);
+            this.balloonSeparator1.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStrip2Button4
+            // dockLeftHalfToolButton
             // 
-            this.toolStrip2Button4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip2Button4.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockLeftHalf;
-            this.toolStrip2Button4.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip2Button4.Name = NativeHelpers.DecryptConfigString(25082);
-            this.toolStrip2Button4.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip2Button4.Text = NativeHelpers.DecryptConfigString(25104);
-            this.toolStrip2Button4.Click += new System.EventHandler(this.DockBalloonLeftHalf);
+            this.dockLeftHalfToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.dockLeftHalfToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockLeftHalf;
+            this.dockLeftHalfToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.dockLeftHalfToolButton.Name = NativeHelpers.DecryptConfigString(25082);
+            this.dockLeftHalfToolButton.Size = new System.Drawing.Size(23, 22);
+            this.dockLeftHalfToolButton.Text = NativeHelpers.DecryptConfigString(25104);
+            this.dockLeftHalfToolButton.Click += new System.EventHandler(this.DockBalloonLeftHalf);
             // 
-            // toolStrip2Button5
+            // dockLeftThirdToolButton
             // 
-            this.toolStrip2Button5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip2Button5.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockLeftThird;
-            this.toolStrip2Button5.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip2Button5.Name = NativeHelpers.DecryptConfigString(25126);
-            this.toolStrip2Button5.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip2Button5.Text = NativeHelpers.DecryptConfigString(25148);
-            this.toolStrip2Button5.Click += new System.EventHandler(this.DockBalloonLeftThird);
+            this.dockLeftThirdToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.dockLeftThirdToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockLeftThird;
+            this.dockLeftThirdToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.dockLeftThirdToolButton.Name = NativeHelpers.DecryptConfigString(25126);
+            this.dockLeftThirdToolButton.Size = new System.Drawing.Size(23, 22);
+            this.dockLeftThirdToolButton.Text = NativeHelpers.DecryptConfigString(25148);
+            this.dockLeftThirdToolButton.Click += new System.EventHandler(this.DockBalloonLeftThird);
             // 
-            // toolStrip2Button6
+            // dockLeftQuarterToolButton
             // 
-            this.toolStrip2Button6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip2Button6.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockLeftQuarter;
-            this.toolStrip2Button6.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip2Button6.Name = NativeHelpers.DecryptConfigString(25170);
-            this.toolStrip2Button6.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip2Button6.Text = NativeHelpers.DecryptConfigString(25192);
-            this.toolStrip2Button6.Click += new System.EventHandler(this.DockBalloonLeftQuarter);
+            this.dockLeftQuarterToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.dockLeftQuarterToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DockLeftQuarter;
+            this.dockLeftQuarterToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.dockLeftQuarterToolButton.Name = NativeHelpers.DecryptConfigString(25170);
+            this.dockLeftQuarterToolButton.Size = new System.Drawing.Size(23, 22);
+            this.dockLeftQuarterToolButton.Text = NativeHelpers.DecryptConfigString(25192);
+            this.dockLeftQuarterToolButton.Click += new System.EventHandler(this.DockBalloonLeftQuarter);
             // 
-            // toolStrip2Separator2
+            // balloonSeparator2
             // 
-            this.toolStrip2Separator2.Name = NativeHelpers.DecryptConfigString(25214);
-            this.toolStrip2Separator2.Size = new System.Drawing.Size(6, 25);
+            this.balloonSeparator2.Name = NativeHelpers.DecryptConfigString(25214);
+            this.balloonSeparator2.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStrip2Button7
+            // sendToBottomToolButton
             // 
-            this.toolStrip2Button7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip2Button7.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.SendToBottom;
-            this.toolStrip2Button7.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip2Button7.Name = NativeHelpers.DecryptConfigString(25256);
-            this.toolStrip2Button7.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip2Button7.Text = NativeHelpers.DecryptConfigString(25286);
-            this.toolStrip2Button7.ToolTipText = NativeHelpers.DecryptConfigString(25304);
-            this.toolStrip2Button7.Click += new System.EventHandler(this.SendItemToBottom);
+            this.sendToBottomToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.sendToBottomToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.SendToBottom;
+            this.sendToBottomToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.sendToBottomToolButton.Name = NativeHelpers.DecryptConfigString(25256);
+            this.sendToBottomToolButton.Size = new System.Drawing.Size(23, 22);
+            this.sendToBottomToolButton.Text = NativeHelpers.DecryptConfigString(25286);
+            this.sendToBottomToolButton.ToolTipText = NativeHelpers.DecryptConfigString(25304);
+            this.sendToBottomToolButton.Click += new System.EventHandler(this.SendItemToBottom);
             // 
-            // toolStrip2Button8
+            // bringToTopToolButton
             // 
-            this.toolStrip2Button8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip2Button8.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.BringToTop;
-            this.toolStrip2Button8.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip2Button8.Name = NativeHelpers.DecryptConfigString(25332);
-            this.toolStrip2Button8.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip2Button8.Text = NativeHelpers.DecryptConfigString(25366);
-            this.toolStrip2Button8.ToolTipText = NativeHelpers.DecryptConfigString(25384);
-            this.toolStrip2Button8.Click += new System.EventHandler(this.BringItemToTop);
+            this.bringToTopToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.bringToTopToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.BringToTop;
+            this.bringToTopToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.bringToTopToolButton.Name = NativeHelpers.DecryptConfigString(25332);
+            this.bringToTopToolButton.Size = new System.Drawing.Size(23, 22);
+            this.bringToTopToolButton.Text = NativeHelpers.DecryptConfigString(25366);
+            this.bringToTopToolButton.ToolTipText = NativeHelpers.DecryptConfigString(25384);
+            this.bringToTopToolButton.Click += new System.EventHandler(this.BringItemToTop);
             // 
-            // toolStrip3
+            // itemsToolStrip
             // 
-            this.toolStrip3.Dock = System.Windows.Forms.DockStyle.None;
-            this.toolStrip3.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.toolStrip3Button1,
-                this.toolStrip3Separator1,
-                this.toolStripSplitButton1,
+            this.itemsToolStrip.Dock = System.Windows.Forms.DockStyle.None;
+            this.itemsToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.pointerToolButton,
+                this.itemsSeparator1,
+                this.zoomSplitButton,
                 this.previewToolButton,
-                this.toolStrip3Separator2,
-                this.toolStrip3Button3,
-                this.toolStrip3Button4,
-                this.toolStrip3Button5,
-                this.toolStrip3Button6,
-                this.toolStrip3Button7,
-                this.toolStrip3Button8,
-                this.toolStrip3Button9,
-                this.toolStripButton1,
-                this.toolStrip3Button10,
-                this.toolStrip3Button11,
-                this.toolStrip3Button12});
-            this.toolStrip3.Location = new System.Drawing.Point(3, 99);
-            this.toolStrip3.Name = NativeHelpers.DecryptConfigString(25416);
-            this.toolStrip3.Size = new System.Drawing.Size(386, 25);
-            this.toolStrip3.TabIndex = 13;
+                this.itemsSeparator2,
+                this.staticBalloonToolButton,
+                this.dynamicBalloonToolButton,
+                this.staticTextToolButton,
+                this.dynamicTextToolButton,
+                this.imageToolButton,
+                this.dynamicImageToolButton,
+                this.counterToolButton,
+                this.precalculatedToolButton,
+                this.dateTimeToolButton,
+                this.pageNumberToolButton,
+                this.rectangleToolButton});
+            this.itemsToolStrip.Location = new System.Drawing.Point(3, 99);
+            this.itemsToolStrip.Name = NativeHelpers.DecryptConfigString(25416);
+            this.itemsToolStrip.Size = new System.Drawing.Size(386, 25);
+            this.itemsToolStrip.TabIndex = 13;
             // 
-            // toolStrip3Button1
+            // pointerToolButton
             // 
-            this.toolStrip3Button1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button1.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Pointer;
-            this.toolStrip3Button1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button1.Name = NativeHelpers.DecryptConfigString(25454);
-            this.toolStrip3Button1.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button1.Text = NativeHelpers.DecryptConfigString(25482);
-            this.toolStrip3Button1.Click += new System.EventHandler(this.OnSelectToolClick);
+            this.pointerToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.pointerToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Pointer;
+            this.pointerToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.pointerToolButton.Name = NativeHelpers.DecryptConfigString(25454);
+            this.pointerToolButton.Size = new System.Drawing.Size(23, 22);
+            this.pointerToolButton.Text = NativeHelpers.DecryptConfigString(25482);
+            this.pointerToolButton.Click += new System.EventHandler(this.OnSelectToolClick);
             // 
-            // toolStrip3Separator1
+            // itemsSeparator1
             // 
-            this.toolStrip3Separator1.Name = NativeHelpers.DecryptConfigString(25506);
-            this.toolStrip3Separator1.Size = new System.Drawing.Size(6, 25);
+            this.itemsSeparator1.Name = NativeHelpers.DecryptConfigString(25506);
+            this.itemsSeparator1.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStripSplitButton1
+            // zoomSplitButton
             // 
-            this.toolStripSplitButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripSplitButton1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                this.menuItem33,
-                this.menuItem34,
-                this.menuItem35,
-                this.menuItem36});
-            this.toolStripSplitButton1.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Zoom;
-            this.toolStripSplitButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripSplitButton1.Name = NativeHelpers.DecryptConfigString(25548);
-            this.toolStripSplitButton1.Size = new System.Drawing.Size(32, 22);
-            this.toolStripSplitButton1.Text = NativeHelpers.DecryptConfigString(25566);
-            this.toolStripSplitButton1.ButtonClick += new System.EventHandler(this.OnResetZoomClick);
+            this.zoomSplitButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.zoomSplitButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+                this.zoom50MenuItem,
+                this.zoom100MenuItem,
+                this.zoom150MenuItem,
+                this.zoom200MenuItem});
+            this.zoomSplitButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Zoom;
+            this.zoomSplitButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.zoomSplitButton.Name = NativeHelpers.DecryptConfigString(25548);
+            this.zoomSplitButton.Size = new System.Drawing.Size(32, 22);
+            this.zoomSplitButton.Text = NativeHelpers.DecryptConfigString(25566);
+            this.zoomSplitButton.ButtonClick += new System.EventHandler(this.OnResetZoomClick);
             // 
-            // menuItem33
+            // zoom50MenuItem
             // 
-            this.menuItem33.Name = NativeHelpers.DecryptConfigString(25584);
-            this.menuItem33.Size = new System.Drawing.Size(152, 22);
-            this.menuItem33.Text = NativeHelpers.DecryptConfigString(25624);
-            this.menuItem33.Click += new System.EventHandler(this.Zoom50Click);
+            this.zoom50MenuItem.Name = NativeHelpers.DecryptConfigString(25584);
+            this.zoom50MenuItem.Size = new System.Drawing.Size(152, 22);
+            this.zoom50MenuItem.Text = NativeHelpers.DecryptConfigString(25624);
+            this.zoom50MenuItem.Click += new System.EventHandler(this.Zoom50Click);
             // 
-            // menuItem34
+            // zoom100MenuItem
             // 
-            this.menuItem34.Name = NativeHelpers.DecryptConfigString(25636);
-            this.menuItem34.Size = new System.Drawing.Size(152, 22);
-            this.menuItem34.Text = NativeHelpers.DecryptConfigString(25676);
-            this.menuItem34.Click += new System.EventHandler(this.Zoom100Click);
+            this.zoom100MenuItem.Name = NativeHelpers.DecryptConfigString(25636);
+            this.zoom100MenuItem.Size = new System.Drawing.Size(152, 22);
+            this.zoom100MenuItem.Text = NativeHelpers.DecryptConfigString(25676);
+            this.zoom100MenuItem.Click += new System.EventHandler(this.Zoom100Click);
             // 
-            // menuItem35
+            // zoom150MenuItem
             // 
-            this.menuItem35.Name = NativeHelpers.DecryptConfigString(25690);
-            this.menuItem35.Size = new System.Drawing.Size(152, 22);
-            this.menuItem35.Text = NativeHelpers.DecryptConfigString(25730);
-            this.menuItem35.Click += new System.EventHandler(this.Zoom150Click);
+            this.zoom150MenuItem.Name = NativeHelpers.DecryptConfigString(25690);
+            this.zoom150MenuItem.Size = new System.Drawing.Size(152, 22);
+            this.zoom150MenuItem.Text = NativeHelpers.DecryptConfigString(25730);
+            this.zoom150MenuItem.Click += new System.EventHandler(this.Zoom150Click);
             // 
-            // menuItem36
+            // zoom200MenuItem
             // 
-            this.menuItem36.Name = NativeHelpers.DecryptConfigString(25744);
-            this.menuItem36.Size = new System.Drawing.Size(152, 22);
-            this.menuItem36.Text = NativeHelpers.DecryptConfigString(25784);
-            this.menuItem36.Click += new System.EventHandler(this.Zoom200Click);
+            this.zoom200MenuItem.Name = NativeHelpers.DecryptConfigString(25744);
+            this.zoom200MenuItem.Size = new System.Drawing.Size(152, 22);
+            this.zoom200MenuItem.Text = NativeHelpers.DecryptConfigString(25784);
+            this.zoom200MenuItem.Click += new System.EventHandler(this.Zoom200Click);
             // 
             // previewToolButton
             // 
@@ -1246,120 +1246,120 @@ namespace SoltaLor.PdfTemplateEditor {
             this.previewToolButton.Text = NativeHelpers.DecryptConfigString(25834);
             this.previewToolButton.Click += new System.EventHandler(this.TogglePreviewMode);
             // 
-            // toolStrip3Separator2
+            // itemsSeparator2
             // 
-            this.toolStrip3Separator2.Name = NativeHelpers.DecryptConfigString(25866);
-            this.toolStrip3Separator2.Size = new System.Drawing.Size(6, 25);
+            this.itemsSeparator2.Name = NativeHelpers.DecryptConfigString(25866);
+            this.itemsSeparator2.Size = new System.Drawing.Size(6, 25);
             // 
-            // toolStrip3Button3
+            // staticBalloonToolButton
             // 
-            this.toolStrip3Button3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button3.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.StaticBalloon;
-            this.toolStrip3Button3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button3.Name = NativeHelpers.DecryptConfigString(25908);
-            this.toolStrip3Button3.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button3.Text = NativeHelpers.DecryptConfigString(25944);
-            this.toolStrip3Button3.Click += new System.EventHandler(this.OnAddStaticBalloonClick);
+            this.staticBalloonToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.staticBalloonToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.StaticBalloon;
+            this.staticBalloonToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.staticBalloonToolButton.Name = NativeHelpers.DecryptConfigString(25908);
+            this.staticBalloonToolButton.Size = new System.Drawing.Size(23, 22);
+            this.staticBalloonToolButton.Text = NativeHelpers.DecryptConfigString(25944);
+            this.staticBalloonToolButton.Click += new System.EventHandler(this.OnAddStaticBalloonClick);
             // 
-            // toolStrip3Button4
+            // dynamicBalloonToolButton
             // 
-            this.toolStrip3Button4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button4.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DynamicBalloon;
-            this.toolStrip3Button4.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button4.Name = NativeHelpers.DecryptConfigString(25976);
-            this.toolStrip3Button4.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button4.Text = NativeHelpers.DecryptConfigString(26014);
-            this.toolStrip3Button4.Click += new System.EventHandler(this.OnAddDynamicBalloonClick);
+            this.dynamicBalloonToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.dynamicBalloonToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DynamicBalloon;
+            this.dynamicBalloonToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.dynamicBalloonToolButton.Name = NativeHelpers.DecryptConfigString(25976);
+            this.dynamicBalloonToolButton.Size = new System.Drawing.Size(23, 22);
+            this.dynamicBalloonToolButton.Text = NativeHelpers.DecryptConfigString(26014);
+            this.dynamicBalloonToolButton.Click += new System.EventHandler(this.OnAddDynamicBalloonClick);
             // 
-            // toolStrip3Button5
+            // staticTextToolButton
             // 
-            this.toolStrip3Button5.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button5.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.StaticText;
-            this.toolStrip3Button5.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button5.Name = NativeHelpers.DecryptConfigString(26048);
-            this.toolStrip3Button5.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button5.Text = NativeHelpers.DecryptConfigString(26078);
-            this.toolStrip3Button5.Click += new System.EventHandler(this.OnAddStaticTextClick);
+            this.staticTextToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.staticTextToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.StaticText;
+            this.staticTextToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.staticTextToolButton.Name = NativeHelpers.DecryptConfigString(26048);
+            this.staticTextToolButton.Size = new System.Drawing.Size(23, 22);
+            this.staticTextToolButton.Text = NativeHelpers.DecryptConfigString(26078);
+            this.staticTextToolButton.Click += new System.EventHandler(this.OnAddStaticTextClick);
             // 
-            // toolStrip3Button6
+            // dynamicTextToolButton
             // 
-            this.toolStrip3Button6.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button6.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DynamicText;
-            this.toolStrip3Button6.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button6.Name = NativeHelpers.DecryptConfigString(26104);
-            this.toolStrip3Button6.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button6.Text = NativeHelpers.DecryptConfigString(26136);
-            this.toolStrip3Button6.Click += new System.EventHandler(this.OnAddDynamicTextClick);
+            this.dynamicTextToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.dynamicTextToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DynamicText;
+            this.dynamicTextToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.dynamicTextToolButton.Name = NativeHelpers.DecryptConfigString(26104);
+            this.dynamicTextToolButton.Size = new System.Drawing.Size(23, 22);
+            this.dynamicTextToolButton.Text = NativeHelpers.DecryptConfigString(26136);
+            this.dynamicTextToolButton.Click += new System.EventHandler(this.OnAddDynamicTextClick);
             // 
-            // toolStrip3Button7
+            // imageToolButton
             // 
-            this.toolStrip3Button7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button7.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.StaticImage;
-            this.toolStrip3Button7.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button7.Name = NativeHelpers.DecryptConfigString(26164);
-            this.toolStrip3Button7.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button7.Text = NativeHelpers.DecryptConfigString(26184);
-            this.toolStrip3Button7.Click += new System.EventHandler(this.OnAddImageClick);
+            this.imageToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.imageToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.StaticImage;
+            this.imageToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.imageToolButton.Name = NativeHelpers.DecryptConfigString(26164);
+            this.imageToolButton.Size = new System.Drawing.Size(23, 22);
+            this.imageToolButton.Text = NativeHelpers.DecryptConfigString(26184);
+            this.imageToolButton.Click += new System.EventHandler(this.OnAddImageClick);
             // 
-            // toolStrip3Button8
+            // dynamicImageToolButton
             // 
-            this.toolStrip3Button8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button8.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DynamicImage;
-            this.toolStrip3Button8.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button8.Name = NativeHelpers.DecryptConfigString(26212);
-            this.toolStrip3Button8.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button8.Text = NativeHelpers.DecryptConfigString(26246);
-            this.toolStrip3Button8.Click += new System.EventHandler(this.OnAddDynamicImageClick);
+            this.dynamicImageToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.dynamicImageToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DynamicImage;
+            this.dynamicImageToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.dynamicImageToolButton.Name = NativeHelpers.DecryptConfigString(26212);
+            this.dynamicImageToolButton.Size = new System.Drawing.Size(23, 22);
+            this.dynamicImageToolButton.Text = NativeHelpers.DecryptConfigString(26246);
+            this.dynamicImageToolButton.Click += new System.EventHandler(this.OnAddDynamicImageClick);
             // 
-            // toolStrip3Button9
+            // counterToolButton
             // 
-            this.toolStrip3Button9.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button9.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Counter;
-            this.toolStrip3Button9.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button9.Name = NativeHelpers.DecryptConfigString(26276);
-            this.toolStrip3Button9.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button9.Text = NativeHelpers.DecryptConfigString(26300);
-            this.toolStrip3Button9.Click += new System.EventHandler(this.OnAddCounterClick);
+            this.counterToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.counterToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Counter;
+            this.counterToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.counterToolButton.Name = NativeHelpers.DecryptConfigString(26276);
+            this.counterToolButton.Size = new System.Drawing.Size(23, 22);
+            this.counterToolButton.Text = NativeHelpers.DecryptConfigString(26300);
+            this.counterToolButton.Click += new System.EventHandler(this.OnAddCounterClick);
             // 
-            // toolStripButton1
+            // precalculatedToolButton
             // 
-            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton1.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Precalculated;
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = NativeHelpers.DecryptConfigString(26318);
-            this.toolStripButton1.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton1.Text = NativeHelpers.DecryptConfigString(26356);
-            this.toolStripButton1.Click += new System.EventHandler(this.OnAddPrecalculatedClick);
+            this.precalculatedToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.precalculatedToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.Precalculated;
+            this.precalculatedToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.precalculatedToolButton.Name = NativeHelpers.DecryptConfigString(26318);
+            this.precalculatedToolButton.Size = new System.Drawing.Size(23, 22);
+            this.precalculatedToolButton.Text = NativeHelpers.DecryptConfigString(26356);
+            this.precalculatedToolButton.Click += new System.EventHandler(this.OnAddPrecalculatedClick);
             // 
-            // toolStrip3Button10
+            // dateTimeToolButton
             // 
-            this.toolStrip3Button10.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button10.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DateTimeItem;
-            this.toolStrip3Button10.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button10.Name = NativeHelpers.DecryptConfigString(26386);
-            this.toolStrip3Button10.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button10.Text = NativeHelpers.DecryptConfigString(26422);
-            this.toolStrip3Button10.Click += new System.EventHandler(this.OnAddDateTimeClick);
+            this.dateTimeToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.dateTimeToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.DateTimeItem;
+            this.dateTimeToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.dateTimeToolButton.Name = NativeHelpers.DecryptConfigString(26386);
+            this.dateTimeToolButton.Size = new System.Drawing.Size(23, 22);
+            this.dateTimeToolButton.Text = NativeHelpers.DecryptConfigString(26422);
+            this.dateTimeToolButton.Click += new System.EventHandler(this.OnAddDateTimeClick);
             // 
-            // toolStrip3Button11
+            // pageNumberToolButton
             // 
-            this.toolStrip3Button11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button11.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.PageNumber;
-            this.toolStrip3Button11.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button11.Name = NativeHelpers.DecryptConfigString(26444);
-            this.toolStrip3Button11.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button11.Text = NativeHelpers.DecryptConfigString(26480);
-            this.toolStrip3Button11.Click += new System.EventHandler(this.OnAddPageNumberClick);
+            this.pageNumberToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.pageNumberToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.PageNumber;
+            this.pageNumberToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.pageNumberToolButton.Name = NativeHelpers.DecryptConfigString(26444);
+            this.pageNumberToolButton.Size = new System.Drawing.Size(23, 22);
+            this.pageNumberToolButton.Text = NativeHelpers.DecryptConfigString(26480);
+            this.pageNumberToolButton.Click += new System.EventHandler(this.OnAddPageNumberClick);
             // 
-            // toolStrip3Button12
+            // rectangleToolButton
             // 
-            this.toolStrip3Button12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStrip3Button12.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.RectangleItem;
-            this.toolStrip3Button12.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStrip3Button12.Name = NativeHelpers.DecryptConfigString(26506);
-            this.toolStrip3Button12.Size = new System.Drawing.Size(23, 22);
-            this.toolStrip3Button12.Text = NativeHelpers.DecryptConfigString(26544);
-            this.toolStrip3Button12.Click += new System.EventHandler(this.OnAddRectangleClick);
+            this.rectangleToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.rectangleToolButton.Image = SoltaLor.PdfTemplateEditor.Properties.Resources.RectangleItem;
+            this.rectangleToolButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.rectangleToolButton.Name = NativeHelpers.DecryptConfigString(26506);
+            this.rectangleToolButton.Size = new System.Drawing.Size(23, 22);
+            this.rectangleToolButton.Text = NativeHelpers.DecryptConfigString(26544);
+            this.rectangleToolButton.Click += new System.EventHandler(this.OnAddRectangleClick);
             // 
             // MainForm
             // 
@@ -1390,12 +1390,12 @@ namespace SoltaLor.PdfTemplateEditor {
             this.menuStrip.PerformLayout();
             this.standardToolStrip.ResumeLayout(false);
             this.standardToolStrip.PerformLayout();
-            this.toolStrip4.ResumeLayout(false);
-            this.toolStrip4.PerformLayout();
-            this.toolStrip2.ResumeLayout(false);
-            this.toolStrip2.PerformLayout();
-            this.toolStrip3.ResumeLayout(false);
-            this.toolStrip3.PerformLayout();
+            this.layoutToolStrip.ResumeLayout(false);
+            this.layoutToolStrip.PerformLayout();
+            this.balloonToolStrip.ResumeLayout(false);
+            this.balloonToolStrip.PerformLayout();
+            this.itemsToolStrip.ResumeLayout(false);
+            this.itemsToolStrip.PerformLayout();
             this.ResumeLayout(false);
         }
     }
