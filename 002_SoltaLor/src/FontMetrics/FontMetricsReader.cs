@@ -120,10 +120,9 @@ namespace FontMetrics
     public const int MaxNameLength = 128;
     public const int Zero = 0;
     /// <summary>
-    /// Equals uint.MaxValue, the failure value that GetGlyphOutline's uint result is compared
-    /// against.
+    /// The failure value that GetGlyphOutline's uint result is compared against.
     /// </summary>
-    public const long GdiError = 4294967295L;
+    public const long GdiError = uint.MaxValue;
 
     /// <summary>
     /// The name fields are byte offsets from the start of the returned buffer, not pointers.

@@ -11,30 +11,30 @@ namespace SoltaLor.PdfTemplateEditor
     {
         private Brush InnerBorderBrush;
 
-        private System.Drawing.Color ColorA = Color.FromArgb(145, 145, 145);
-        private System.Drawing.Color ColorB = Color.FromArgb(215, 215, 215);
+        private System.Drawing.Color menuGradientTop = Color.FromArgb(145, 145, 145);
+        private System.Drawing.Color menuGradientBottom = Color.FromArgb(215, 215, 215);
 
-        private System.Drawing.Color ColorC = Color.FromArgb(195, 195, 195);
-        private System.Drawing.Color ColorD = Color.FromArgb(235, 235, 235);
+        private System.Drawing.Color stripGradientTop = Color.FromArgb(195, 195, 195);
+        private System.Drawing.Color stripGradientBottom = Color.FromArgb(235, 235, 235);
 
         private System.Drawing.Color ColorE = Color.FromArgb(215, 215, 215);
-        private System.Drawing.Color ColorF = Color.FromArgb(235, 235, 235);
+        private System.Drawing.Color borderGradientTop = Color.FromArgb(235, 235, 235);
         /// <summary>
         /// Built once in the constructor and reused for the top border line and the item outlines.
         /// </summary>
-        private System.Drawing.Brush ColorG;
+        private System.Drawing.Brush borderBrush;
 
-        private System.Drawing.Color ColorH = Color.FromArgb(250, 250, 250);
-        private System.Drawing.Color ColorI = Color.FromArgb(136, 201, 0);
-        private System.Drawing.Color ColorJ = Color.FromArgb(255, 255, 255);
+        private System.Drawing.Color borderGradientBottom = Color.FromArgb(250, 250, 250);
+        private System.Drawing.Color highlightBottom = Color.FromArgb(136, 201, 0);
+        private System.Drawing.Color highlightTop = Color.FromArgb(255, 255, 255);
 
         public ExtendedToolStripRenderer()
         {
             this.InnerBorderBrush = new SolidBrush(Color.FromArgb(215, 215, 215));
 
             // Draw the top border of the control in its own brush.
-            this.ColorG = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(0, 5),
-                ColorF, ColorH);
+            this.borderBrush = new System.Drawing.Drawing2D.LinearGradientBrush(new Point(0, 0), new Point(0, 5),
+                borderGradientTop, borderGradientBottom);
         }
 
 
@@ -42,16 +42,16 @@ namespace SoltaLor.PdfTemplateEditor
         {
             base.OnRenderToolStripBackground(e);
 
-            // Menus get the darker A-to-B gradient, every other strip gets the lighter C-to-D one;
+            // Menus get the darker menu gradient, every other strip gets the lighter strip one;
             // an angle of 90 makes the gradient run top to bottom.
             if (e.ToolStrip is MenuStrip)
             {
-                using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(e.AffectedBounds, ColorA, ColorB, 90);
+                using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(e.AffectedBounds, menuGradientTop, menuGradientBottom, 90);
                 e.Graphics.FillRectangle(b, e.AffectedBounds);
             }
             else if (e.ToolStrip != null)
             {
-                using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(e.AffectedBounds, ColorC, ColorD, 90);
+                using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(e.AffectedBounds, stripGradientTop, stripGradientBottom, 90);
                 e.Graphics.FillRectangle(b, e.AffectedBounds);
             }
         }
@@ -86,7 +86,7 @@ namespace SoltaLor.PdfTemplateEditor
         {
             // Draw toolbar border.
             base.OnRenderToolStripBorder(e);
-            e.Graphics.FillRectangle(this.ColorG, 0, 0, e.AffectedBounds.Width, 1);
+            e.Graphics.FillRectangle(this.borderBrush, 0, 0, e.AffectedBounds.Width, 1);
         }
 
         protected override void OnRenderStatusStripSizingGrip(ToolStripRenderEventArgs e)
@@ -104,9 +104,9 @@ namespace SoltaLor.PdfTemplateEditor
             if (e.Item.Selected)
             {
                 using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
-                    e.Item.ContentRectangle, ColorJ, ColorI, 90);
+                    e.Item.ContentRectangle, highlightTop, highlightBottom, 90);
                 e.Graphics.FillRectangle(b, e.Item.ContentRectangle);
-                using Pen pen = new System.Drawing.Pen(this.ColorG, 1);
+                using Pen pen = new System.Drawing.Pen(this.borderBrush, 1);
                 e.Graphics.DrawRectangle(pen, e.Item.ContentRectangle);
             }
         }
@@ -124,7 +124,7 @@ namespace SoltaLor.PdfTemplateEditor
                 ToolStripButton button = (ToolStripButton)e.Item;
                 if (button.Checked)
                 {
-                    using Pen pen = new System.Drawing.Pen(this.ColorG, 1);
+                    using Pen pen = new System.Drawing.Pen(this.borderBrush, 1);
                     e.Graphics.DrawRectangle(pen, e.Item.ContentRectangle);
                 }
             }
@@ -133,9 +133,9 @@ namespace SoltaLor.PdfTemplateEditor
             if (e.Item.Selected)
             {
                 using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
-                    e.Item.ContentRectangle, ColorJ, ColorI, 90);
+                    e.Item.ContentRectangle, highlightTop, highlightBottom, 90);
                 e.Graphics.FillRectangle(b, e.Item.ContentRectangle);
-                using Pen pen = new System.Drawing.Pen(this.ColorG, 1);
+                using Pen pen = new System.Drawing.Pen(this.borderBrush, 1);
                 e.Graphics.DrawRectangle(pen, e.Item.ContentRectangle);
             }
         }
@@ -150,9 +150,9 @@ namespace SoltaLor.PdfTemplateEditor
             if (e.Item.Selected)
             {
                 using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
-                    e.Item.ContentRectangle, ColorJ, ColorI, 90);
+                    e.Item.ContentRectangle, highlightTop, highlightBottom, 90);
                 e.Graphics.FillRectangle(b, e.Item.ContentRectangle);
-                using Pen pen = new System.Drawing.Pen(this.ColorG, 1);
+                using Pen pen = new System.Drawing.Pen(this.borderBrush, 1);
                 e.Graphics.DrawRectangle(pen, e.Item.ContentRectangle);
             }
 
@@ -179,7 +179,7 @@ namespace SoltaLor.PdfTemplateEditor
                 if (e.ToolStripPanel.DisplayRectangle.Height > 0)
                 {
                     using Brush b = new System.Drawing.Drawing2D.LinearGradientBrush(
-                        e.ToolStripPanel.DisplayRectangle, ColorA, ColorB, 90);
+                        e.ToolStripPanel.DisplayRectangle, menuGradientTop, menuGradientBottom, 90);
                     e.Graphics.FillRectangle(b, e.ToolStripPanel.DisplayRectangle);
                     // Handled stops the default panel background from painting over the gradient.
                     e.Handled = true;
