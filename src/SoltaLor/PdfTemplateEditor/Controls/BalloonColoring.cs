@@ -20,7 +20,7 @@ namespace SoltaLor.PdfTemplateEditor.Controls
 				// Alpha comes only from the checkbox: checked gives 0, unchecked gives 255, and
 				// the swatch's own alpha is discarded. A colour with alpha 128 therefore reads
 				// back as 255.
-				return Color.FromArgb(cb_Transparent.Checked ? 0 : 0xff, pb_Color.BackColor);
+				return Color.FromArgb(cb_Transparent.Checked ? 0 : 255, pb_Color.BackColor);
 			}
 			set
 			{

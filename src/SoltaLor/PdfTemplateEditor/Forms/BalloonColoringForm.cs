@@ -38,7 +38,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
             coloring.RemoveClick += new EventHandler(this.btnRemove_Click);
             coloring.Parent = this;
             coloring.Dock = DockStyle.Top;
-            coloring.Height = 0x23;
+            coloring.Height = 35;
             coloring.BringToFront();
         }
 
@@ -94,14 +94,14 @@ namespace SoltaLor.PdfTemplateEditor.Forms
             this.colorings.Add(coloring);
             coloring.Parent = this;
             coloring.Dock = DockStyle.Top;
-            coloring.Height = 0x23;
+            coloring.Height = 35;
             coloring = new BalloonColoring("Speed", this.originalColors[1], true, false);
             this.colorings.Add(coloring);
             coloring.AddClick += new EventHandler(this.btnAdd_Click);
             coloring.RemoveClick += new EventHandler(this.btnRemove_Click);
             coloring.Parent = this;
             coloring.Dock = DockStyle.Top;
-            coloring.Height = 0x23;
+            coloring.Height = 35;
             coloring.BringToFront();
             for (int i = 2; i < this.originalColors.Count; i++)
             {
@@ -114,7 +114,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
                 coloring.RemoveClick += new EventHandler(this.btnRemove_Click);
                 coloring.Parent = this;
                 coloring.Dock = DockStyle.Top;
-                coloring.Height = 0x23;
+                coloring.Height = 35;
                 coloring.BringToFront();
             }
         }
@@ -130,21 +130,21 @@ namespace SoltaLor.PdfTemplateEditor.Forms
             this.panel.Controls.Add(this.buttonAccept);
             this.panel.Controls.Add(this.buttonCancel);
             this.panel.Dock = DockStyle.Bottom;
-            this.panel.Location = new Point(0, 0xe8);
+            this.panel.Location = new Point(0, 232);
             this.panel.Name = "panel1";
-            this.panel.Size = new Size(0x162, 30);
+            this.panel.Size = new Size(354, 30);
             this.panel.TabIndex = 0;
             this.buttonAccept.DialogResult = DialogResult.OK;
-            this.buttonAccept.Location = new Point(0xc3, 3);
+            this.buttonAccept.Location = new Point(195, 3);
             this.buttonAccept.Name = "btnAccept";
-            this.buttonAccept.Size = new Size(0x4b, 0x17);
+            this.buttonAccept.Size = new Size(75, 23);
             this.buttonAccept.TabIndex = 1;
             this.buttonAccept.Text = "&Accept";
             this.buttonAccept.UseVisualStyleBackColor = true;
             this.buttonCancel.DialogResult = DialogResult.Cancel;
-            this.buttonCancel.Location = new Point(0x114, 3);
+            this.buttonCancel.Location = new Point(276, 3);
             this.buttonCancel.Name = "btnCancel";
-            this.buttonCancel.Size = new Size(0x4b, 0x17);
+            this.buttonCancel.Size = new Size(75, 23);
             this.buttonCancel.TabIndex = 0;
             this.buttonCancel.Text = "&Cancel";
             this.buttonCancel.UseVisualStyleBackColor = true;
@@ -153,7 +153,7 @@ namespace SoltaLor.PdfTemplateEditor.Forms
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.White;
             base.CancelButton = this.buttonCancel;
-            base.ClientSize = new Size(0x162, 0x106);
+            base.ClientSize = new Size(354, 262);
             base.Controls.Add(this.panel);
             base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             base.Name = "BalloonColoringForm";
