@@ -137,7 +137,7 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
             GridLine _line;
             float _lineY;
             GridLine _line2;
-            float val3;
+            float _lineX;
             GridLine _line3;
             float _length;
 
@@ -161,12 +161,12 @@ namespace SoltaLor.PdfTemplateEditor.EditorStuff
 			{
 				_line2 = new GridLine();
 				
-                val3 = j * spacing;
+                _lineX = j * spacing;
 
-				_line2.x1 = val3;
+				_line2.x1 = _lineX;
 				_line2.y1 = 0;
 
-				_line2.x2 = val3;
+				_line2.x2 = _lineX;
 				_line2.y2 = refHeight;
 
 				lines1.Add(_line2);
